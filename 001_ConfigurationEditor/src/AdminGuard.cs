@@ -1,0 +1,34 @@
+using System;
+using System.Windows.Forms;
+using Shared.Core.Classes;
+using Shared.Core.Enum;
+using Shared.Core.Interfaces;
+using Shared.Core.Settings;
+
+namespace ConfigurationEditor
+{
+    internal sealed partial class ConfigurationTreePanel : UserControl, IDockPanel
+    {
+        private void HandleNodeSelected(object sender, EventArgs e)
+        {
+            TreeNode node = (TreeNode)GetSelectedNode(rootNode);
+            if (node != null && ((ConfigurationSetting)GetNodeTag(node)).Type != ConfigurationType.Group)
+            {
+                return;
+            }
+
+            ConfigurationSetting setting = ConfigurationSetting.FromConfiguration(SettingsManager.Configuration);
+            AddItemNode(setting, node, false);
+            changed = true;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && ownedComponents != null)
+            {
+                ((IDisposable)ownedComponents).Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

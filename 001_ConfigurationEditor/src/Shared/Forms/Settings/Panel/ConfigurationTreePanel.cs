@@ -1,0 +1,224 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Shared.Core.Classes;
+using Shared.Core.Enum;
+using Shared.Core.Helpers;
+using Shared.Core.Interfaces;
+using Shared.Core.Settings;
+using Shared.Properties;
+
+namespace ConfigurationEditor
+{
+    internal sealed partial class ConfigurationTreePanel : UserControl, IDockPanel
+    {
+        #region Events
+
+        private void OnItemDrag(object sender, ItemDragEventArgs e)
+        {
+            if (readOnly) return;
+            dragSourceNode = (TreeNode)e.Item;
+            rootNode.SelectedNode = dragSourceNode;
+            DoDragDrop(e.Item, DragDropEffects.Move);
+        }
+
+        private void OnDragDrop(object sender, DragEventArgs e)
+        {
+            if (readOnly) return;
+            var point = rootNode.PointToClient(new Point(e.X, e.Y));
+            var node = rootNode.GetNodeAt(point);
+            rootNode.BeginUpdate();
+            try
+            {
+                var paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+                var isFileDrop = paths != null;
+                if (isFileDrop)
+                {
+                    foreach (var path in paths)
+                    {
+                        var config = SettingsManager.Instance.LoadConfig(path);
+                        InsertSettingNode(node, config, isFileDrop);
+                    }
+                    return;
+                }
+                var draggedNode = (ConfigurationSetting)dragSourceNode.Tag;
+                InsertSettingNode(node, draggedNode, false);
+            } finally
+            {
+                rootNode.EndUpdate();
+                dragSourceNode = null;
+            }
+        }
+
+        private void OnDragOver(object sender, DragEventArgs e)
+        {
+            if (readOnly) return;
+            var point = rootNode.PointToClient(new Point(e.X, e.Y));
+            rootNode.SelectedNode = rootNode.GetNodeAt(point);
+        }
+
+        private void OnDragEnter(object sender, DragEventArgs e)
+        {
+            if (readOnly) return;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : e.AllowedEffect;
+        }
+
+        private void OnEditToggled(object sender, EventArgs e)
+        {
+            SetEditEnabled(!GetEditEnabled());
+        }
+
+        private void OnDeleteClicked(object sender, EventArgs e)
+        {
+            var node = rootNode.SelectedNode;
+            if (node.Parent == null) return;
+            var item = node.Tag as ConfigurationSetting;
+            var rootNodes = rootNode.Nodes;
+            if (activeConfig.ConfigurationSettingList == null) activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
+            activeConfig.ConfigurationSettingList.Add(item);
+            var parentNodes = node.Parent.Nodes;
+            (node.Parent.Tag as ConfigurationSetting).SubConfigurationSettingsList.Remove(item);
+            parentNodes.Remove(node);
+            rootNodes.Add(node);
+            rootNode.SelectedNode = node;
+            changed = true;
+        }
+
+        private void OnAfterSelect(object sender, CancelEventArgs e)
+        {
+            var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
+            collapseButton.Visible = item.Type == ConfigurationType.File && !readOnly;
+            collapseButton.Checked = item.Inactive;
+            hintLabel.Enabled = !SettingsManager.HasConfiguration && !readOnly;
+        }
+
+        private void OnInactiveChanged(object sender, EventArgs e)
+        {
+            var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
+            item.Inactive = collapseButton.Checked;
+            rootNode.SelectedNode.ForeColor = item.Inactive ? Color.Gray : Color.FromName(KnownColor.WindowText.ToString());
+            changed = true;
+        }
+
+        private void OnExportClicked(object sender, EventArgs e)
+        {
+            var node = rootNode.SelectedNode;
+            if (node == null) return;
+            var item = (ConfigurationSetting)node.Tag;
+
+            if (item.Type != ConfigurationType.File) return;
+            var text = "";
+            if (!DialogHelper.SaveFile(AppHelper.GetConstant("C_CONFIG_EXTENSION"), AppHelper.GetConstant("C_CONFIGURATION"), ref text)) return;
+            SettingsManager.Instance.ExportConfig(item, text);
+        }
+
+        private void OnApplyClicked(object sender, EventArgs e)
+        {
+            var node = rootNode.SelectedNode;
+            if (node == null) return;
+            var item = (ConfigurationSetting)node.Tag;
+
+            if (item.Type != ConfigurationType.File) return;
+            SettingsManager.Configuration = ConfigurationSetting.FromConfiguration(item);
+        }
+
+        #endregion
+
+        #region Methods
+
+        private void InsertSettingNode(TreeNode node, ConfigurationSetting setting, bool fromFile = false)
+        {
+            if (readOnly) return;
+            TreeNodeCollection targetNodes;
+            var inner = (node != null ? node.Tag : null) as ConfigurationSetting;
+
+            if (inner != null && inner.Type != ConfigurationType.Folder)
+            {
+                if (node.Parent == null)
+                {
+                    targetNodes = rootNode.Nodes;
+                    if (activeConfig.ConfigurationSettingList == null) activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
+                    if (!fromFile) activeConfig.ConfigurationSettingList.Insert(node.Index + 1, setting);
+                }
+                else
+                {
+                    targetNodes = node.Parent.Nodes;
+                    var parentItem = (ConfigurationSetting)node.Parent.Tag;
+                    if (!fromFile) parentItem.SubConfigurationSettingsList.Insert(node.Index + 1, setting);
+                }
+            }
+            else
+            {
+                targetNodes = node != null ? node.Nodes : null;
+                if (!fromFile) inner.SubConfigurationSettingsList.Add(setting);
+            }
+
+            if (dragSourceNode != null)
+            {
+                TreeNodeCollection sourceNodes;
+                if (dragSourceNode.Parent == null)
+                {
+                    sourceNodes = rootNode.Nodes;
+                    if (activeConfig.ConfigurationSettingList == null) activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
+                    if (sourceNodes == targetNodes && node.Index <= dragSourceNode.Index)
+                        activeConfig.ConfigurationSettingList.RemoveAt(dragSourceNode.Index + 1);
+                    else
+                        activeConfig.ConfigurationSettingList.RemoveAt(dragSourceNode.Index);
+                }
+                else
+                {
+                    sourceNodes = dragSourceNode.Parent.Nodes;
+                    var sourceParent = (ConfigurationSetting)dragSourceNode.Parent.Tag;
+                    if (sourceNodes == targetNodes && node.Index <= dragSourceNode.Index)
+                        sourceParent.SubConfigurationSettingsList.RemoveAt(dragSourceNode.Index + 1);
+                    else
+                        sourceParent.SubConfigurationSettingsList.RemoveAt(dragSourceNode.Index);
+                }
+
+                sourceNodes.Remove(dragSourceNode);
+                if (inner.Type != ConfigurationType.Folder)
+                    targetNodes.Insert(node.Index + 1, dragSourceNode);
+                else
+                    targetNodes.Add(dragSourceNode);
+                rootNode.SelectedNode = dragSourceNode;
+            }
+            else if (inner != null)
+            {
+                AddItemNode(setting, inner.Type != ConfigurationType.Folder ? node.Parent : node, false);
+            }
+            else
+            {
+                AddItemNode(setting, null, false);
+            }
+
+            changed = true;
+        }
+
+        public bool GetEditEnabled()
+        {
+            return collapsed;
+        }
+
+        public void SetEditEnabled(bool value)
+        {
+            collapsed = value;
+            if (collapsed)
+            {
+                infoText.Image = Resources.ExpandImage;
+                infoText.Text = Resources.ExpandText;
+                infoText.ToolTipText = Resources.ExpandToolTip;
+                rootNode.CollapseAll();
+            }
+            else
+            {
+                infoText.Image = Resources.CollapseImage;
+                infoText.Text = Resources.CollapseText;
+                infoText.ToolTipText = Resources.CollapseToolTip;
+                rootNode.ExpandAll();
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,348 @@
+using OptionsForms;
+using ResourceStrings;
+using Shared.Core.Classes;
+using Shared.Core.Enum;
+using Shared.Core.Factories;
+using Shared.Core.Forms;
+using Shared.Core.Handlers;
+using Shared.Core.Helpers;
+using Shared.Core.Interfaces;
+using Shared.Core.Settings;
+using Shared.Properties;
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace ClientLauncher
+{
+    /// <summary>
+    /// Класс описывает главную форму приложения
+    /// </summary>
+    internal partial class MainForm : Form
+    {
+        #region Private API
+
+        /// <summary>
+        /// Обработчик события MouseDown значка в области уведомлений
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnNotifyIconMouseDown(object sender, MouseEventArgs e)
+        {
+            if(SettingsManager.Instance.App.LeftMouseOpen && e.Button == MouseButtons.Left)
+            {
+                InvokeHostMethod();
+            }
+        }
+
+        /// <summary>
+        /// Метод вызывает закрытый метод значка в области уведомлений
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InvokeHostMethod()
+        {
+            MethodInfo methodInfo = typeof(NotifyIcon).GetMethod(StringTable.AMpaP70mOl(7700), BindingFlags.Instance | BindingFlags.NonPublic);
+            methodInfo.Invoke(notifyIcon, null);
+        }
+
+        /// <summary>
+        /// Обработчик события OnCheckUpdatesClick
+        /// Проверяет наличие обновлений
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCheckUpdatesClick(object sender, EventArgs e)
+        {
+            CheckUpdatesForm.CheckUpdates((IWin32Window)this, (string)GetProductVersion());
+        }
+
+        /// <summary>
+        /// Обработчик события OnEscapeKeyPress
+        /// Закрывает форму по нажатию клавиши ESC
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnEscapeKeyPress(object sender, KeyPressEventArgs e)
+        {
+            if(e.KeyChar == (char) 27)
+            {
+                ConfirmCloseAllowed(true);
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Обработчик события AutoCheckUpdatesWork
+        /// Автоматическая проверка обновлений в отдельном потоке
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AutoCheckUpdatesWork(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                if(SettingsManager.Instance.App.AutoCheckUpdates)
+                {
+                    CheckUpdatesForm.AutoCheckUpdates((string)GetProductVersion());
+                }
+            }
+            catch(Exception ex)
+            {
+                ExceptionHandler.ShowException(ex, false);
+            }
+        }
+
+        /// <summary>
+        /// Обработчик события OnAutoCheckCompleted
+        /// Обновляет настройки проверки обновлений через 2 дня
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnAutoCheckCompleted(
+          object sender,
+          RunWorkerCompletedEventArgs e)
+        {
+            SettingsManager.Instance.LastDateTimeCheckUpdates = DateTime.Now;
+            SettingsManager.Instance.NextDateTimeCheckUpdates = SettingsManager.Instance.LastDateTimeCheckUpdates.AddDays(2.0);
+        }
+
+        /// <summary>
+        /// Обработчик события OnDonateClick
+        /// Вызывает окно "Поддержать проект"
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDonateClick(object sender, EventArgs e)
+        {
+            DonateFactory.ShowDonate();
+        }
+
+        /// <summary>
+        /// Обработчик события OnFacebookClick
+        /// Обработчик события OnLinkedInClick
+        /// Обработчик события OnWebSiteClick
+        /// Обработчик события OnContactClick
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnFacebookClick(object sender, EventArgs e)
+        {
+            AppHelper.ShowFacebook();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnLinkedInClick(object sender, EventArgs e)
+        {
+            AppHelper.ShowLinkedIn();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnWebSiteClick(object sender, EventArgs e)
+        {
+            AppHelper.ShowWebSite();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnContactClick(object sender, EventArgs e)
+        {
+            AppHelper.ShowContact();
+        }
+
+        /// <summary>
+        /// Метод распаковывает пакет данных и импортирует из него настройки
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnImportSettingsClick(object sender, EventArgs e)
+        {
+            OptionsDialog optionsDialog = new OptionsDialog();
+            SetPreferences(optionsDialog, true);
+            ApplyPreferenceChange(optionsDialog, true);
+            SetConfigurations(optionsDialog, true);
+            ApplyConfigurationChange(optionsDialog, true);
+            if(optionsDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+
+            string applicationFolder = Path.GetDirectoryName(Application.ExecutablePath);
+            if(applicationFolder == null)
+            {
+                return;
+            }
+
+            string unpackerPath = Path.Combine(applicationFolder, Resources.xYiXGCqL91());
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.DefaultExt = Resources.ztPXE2i8xP();
+            openFileDialog.Filter = Resources.cmeXkXXMws();
+            openFileDialog.Title = Resources.in2XmsYIZg();
+            openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            if(openFileDialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+
+            string tempFilePath = Path.GetTempFileName();
+            Process process = Process.Start(unpackerPath, string.Format(StringTable.AMpaP70mOl(7734), openFileDialog.FileName, tempFilePath));
+            if(process != null)
+            {
+                process.WaitForExit();
+            }
+
+            if(!File.Exists(tempFilePath))
+            {
+                return;
+            }
+
+            XmlDocument xmlDocument = new XmlDocument();
+            xmlDocument.Load(tempFilePath);
+            foreach(XmlNode childNode in xmlDocument.ChildNodes)
+            {
+                ReadSettingsNode(childNode, GetPreferences(optionsDialog), IsOperationAllowed(optionsDialog), GetConfigurations(optionsDialog), HasPendingChanges(optionsDialog));
+            }
+
+            ((IDockPanel)dockPanel).UpdatePanel();
+            File.Delete(tempFilePath);
+        }
+
+        /// <summary>
+        /// Выполняет разбор элемента пакета данных <see cref="XmlNode" /></summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReadSettingsNode(
+          XmlNode node,
+          bool readAppSettings,
+          bool readCodeTemplates,
+          bool readConfigurations,
+          bool readSubConfigurations)
+        {
+            foreach(XmlNode childNode in node.ChildNodes)
+            {
+                if(readAppSettings && AreStringsEqual(childNode.Name, Resources.rB4uly02FR()))
+                {
+                    ReadAppSettings(childNode);
+                    continue;
+                }
+
+                if(readConfigurations && (AreStringsEqual(childNode.Name, Resources.kYwXahKvqm()) || AreStringsEqual(childNode.Name, Resources.rQdXiigPBO())))
+                {
+                    ReadConfigurationNode(childNode);
+                    continue;
+                }
+
+                if(readCodeTemplates && AreStringsEqual(childNode.Name, Resources.CaiXLSxDpr()))
+                {
+                    ReadCodeTemplate(childNode);
+                    continue;
+                }
+
+                if(readSubConfigurations && AreStringsEqual(childNode.Name, Resources.M1TXRyNTe2()))
+                {
+                    ReadConfigurationSetting(childNode);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Обрабатывает конфигурационный элемент <see cref="ConfigurationSetting" />
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReadConfigurationSetting(XmlNode node)
+        {
+            ConfigurationSetting defaultSetting = (ConfigurationSetting)GetDefaultValue();
+            ConfigurationSetting configurationSetting = new ConfigurationSetting();
+            configurationSetting.Type = ConfigurationType.SubConfiguration;
+            foreach(XmlNode childNode in node.ChildNodes)
+            {
+                if(AreStringsEqual(childNode.Name, Resources.U0bXouHcf3()))
+                {
+                    configurationSetting.Name = childNode.InnerText;
+                }
+                else if(AreStringsEqual(childNode.Name, Resources.cvkXuSEFae()))
+                {
+                    configurationSetting.CommandLine = childNode.InnerText;
+                }
+                else if(AreStringsEqual(childNode.Name, Resources.Cm6uRR6wNZ()))
+                {
+                    configurationSetting.Arguments = childNode.InnerText;
+                }
+                else if(AreStringsEqual(childNode.Name, Resources.RPuXKHvsrg()))
+                {
+                    configurationSetting.Hotkey = new Hotkey(childNode.InnerText);
+                }
+            }
+
+            defaultSetting.SubConfigurationSettingsList.Add(configurationSetting);
+        }
+
+        /// <summary>
+        /// Возвращает конфигурационный элемент <see cref="ConfigurationSetting" />
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ConfigurationSetting GetOrCreateDefaultSetting()
+        {
+            ConfigurationSetting configurationSetting = null;
+            foreach(ConfigurationSetting configurationSetting1 in SettingsManager.Instance.Config.ConfigurationSettingList)
+            {
+                if(configurationSetting1.Type == ConfigurationType.Configuration && AreStringsEqual(configurationSetting1.Name, Resources.muxXgOKK8W()))
+                {
+                    configurationSetting = configurationSetting1;
+                    break;
+                }
+            }
+
+            if(configurationSetting != null)
+            {
+                return configurationSetting;
+            }
+
+            configurationSetting = new ConfigurationSetting();
+            configurationSetting.Type = ConfigurationType.Configuration;
+            configurationSetting.Name = Resources.muxXgOKK8W();
+            SettingsManager.Instance.Config.ConfigurationSettingList.Add(configurationSetting);
+            return configurationSetting;
+        }
+
+        /// <summary>
+        /// Обрабатывает конфигурационный элемент <see cref="CodeTemplateSetting" />
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReadCodeTemplate(XmlNode node)
+        {
+            CodeTemplateSetting setting = new CodeTemplateSetting();
+            foreach(XmlNode childNode in node.ChildNodes)
+            {
+                if(AreStringsEqual(childNode.Name, Resources.U0bXouHcf3()))
+                {
+                    setting.Name = childNode.InnerText;
+                    setting.ToolTip = childNode.InnerText;
+                }
+                else if(AreStringsEqual(childNode.Name, Resources.oq5XcJNvkW()))
+                {
+                    setting.Code = childNode.InnerText;
+                }
+                else if(AreStringsEqual(childNode.Name, Resources.RPuXKHvsrg()))
+                {
+                    setting.Hotkey = new Hotkey(childNode.InnerText);
+                }
+            }
+
+            SettingsManager.Instance.CodeTemplates.Settings.Add(setting);
+        }
+
+        /// <summary>
+        /// Обрабатывает элемент конфигурации <see cref="XmlNode" />
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReadConfigurationNode(XmlNode node)
+        {
+            ConfigurationSetting configurationSetting = (ConfigurationSetting)GetDefaultValue();
+            if(AreStringsEqual(node.Name, Resources.kYwXahKvqm()))
+            {
+                ReadConfigurationNode(node, configurationSetting);
+            }
+            else if(AreStringsEqual(node.Name, Resources.rQdXiigPBO()))
+            {
+                ReadConfigurationSetting(node, configurationSetting);
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,143 @@
+using TALNENIX.Core;
+using TALNENIX.Core.Classes;
+using TALNENIX.Core.ClientManagement;
+using TALNENIX.Core.Enum;
+using TALNENIX.Core.Exceptions;
+using TALNENIX.Core.Extensions;
+using TALNENIX.Core.Helpers;
+using TALNENIX.Core.Handlers;
+using TALNENIX.Core.Settings;
+using TALNENIX.Core.Factories;
+using ClientLauncher;
+using System;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using System.IO;
+using System.Runtime.CompilerServices;
+
+namespace Startup
+{
+    internal static class Launcher
+    {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void StartApplication(object o)
+		{
+			try
+			{
+				ExecutionType et = AppHelper.GetExecutionType((string[])o);
+
+				Mutex mutex = new Mutex(true, "C0D5E29B-6112-4A77-8138-448D1A266517");
+				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+
+				if (mutex.WaitOne(0, false) || et.CompareTo(ExecutionType.File) >= 0)
+				{
+					Application.EnableVisualStyles();
+					Application.SetCompatibleTextRenderingDefault(false);
+					Application.ApplicationExit += delegate (System.Object sender, System.EventArgs eventArgs)
+					{
+						SettingsManager.Instance.UnlockSharedConfigMode();
+					};
+
+					ConfigurationSetting configurationSetting = null;
+
+					switch (et)
+					{
+						case ExecutionType.Editor:
+						case ExecutionType.EditorShared:
+							if (!FormFactory.ShowEula()) return;
+							Application.Run(new MainForm());
+							break;
+						case ExecutionType.File:
+							string fileName = ((string[])o)[0].Substring(6).Trim('"');
+							if (Path.GetExtension(fileName).Equals(Constants.VB6ConfigFileExtension, StringComparison.CurrentCultureIgnoreCase))
+							{
+								Application.Run(FormFactory.CreateFileForm(fileName, null));
+							}
+							else if (Path.GetExtension(fileName).Equals(Constants.VB6ObjectConfigFileExtension, StringComparison.CurrentCultureIgnoreCase))
+							{
+								Application.Run(FormFactory.CreateObjectFileForm(fileName));
+							}
+							else if (Path.GetExtension(fileName).Equals(Constants.VB6LicenseConfigFileExtension, StringComparison.CurrentCultureIgnoreCase))
+							{
+								Application.Run(FormFactory.CreateLicenseFileForm(fileName));
+							}
+							break;
+						case ExecutionType.FileCompare:
+							SettingsManager.Instance.LoadSettings();
+							Application.Run(FormFactory.CreateCompare(((string[])o)[0].Substring(6).Trim('"'), ((string[])o)[1].Substring(7).Trim('"')));
+							break;
+						case ExecutionType.Split:
+							SettingsManager.Instance.LoadSettings();
+							FileHelper.SplitFile(((string[])o)[0].Substring(7).Trim('"'));
+							break;
+						case ExecutionType.Join:
+							SettingsManager.Instance.LoadSettings();
+							FileHelper.JoinFiles(((string[])o)[0].Substring(6).Trim('"'));
+							break;
+						case ExecutionType.Editing:
+							SettingsManager.Instance.LoadSettings();
+							configurationSetting = SettingsManager.Instance.FindConfiguration(((string[])o)[0].Substring(4).Trim('"'));
+							if (configurationSetting != null)
+							{
+								Application.Run(WorkbenchFactory.CreateModalWorkbench(configurationSetting));
+							}
+							break;
+						case ExecutionType.Startup:
+							SettingsManager.Instance.LoadSettings();
+							configurationSetting = SettingsManager.Instance.LoadConfig((string)((string[])o)[0]);
+							if (configurationSetting != null)
+							{
+								Application.Run(WorkbenchFactory.CreateModalWorkbench(configurationSetting));
+							}
+							break;
+						case ExecutionType.MainClient:
+							SettingsManager.Instance.LoadSettings();
+							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])o)[0].Substring(4).Trim('"'));
+							if (configurationSetting != null)
+							{
+								ClientManager.Instance.StartClassicClient(configurationSetting);
+							}
+							break;
+						case ExecutionType.MainClientWindows:
+							SettingsManager.Instance.LoadSettings();
+							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])o)[0].Substring(4).Trim('"'));
+							if (configurationSetting != null)
+							{
+								ClientManager.Instance.StartWindowsClient(configurationSetting);
+							}
+							break;
+						case ExecutionType.MainClientWeb:
+							SettingsManager.Instance.LoadSettings();
+							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])o)[0].Substring(4).Trim('"'));
+							if (configurationSetting != null)
+							{
+								ClientManager.Instance.StartWebClient(configurationSetting);
+							}
+							break;
+						default:
+							Application.Run(new MainForm());
+							break;
+					}
+				}
+				else
+				{
+					Messages.Warning(
+						AppHelper.GetConstant(
+							TALNENIX.Core.Constants.Strings.Message_Application_Already_Running,
+							AppHelper.GetConstant(TALNENIX.Core.Constants.Strings.Application_Caption))); ;
+				}
+
+			}
+			catch (LockException exLock)
+			{
+				Messages.Error(exLock.Message);
+			}
+			catch (Exception ex)
+			{
+				SettingsManager.Instance.UnlockSharedConfigMode();
+				ExceptionHandler.ShowException(ex, false);
+			}
+		}
+    }
+}

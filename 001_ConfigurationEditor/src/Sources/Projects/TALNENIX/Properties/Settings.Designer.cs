@@ -1,0 +1,24 @@
+#pragma warning disable 1591
+
+namespace TALNENIX.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.10.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance;
+        
+        public static Settings Default {
+			get {
+				return defaultInstance;
+			}
+		}
+
+		static Settings() {
+            defaultInstance = ((Settings)(global::System.Configuration.SettingsBase.Synchronized(new Settings())));
+        }
+    }
+}
+
+#pragma warning restore 1591

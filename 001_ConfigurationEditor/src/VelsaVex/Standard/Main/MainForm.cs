@@ -1,0 +1,191 @@
+using System;
+using System.Drawing;
+
+namespace ClientLauncher
+{
+    internal partial class MainForm : System.Windows.Forms.Form
+    {
+        // Methods
+        private int GetWidestItemWidth(System.Windows.Forms.ComboBox comboBox)
+        {
+            int width = 150;
+            foreach (var item in comboBox.Items)
+            {
+                var size = System.Windows.Forms.TextRenderer.MeasureText(item.ToString(), comboBox.Font);
+                if (size.Width > width)
+                    width = size.Width;
+            }
+            return width;
+        }
+
+        private void OnConfigureToggled(object sender, EventArgs e)
+        {
+            var menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
+            if (menuItem == null)
+                return;
+            menuItem.Checked = !menuItem.Checked;
+            ((Shared.Core.Settings.ConfigurationSetting)menuItem.Tag).Configure = menuItem.Checked;
+        }
+
+        private void OnTarget2WithCompanyClicked(object sender, EventArgs e)
+        {
+            var menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
+            if (menuItem != null)
+                ((Shared.Core.Settings.ConfigurationSetting)menuItem.Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.MarketingClient, company: menuItem.ToolTipText);
+        }
+
+        private void OnCompanyChanged(object sender, EventArgs e)
+        {
+            var comboBox = (System.Windows.Forms.ToolStripComboBox)sender;
+            if (comboBox != null)
+                ((Shared.Core.Settings.ConfigurationSetting)comboBox.Tag).Company = comboBox.Text;
+        }
+
+        private void InitializeMenuItem(Shared.Core.Settings.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem menuItem)
+        {
+            menuItem.Image = setting.ClassicClientBitmap;
+            menuItem.ImageTransparentColor = Color.Magenta;
+            menuItem.Tag = setting;
+            menuItem.MouseDown += OnMenuMouseDown;
+            menuItem.Click += OnTarget1Clicked;
+        }
+
+        private void OnMenuMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            IsInitialized = e.Button == System.Windows.Forms.MouseButtons.Right;
+        }
+
+        private void OnTarget1Clicked(object sender, EventArgs e)
+        {
+            if (IsInitialized)
+                AddConfigurationMenuItem(sender);
+            else
+                ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.ClassicClient);
+        }
+
+        private void OnTarget2Clicked(object sender, EventArgs e)
+        {
+            if (!IsInitialized)
+                ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.MarketingClient);
+            else
+                AddConfigurationMenuItem(sender);
+        }
+
+        private void OnTarget4Clicked(object sender, EventArgs e)
+        {
+            if (IsInitialized)
+                AddConfigurationMenuItem(sender);
+            else
+                ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.DataGateway);
+        }
+
+        private void OnOpenSettingsClicked(object sender, EventArgs e)
+        {
+            var menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
+            OpenDbManagerWithSettings((Shared.Core.Settings.ConfigurationSetting)menuItem.Tag);
+        }
+
+        private void OnNewWorkbenchClicked(object sender, EventArgs e)
+        {
+            Shared.Core.Factories.WorkbenchFactory.StartNewWorkbench((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag);
+        }
+
+        private void OnTarget3Clicked(object sender, EventArgs e) => ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.ErrorReport);
+
+        private void OnTarget6Clicked(object sender, EventArgs e) => ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.Utilities);
+
+        private void OnTarget7Clicked(object sender, EventArgs e) => ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.DataImport);
+
+        private void AddConfigurationMenuItem(object sender)
+        {
+            var menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
+            var setting = (Shared.Core.Settings.ConfigurationSetting)menuItem.Tag;
+
+            var existing = Shared.Core.Classes.SettingsManager.Instance.FindConfiguration(setting.ConfigID, Shared.Core.Classes.SettingsManager.Instance.SharedConfig.ConfigurationSettingList);
+            if (!(existing is null))
+                return;
+
+            setting = ReadConfiguration(setting);
+
+            if (setting.ClientType == Shared.Core.Enum.ClientType.Live || setting.Type == Shared.Core.Enum.ConfigurationType.Type3)
+                menuItem.Text = setting.Name;
+        }
+
+        public void BuildConfigurationEntry(Shared.Core.Settings.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem parent)
+        {
+            var menuItem = new System.Windows.Forms.ToolStripMenuItem(setting.Name);
+            menuItem.Image = setting.ThirdPartyBitmap;
+            menuItem.ImageTransparentColor = Color.Magenta;
+            menuItem.Tag = setting;
+            menuItem.Click += OnTarget1Clicked;
+            menuItem.MouseDown += OnMenuMouseDown;
+
+            if (parent != null)
+                AddItemToParent(parent, menuItem);
+            else
+            {
+                ExecuteItemAction(menuItem);
+                ItemCount++;
+            }
+        }
+
+        public void AddSeparatorItem(Shared.Core.Settings.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem parent)
+        {
+            var separator = new System.Windows.Forms.ToolStripSeparator();
+            separator.Tag = setting;
+
+            if (parent != null)
+                AddItemToParent(parent, separator);
+            else
+            {
+                ExecuteItemAction(separator);
+                ItemCount++;
+            }
+        }
+
+        private void AddItemToParent(System.Windows.Forms.ToolStripMenuItem childOf, System.Windows.Forms.ToolStripItem node)
+        {
+            try
+            {
+                childOf.DropDownItems.Add(node);
+            }
+            catch (Exception)
+            {
+                BackupCache.Invoke(new Action(() => childOf.DropDownItems.Add(node)));
+            }
+        }
+
+        // Override
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            // Settings Stuff
+            ApplyHotkeySettings(true);
+
+            // Event Handler
+            MenuEntryFortyFour.Click += OnMenuEntryFortyFourClicked;
+
+            RebuildMenu(true);
+            StartWorker(MenuEntrySixteen);
+            UpdateHookState();
+        }
+
+        protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e)
+        {
+            e.Cancel = ConfirmCloseAllowed(e.CloseReason == System.Windows.Forms.CloseReason.UserClosing);
+            base.OnFormClosing(e);
+        }
+
+        // Properties
+        public bool Tracking
+        {
+            get => MenuEntryTwo.Checked;
+            set
+            {
+                ApplyHotkeySettings(value);
+                notifyIcon.ShowBalloonTip(10000);
+            }
+        }
+    }
+}

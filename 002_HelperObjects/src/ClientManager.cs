@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Windows.Forms;
+using TALNENIX.Win32;
+
+namespace TALNENIX.Management
+{
+    public class Client
+    {
+        ClientSetting setting;
+        Process application;
+        ConfigurationSetting config;
+
+        public ClientSetting Setting
+        {
+            get
+            {
+                return setting;
+            }
+            set
+            {
+                setting = value;
+            }
+        }
+        public Process Application
+        {
+            get
+            {
+                return application;
+            }
+            set
+            {
+                application = value;
+            }
+        }
+        public ConfigurationSetting Config
+        {
+            get
+            {
+                return config;
+            }
+            set
+            {
+                config = value;
+            }
+        }
+    }
+    public class ClientManager
+    {
+        static ClientManager instance;
+        List<Client> clients;
+
+        public static ClientManager Instance
+        {
+            get
+            {
+                if (instance == null)
+                    instance = new ClientManager();
+                return instance;
+            }
+        }
+
+        ClientManager()
+        {
+            clients = new List<Client>();
+        }
+
+        public void AddProcess(ClientSetting setting, ConfigurationSetting config, Process application)
+        {
+            Client client = new Client();
+            client.Setting = setting;
+            client.Config = config;
+            client.Application = application;
+
+            clients.Add(client);
+        }
+        public void RemoveProcess(Process application)
+        {
+            foreach (Client client in clients)
+            {
+                if (client.Application == application)
+                {
+                    clients.Remove(client);
+                    break;
+                }
+            }
+        }
+        public bool IsAvailable(ClientSetting setting, ConfigurationSetting config)
+        {
+            //Check if there is a process running with that client setting
+            if (config.Server == null || config.Server == "")
+            {
+                foreach (Client client in clients)
+                {
+                    if (client.Setting == setting)             //Check if the configurations match, if this process is using the same database then ofcourse the same client has to be used
+                    {
+                        if (client.Config.Server == null || client.Config.Server == "")
+                        {
+                            if (client.Config != config)
+                                return false;
+                        }
+                    }
+                }
+            }
+            return true;
+        }
+        public bool IsRunning(ClientSetting setting)
+        {
+            foreach (Client client in clients)
+            {
+                if (client.Setting == setting)
+                    return true;
+            }
+            return false;
+        }
+        public ConfigurationSetting GetConfigFromProcess(Process process)
+        {
+            foreach (Client client in clients)
+            {
+                if (client.Application.Id == process.Id)
+                    return client.Config;
+            }
+            return null;
+        }
+
+        public void CreateProcess(ConfigurationSetting config)
+        {
+            if (config.Type == ConfigurationType.ThirdParty)
+            {
+                ProcessStartInfo process = new ProcessStartInfo(config.CommandLine, config.Arguments);
+                Process.Start(process);
+            }
+            else if (config.Type == ConfigurationType.DynamicsNAV)
+            {
+                ProcessStartInfo process = new ProcessStartInfo();
+                ClientSetting clientSetting = null;
+                foreach (ClientSetting setting in SettingsManager.Instance.Config.ClientSettingsList)
+                {
+                    if (setting.Key.Equals(config.Client) && IsAvailable(setting, config))
+                    {
+                        clientSetting = setting;
+                        break;
+                    }
+                }
+                if (clientSetting != null)
+                {
+                    process.FileName = clientSetting.Location;
+                    process.Arguments = config.Arguments;
+                    Process runningProcess = System.Diagnostics.Process.Start(process);
+
+                    if (config.ClientType != ClientType.RTC)
+                    {
+                        try
+                        {
+                            IntPtr winHandle = IntPtr.Zero;
+                            while (winHandle == IntPtr.Zero)
+                            {
+                                //Wait until the application is in idle before trying to get the handle
+                                runningProcess.WaitForInputIdle();
+
+                                //Refresh the process info and retry to get the handle
+                                runningProcess.Refresh();
+                                winHandle = WinAPI.GetWindow(runningProcess.MainWindowHandle, 6);
+                            }
+                            //Wait until we get notification if the process has exited
+                            runningProcess.EnableRaisingEvents = true;
+                            runningProcess.Exited += new EventHandler(process_Exited);
+
+                            //Add this process to the list
+                            AddProcess(clientSetting, config, runningProcess);
+
+                            //Perform the credential insert unless it uses NT Authentication
+                            if (!config.NTAuthentication)
+                                TALNENIXFunctions.InsertCredentials(winHandle);
+                        }
+                        catch
+                        {
+                            //If the process is starting with login page(as in 3.70a) or if nav is not installed properly
+                            //there is no window handle. So in these cases don't do anything.
+                        }
+                    }
+                }
+                else
+                    Messages.Message(FocusWindow, Properties.Resources.NoMoreClientsAvailable);
+            }
+        }
+
+        private void process_Exited(object sender, EventArgs e)
+        {
+            Process process = (Process)sender;
+            RemoveProcess(process);
+        }
+
+        private IWin32Window FocusWindow
+        {
+            get
+            {
+                IntPtr handle = WinAPI.GetForegroundWindow();
+                return new UnmanagedWindow(handle);
+            }
+        }
+
+    }
+}

@@ -1,0 +1,20 @@
+namespace TALNENIX.Management
+{
+    public enum ClientType
+    {
+
+        /// <summary>
+        /// Native Client
+        /// </summary>
+        Native = 0,
+        /// <summary>
+        /// SQL Client
+        /// </summary>
+        SQL = 1,
+        /// <summary>
+        /// RoleTailored Client
+        /// </summary>
+        RTC = 2
+
+    }
+}

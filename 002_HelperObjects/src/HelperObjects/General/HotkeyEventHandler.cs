@@ -1,0 +1,4 @@
+namespace TALNENIX.Management
+{
+	public delegate void HotkeyEventHandler(object Sender, int id);
+}
