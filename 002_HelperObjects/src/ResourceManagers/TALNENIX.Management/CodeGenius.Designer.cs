@@ -8,4 +8,24 @@ namespace TALNENIX.Management.CodeGenius {
     /// <remarks/>
     [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
     public delegate void IsNewVersionAvailableCompletedEventHandler(object sender, IsNewVersionAvailableCompletedEventArgs e);
+    
+    /// <remarks/>
+    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
+    public partial class IsNewVersionAvailableCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal IsNewVersionAvailableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+    }
 }

@@ -214,7 +214,7 @@ namespace TALNENIX.Management
 
             while (iStart != -1)
             {
-                iStart = text.IndexOf(Properties.Resources.VariableStart, iIndex);
+                iStart = text.IndexOf(Properties.Resources.VariableStart, Math.Min(iIndex, text.Length));
                 if (iStart > -1)
                 {
                     iIndex = iStart + 1;

@@ -10,6 +10,7 @@ namespace TALNENIX.Management
         public ConfigurationSettings()
         {
             configurationSettingList = new List<ConfigurationSetting>();
+            clientSettingList = new List<ClientSetting>();
         }
 
         public List<ConfigurationSetting> ConfigurationSettingList

@@ -1,0 +1,19 @@
+namespace TALNENIX.Management
+{
+    public class BaseSettings
+    {
+        int version;
+
+        public int Version
+        {
+            get
+            {
+                return version;
+            }
+            set
+            {
+                version = value;
+            }
+        }
+    }
+}
