@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Shared.Core.Classes;
-using Shared.Core.Enum;
-using Shared.Core.Interfaces;
-using Shared.Core.Settings;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
 
 namespace ConfigurationEditor
 {

@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using InputDialogs;
 using ResourceStrings;
-using Shared.Core.Classes;
-using Shared.Core.Helpers;
-using Shared.Core.Interfaces;
-using Shared.Core.Settings;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 
 namespace CodeSmart.Ui
 {

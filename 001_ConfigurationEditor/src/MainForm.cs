@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ResourceStrings;
-using Shared.Core.Classes;
-using Shared.Core.Enum;
-using Shared.Core.Helpers;
-using Shared.Core.Settings;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
 
 namespace ClientLauncher;
 
@@ -82,7 +82,7 @@ internal partial class MainForm : Form
     private ToolStripMenuItem CreateSettingMenuItem(ConfigurationSetting setting, ToolStripMenuItem parent, bool skipCount = false)
     {
         ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(setting.Name);
-        SetItemImage(toolStripMenuItem, Shared.Properties.Resources.folder);
+        SetItemImage(toolStripMenuItem, TALNENIX.Properties.Resources.folder);
         SetItemStyle(toolStripMenuItem, GetFolderItemStyle());
         SetItemTag(toolStripMenuItem, setting);
         if (parent == null)
@@ -151,7 +151,7 @@ internal partial class MainForm : Form
         SetItemTag(item, setting);
         AddClickHandler(item, OnNewWorkbenchClicked);
         SetToolTipText(item, FormatMenuText(setting.Name, StringTable.GetString(7264), AppHelper.GetConstant(StringTable.GetString(7274))));
-        SetItemImage(item, Shared.Properties.Resources.DefaultClientImage);
+        SetItemImage(item, TALNENIX.Properties.Resources.DefaultClientImage);
         SetItemStyle(item, GetDefaultItemStyle());
     }
 

@@ -5,7 +5,7 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-using Shared.Core.Handlers;
+using TALNENIX.Management;
 using ResourceStrings;
 
 namespace InputDialogs
@@ -27,8 +27,6 @@ namespace InputDialogs
     [MethodImpl(MethodImplOptions.NoInlining)]
     public InputDialog()
     {
-      InputDialog.InitializeEnvironment();
-      InputDialog.ahA261LVlxmeIcJ8tRC(this);
       this.InitializeComponent();
     }
 
@@ -36,7 +34,7 @@ namespace InputDialogs
     public string GetTitle() => (string) InputDialog.ReadControlText((object) this.titleTextBox);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void SetTitle(string o) => InputDialog.WriteControlText((object) this.titleTextBox, o);
+    public void FeskCPacyk(string o) => InputDialog.WriteControlText((object) this.titleTextBox, o);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string GetValue() => (string) InputDialog.ReadControlText((object) this.valueTextBox);
@@ -73,7 +71,7 @@ namespace InputDialogs
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
-      ComponentResourceManager componentResourceManager = new ComponentResourceManager(InputDialog.ToSystemType(InputDialog.GetTypeHandle(33554445)));
+      ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(InputDialog));
       this.titleLabel = new Label();
       this.titleTextBox = new TextBox();
       this.valueLabel = new Label();
@@ -177,12 +175,6 @@ namespace InputDialogs
       InputDialog.PerformControlLayout((object) this);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void InitializeEnvironment()
-    {
-      Bootstrap.Bootstrapper.XQDA6CHzMUNiM();
-    }
-
     internal static object ReadControlText(object o) => (object) ((Control) o).Text;
 
     internal static void WriteControlText(object o, object aq) => ((Control) o).Text = (string) aq;
@@ -192,10 +184,6 @@ namespace InputDialogs
     internal static void WriteListIndex(object o, int aq) => ((ListControl) o).SelectedIndex = aq;
 
     internal static void DisposeObject(object o) => ((IDisposable) o).Dispose();
-
-    internal static RuntimeTypeHandle GetTypeHandle(int token) => TypeHandleResolver.HandleResolver.wiHA6ClZaY34I(token);
-
-    internal static Type ToSystemType(RuntimeTypeHandle o) => Type.GetTypeFromHandle(o);
 
     internal static void SuspendControlLayout(object o) => ((Control) o).SuspendLayout();
 

@@ -247,7 +247,7 @@ namespace ClientLauncher {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static int GetRecentItemCount(object o) {
-    return (((System.Collections.Generic.List<Shared.Core.Settings.RecentlyUsedSetting>)o).Count);
+    return (((System.Collections.Generic.List<TALNENIX.Management.RecentlyUsedSetting>)o).Count);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void DisposeForm(object o, bool aq) {

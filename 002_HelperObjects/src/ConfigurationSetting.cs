@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 
 namespace TALNENIX.Management
 {
@@ -30,9 +31,52 @@ namespace TALNENIX.Management
         string commandLine;
         string arguments;
 
+        string configID;
+        string serviceTier;
+        string instanceName;
+        string configFileName;
+        bool runAsAdministrator;
+        bool useOldEditor;
+        bool generateSymbolReference;
+        string webServer;
+        string webPort;
+        string webInstanceName;
+        string helpServerName;
+        string helpPortNo;
+        string tenant;
+        string sourceControlFolder;
+        MenuDefault menuDefault;
+
         public ConfigurationSetting()
         {
             subConfigurationSettingsList = new List<ConfigurationSetting>();
+            configID = Guid.NewGuid().ToString();
+        }
+
+        /// <summary>
+        /// A copy of a configuration and its sub-configurations, with new ids
+        /// </summary>
+        public static ConfigurationSetting FromConfiguration(ConfigurationSetting configuration)
+        {
+            XmlSerializer serializer = new XmlSerializer(typeof(ConfigurationSetting));
+            StringWriter writer = new StringWriter();
+            serializer.Serialize(writer, configuration);
+            ConfigurationSetting copy = (ConfigurationSetting)serializer.Deserialize(new StringReader(writer.ToString()));
+            copy.NewIds();
+            return copy;
+        }
+
+        void NewIds()
+        {
+            configID = Guid.NewGuid().ToString();
+            foreach (ConfigurationSetting setting in subConfigurationSettingsList)
+                setting.NewIds();
+        }
+
+        public string ConfigID
+        {
+            get { return configID; }
+            set { configID = value; }
         }
 
         public List<ConfigurationSetting> SubConfigurationSettingsList
@@ -87,6 +131,14 @@ namespace TALNENIX.Management
             }
         }
 
+        /// <summary>
+        /// The zup file the classic client uses: ZupFileName, or the name when none is given
+        /// </summary>
+        public string FileNameZupFile
+        {
+            get { return string.IsNullOrEmpty(zupFileName) ? name : zupFileName; }
+        }
+
         public string Client
         {
             get
@@ -117,6 +169,109 @@ namespace TALNENIX.Management
                 clientType = value;
             }
         }
+        /// <summary>
+        /// The executables of the configuration's clients (Client holds their keys), separated by ";"
+        /// </summary>
+        public string ClientId
+        {
+            get
+            {
+                List<string> locations = new List<string>();
+                foreach (string key in Clients)
+                {
+                    ClientSetting setting = SettingsManager.Instance.Config.ClientSettingsList.Find(c => c.Key == key);
+                    locations.Add(setting == null ? "" : setting.Location);
+                }
+                return string.Join(";", locations);
+            }
+        }
+
+        string[] Clients
+        {
+            get { return (client ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries); }
+        }
+
+        /// <summary>
+        /// The first of the configuration's clients that is a Windows client (or a classic client)
+        /// </summary>
+        ClientSetting FindClient(bool windows)
+        {
+            foreach (string key in Clients)
+            {
+                ClientSetting setting = SettingsManager.Instance.Config.ClientSettingsList.Find(c => c.Key == key);
+                if (setting != null && (setting.ClientType() == ClientType.RTC) == windows)
+                    return setting;
+            }
+            return null;
+        }
+
+        public bool IsClassicClient
+        {
+            get { return FindClient(false) != null; }
+        }
+        public bool IsWindowsClient
+        {
+            get { return FindClient(true) != null; }
+        }
+        /// <summary>
+        /// The Windows client is Dynamics NAV 2013 (7.0) or later
+        /// </summary>
+        public bool IsNav70
+        {
+            get
+            {
+                ClientSetting setting = FindClient(true);
+                Version version;
+                return setting != null && Version.TryParse(setting.Version, out version) && version.Major >= 7;
+            }
+        }
+        public bool IsMenuClassicClient
+        {
+            get { return IsClassicClient && (menuDefault == MenuDefault.Embedded || menuDefault == MenuDefault.MstscAdmin); }
+        }
+        public bool IsMenuWindowsClient
+        {
+            get { return IsWindowsClient && (menuDefault == MenuDefault.Embedded || menuDefault == MenuDefault.VmConnect); }
+        }
+        public bool IsWorkbench
+        {
+            get { return menuDefault == MenuDefault.Console; }
+        }
+        public string ClassicClientName
+        {
+            get { ClientSetting setting = FindClient(false); return setting == null ? "" : setting.Key; }
+        }
+        public string WindowsClientName
+        {
+            get { ClientSetting setting = FindClient(true); return setting == null ? "" : setting.Key; }
+        }
+        public Bitmap ClassicClientBitmap
+        {
+            get { ClientSetting setting = FindClient(false); return setting == null ? null : IconOf(setting.Location); }
+        }
+        public Bitmap WindowsClientBitmap
+        {
+            get { ClientSetting setting = FindClient(true); return setting == null ? null : IconOf(setting.Location); }
+        }
+        /// <summary>
+        /// The debugger runs in the Windows client
+        /// </summary>
+        public Bitmap DebuggerBitmap
+        {
+            get { return WindowsClientBitmap; }
+        }
+        public Bitmap ThirdPartyBitmap
+        {
+            get { return IconOf(commandLine); }
+        }
+
+        static Bitmap IconOf(string path)
+        {
+            if (string.IsNullOrEmpty(path) || !File.Exists(path))
+                return null;
+            return Icon.ExtractAssociatedIcon(path).ToBitmap();
+        }
+
         public string Server
         {
             get
@@ -149,6 +304,76 @@ namespace TALNENIX.Management
             {
                 profile = value;
             }
+        }
+        public string ServiceTier
+        {
+            get { return serviceTier; }
+            set { serviceTier = value; }
+        }
+        public string InstanceName
+        {
+            get { return instanceName; }
+            set { instanceName = value; }
+        }
+        public string ConfigFileName
+        {
+            get { return configFileName; }
+            set { configFileName = value; }
+        }
+        public bool RunAsAdministrator
+        {
+            get { return runAsAdministrator; }
+            set { runAsAdministrator = value; }
+        }
+        public bool UseOldEditor
+        {
+            get { return useOldEditor; }
+            set { useOldEditor = value; }
+        }
+        public bool GenerateSymbolReference
+        {
+            get { return generateSymbolReference; }
+            set { generateSymbolReference = value; }
+        }
+        public string WebServer
+        {
+            get { return webServer; }
+            set { webServer = value; }
+        }
+        public string WebPort
+        {
+            get { return webPort; }
+            set { webPort = value; }
+        }
+        public string WebInstanceName
+        {
+            get { return webInstanceName; }
+            set { webInstanceName = value; }
+        }
+        public string HelpServerName
+        {
+            get { return helpServerName; }
+            set { helpServerName = value; }
+        }
+        public string HelpPortNo
+        {
+            get { return helpPortNo; }
+            set { helpPortNo = value; }
+        }
+        public string Tenant
+        {
+            get { return tenant; }
+            set { tenant = value; }
+        }
+        public string SourceControlFolder
+        {
+            get { return sourceControlFolder; }
+            set { sourceControlFolder = value; }
+        }
+        public MenuDefault MenuDefault
+        {
+            get { return menuDefault; }
+            set { menuDefault = value; }
         }
         public bool Configure
         {
@@ -290,11 +515,8 @@ namespace TALNENIX.Management
                     }
                     else
                     {
-                        //Check if there is a zup file or not
-                        if (zupFileName != "" && zupFileName != null)
-                            parameters = string.Format(Properties.Resources.ZupParameter, Path.Combine(SettingsManager.Instance.App.ZupFolder, zupFileName), BuildDimensions(System.Windows.Forms.Screen.PrimaryScreen.Bounds));
-                        else
-                            parameters = string.Format(Properties.Resources.ZupParameter, Path.Combine(SettingsManager.Instance.App.ZupFolder, name), BuildDimensions(System.Windows.Forms.Screen.PrimaryScreen.Bounds));
+                        //The zup file and the screen size
+                        parameters = string.Format(Properties.Resources.ZupParameter, Path.Combine(SettingsManager.Instance.App.ZupFolder, FileNameZupFile), BuildDimensions(System.Windows.Forms.Screen.PrimaryScreen.Bounds));
 
                         //Check if this should use NT or SQL Authentication 
                         if (ntauthentication || clientType == ClientType.SQL)

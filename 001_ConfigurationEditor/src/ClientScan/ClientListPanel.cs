@@ -7,10 +7,10 @@ using System.IO;
 using System.Windows.Forms;
 using FileVersionTools;
 using ResourceStrings;
-using Shared.Core.Classes;
-using Shared.Core.Helpers;
-using Shared.Core.Interfaces;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 
 namespace ClientScan
 {
@@ -87,13 +87,13 @@ namespace ClientScan
 		public void UpdateSettings()
 		{
 			if (SettingsManager.Instance.Config.ClientSettingsList == null)
-				SettingsManager.Instance.Config.ClientSettingsList = new List<Shared.Core.Settings.ClientSetting>();
+				SettingsManager.Instance.Config.ClientSettingsList = new List<TALNENIX.Management.ClientSetting>();
 			else
 				SettingsManager.Instance.Config.ClientSettingsList.Clear();
 
 			foreach (ListViewItem lvi in listView.Items)
 			{
-				var setting = new Shared.Core.Settings.ClientSetting();
+				var setting = new TALNENIX.Management.ClientSetting();
 				setting.Key = lvi.SubItems[0].Text;
 				setting.Location = lvi.SubItems[1].Text;
 				setting.Version = lvi.SubItems[2].Text;

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Shared.Core.Classes;
-using Shared.Core.Helpers;
-using Shared.Core.Settings;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 
 namespace ConfigurationEditor
 {
-    internal sealed partial class ConfigurationTreePanel : UserControl, Shared.Core.Interfaces.IDockPanel
+    internal sealed partial class ConfigurationTreePanel : UserControl, TALNENIX.Management.IDockPanel
     {
         private bool changed;
         private bool collapsed;
@@ -175,21 +175,21 @@ namespace ConfigurationEditor
             {
                 foreach (ConfigurationSetting setting in settings)
                 {
-                    if (setting.Type == Shared.Core.Enum.ConfigurationType.Platform)
+                    if (setting.Type == TALNENIX.Management.ConfigurationType.Platform)
                     {
                         TreeNode groupNode = AddGroupNode(setting, parentNode, true);
 
                         BuildConfigurationTree(setting.SubConfigurationSettingsList, groupNode);
                     }
-                    else if (setting.Type == Shared.Core.Enum.ConfigurationType.System)
+                    else if (setting.Type == TALNENIX.Management.ConfigurationType.System)
                     {
                         AddItemNode(setting, parentNode, true);
                     }
-                    else if (setting.Type == Shared.Core.Enum.ConfigurationType.Database)
+                    else if (setting.Type == TALNENIX.Management.ConfigurationType.Database)
                     {
                         AddSettingToTree(setting, parentNode, true);
                     }
-                    else if (setting.Type == Shared.Core.Enum.ConfigurationType.Database_Server)
+                    else if (setting.Type == TALNENIX.Management.ConfigurationType.Database_Server)
                     {
                         InsertSettingIntoTree(setting, parentNode, true);
                     }

@@ -5,11 +5,11 @@ namespace ShortcutSettings.Forms
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
-    using Shared.Core.Classes;
-    using Shared.Core.Controls;
-    using Shared.Core.Handlers;
-    using Shared.Core.Helpers;
-    using Shared.Properties;
+    using TALNENIX.Management;
+    using TALNENIX.Management;
+    using TALNENIX.Management;
+    using TALNENIX.Management;
+    using TALNENIX.Properties;
 
     internal class HotkeyConfigForm : Form
     {
@@ -30,17 +30,11 @@ namespace ShortcutSettings.Forms
             this.InitializeComponent();
         }
 
-        public string GetAliasText() => this.aliasTextBox.Text;
+        public string ItemName { get => this.aliasTextBox.Text; set => this.aliasTextBox.Text = value; }
 
-        public void SetAliasText(string value) => this.aliasTextBox.Text = value;
+        public string CommandLine { get => this.fileTextBox.Text; set => this.fileTextBox.Text = value; }
 
-        public string GetPathText() => this.fileTextBox.Text;
-
-        public void SetPathText(string value) => this.fileTextBox.Text = value;
-
-        public string GetDescriptionText() => this.descriptionTextBox.Text;
-
-        public void SetDescriptionText(string value) => this.descriptionTextBox.Text = value;
+        public string Arguments { get => this.descriptionTextBox.Text; set => this.descriptionTextBox.Text = value; }
 
         public Hotkey Hotkey
         {

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 
 using InputPrompt;
 using L6MFCLGrCn5s7NLEMa;
-using Shared.Core.Classes;
-using Shared.Core.Enum;
-using Shared.Core.Interfaces;
-using Shared.Core.Settings;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 using ShortcutSettings.Forms;
 
 namespace ConfigurationEditor

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Shared.Core.Handlers;
+using TALNENIX.Management;
 
 namespace InputPrompt
 {
@@ -16,8 +16,6 @@ namespace InputPrompt
 
 		public InputDialog()
 		{
-			RunStartupCheck();
-			hGWZwothjsj7yHRwyrQ(this);
 			InitializeComponent();
 		}
 
@@ -108,11 +106,6 @@ namespace InputPrompt
 			HelpRequested += new HelpEventHandler(OnHelpRequested);
 			ResumeLayout(false);
 			PerformLayout();
-		}
-
-		internal static void RunStartupCheck()
-		{
-			Bootstrap.Bootstrapper.XQDA6CHzMUNiM();
 		}
 	}
 }

@@ -1,9 +1,9 @@
-using TALNENIX.Core.Classes;
-using TALNENIX.Core.Enum;
-using TALNENIX.Core.Handlers;
-using TALNENIX.Core.Helpers;
-using TALNENIX.Core.Settings;
-using TALNENIX.Core;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
 using App.Settings2;
 using ClientScan;
 using ClientSettingsUi;

@@ -23,6 +23,30 @@ namespace TALNENIX.Win32
             }
         }
 
+        public static bool AltDown
+        {
+            get
+            {
+                return IsDown(Keys.Menu);
+            }
+        }
+
+        public static bool ControlDown
+        {
+            get
+            {
+                return IsDown(Keys.ControlKey);
+            }
+        }
+
+        public static bool ShiftDown
+        {
+            get
+            {
+                return IsDown(Keys.ShiftKey);
+            }
+        }
+
         public static bool CapsLockDown
         {
             get

@@ -1,11 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TALNENIX.Core.Interfaces;
-using TALNENIX.Core.Helpers;
+using TALNENIX.Management;
+using TALNENIX.Management;
 using System.Drawing;
-using TALNENIX.Core.Classes;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 namespace App.Settings2
 {
     partial class SettingsGridPanel : UserControl, IDockPanel

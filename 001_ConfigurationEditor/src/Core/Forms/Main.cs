@@ -8,12 +8,12 @@ using ClientSettingsUi;
 using CodeSmart.Ui;
 using ConfigurationEditor;
 using Hotkeys;
-using Shared.Core.Classes;
-using Shared.Core.Factories;
-using Shared.Core.Forms;
-using Shared.Core.Helpers;
-using Shared.Core.Interfaces;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 
 namespace ClientLauncher
 {

@@ -2,11 +2,11 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using Shared.Core;
-using Shared.Core.Classes;
-using Shared.Core.Forms;
-using Shared.Core.Helpers;
-using Shared.Core.Settings;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
 
 namespace ClientLauncher
 {

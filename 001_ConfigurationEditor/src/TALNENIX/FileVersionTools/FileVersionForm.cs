@@ -4,9 +4,9 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using TALNENIX.Core.Controls;
-using TALNENIX.Core.Helpers;
-using TALNENIX.Core.Handlers;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
 using TALNENIX.Properties;
 
 namespace FileVersionTools
@@ -27,7 +27,6 @@ internal partial class FileVersionForm : Form
 
   public FileVersionForm()
   {
-    PrepareForm(this);
     InitializeComponent();
   }
 

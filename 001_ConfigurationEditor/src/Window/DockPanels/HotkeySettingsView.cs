@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using TALNENIX.Core.Classes;
-using TALNENIX.Core.Controls;
-using TALNENIX.Core.Handlers;
-using TALNENIX.Core.Interfaces;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
 
 namespace Hotkeys
 {

@@ -1,10 +1,9 @@
-using Bootstrap;
 using ResourceStrings;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AppHelper = Shared.Core.Helpers.AppHelper;
-using VersionHelper = Shared.Core.Helpers.VersionHelper;
+using AppHelper = TALNENIX.Management.AppHelper;
+using VersionHelper = TALNENIX.Management.VersionHelper;
 
 namespace SplashScreen
 {
@@ -12,16 +11,9 @@ namespace SplashScreen
 	{
 		public AboutPanel()
 		{
-			InitializeRuntime();
-			PrepareControl(this);
 			this.InitializeComponent();
 			applicationNameLabel.Text = AppHelper.ApplicationName;
 			versionLabel.Text = string.Format(AppHelper.GetConstant(StringTable.Get(19348)), VersionHelper.VersionNumber, VersionHelper.BuildDate);
-		}
-
-		internal static void InitializeRuntime()
-		{
-			Bootstrapper.Initialize();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -54,7 +46,7 @@ namespace SplashScreen
 			this.applicationNameLabel.TextAlign = ContentAlignment.MiddleCenter;
 			base.AutoScaleDimensions = new SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;
-			base.BackgroundImage = Shared.Properties.Resources.AboutBackground();
+			base.BackgroundImage = TALNENIX.Properties.Resources.AboutBackground();
 			base.Controls.Add(this.versionLabel);
 			base.Controls.Add(this.applicationNameLabel);
 			base.Name = "AboutControl";

@@ -7,6 +7,8 @@ namespace TALNENIX.Management
         /// Native Client
         /// </summary>
         Native = 0,
+        Classic = Native,
+        Live = Native,
         /// <summary>
         /// SQL Client
         /// </summary>
@@ -14,7 +16,8 @@ namespace TALNENIX.Management
         /// <summary>
         /// RoleTailored Client
         /// </summary>
-        RTC = 2
+        RTC = 2,
+        WPF = RTC
 
     }
 }

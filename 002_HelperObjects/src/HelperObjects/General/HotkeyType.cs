@@ -5,7 +5,9 @@ namespace TALNENIX.Management
         Code = 0,
         CodeTemplate = Code,
         DynamicsNAV = 1,
+        Configuration = DynamicsNAV,
         ThirdParty = 2,
+        Menu = ThirdParty,
         Script = 3
     }
 }

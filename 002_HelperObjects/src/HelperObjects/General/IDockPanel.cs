@@ -7,13 +7,15 @@ namespace TALNENIX.Management
 	{
 		void Show();
 		void Dispose();
-		void updateSettings();
-		void updatePanel();
+		void UpdateSettings();
+		void UpdatePanel();
 
+		bool IsChanged { get; }
 		DockStyle Dock { set; get; }
 		Control Parent { set; get; }
 
 		event EventHandler OnLock;
 		event EventHandler OnUnlock;
+		event EventHandler OnUpdate;
 	}
 }

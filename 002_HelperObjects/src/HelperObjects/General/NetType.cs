@@ -10,6 +10,7 @@ namespace TALNENIX.Management
         /// TCP/IP
         /// </summary>
 		TCP = 1,
+		HTTP = TCP,
         /// <summary>
         /// NetBIOS
         /// </summary>

@@ -945,7 +945,7 @@ namespace TALNENIX.Management
 
         #region Hotkey Settings Execute Script
 
-        public static void ExecuteScript(IHotkey hotkeySetting, IntPtr navWindow, IntPtr calWindow)
+        public static void ExecuteScript(IHotkey hotkeySetting, IntPtr calWindow)
         {
             #region Initialize variables
             IntPtr hWindow = calWindow;

@@ -2,11 +2,11 @@ namespace ConfigurationEditor
 {
     using InputPrompt;
     using L6MFCLGrCn5s7NLEMa;
-    using Shared.Core.Classes;
-    using Shared.Core.Enum;
-    using Shared.Core.Interfaces;
-    using Shared.Core.Settings;
-    using Shared.Properties;
+    using TALNENIX.Management;
+    using TALNENIX.Management;
+    using TALNENIX.Management;
+    using TALNENIX.Management;
+    using TALNENIX.Properties;
     using ShortcutSettings.Forms;
     using System;
     using System.Collections.Generic;

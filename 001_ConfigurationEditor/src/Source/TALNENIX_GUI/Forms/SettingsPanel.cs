@@ -1,10 +1,10 @@
 using ResourceStrings;
-using Shared.Core.Classes;
-using Shared.Core.Controls;
-using Shared.Core.Handlers;
-using Shared.Core.Helpers;
-using Shared.Core.Interfaces;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 using System;
 using System.ComponentModel;
 using System.Drawing;

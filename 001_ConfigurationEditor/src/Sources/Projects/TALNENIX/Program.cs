@@ -1,13 +1,13 @@
-using TALNENIX.Core;
-using TALNENIX.Core.Classes;
-using TALNENIX.Core.ClientManagement;
-using TALNENIX.Core.Enum;
-using TALNENIX.Core.Exceptions;
-using TALNENIX.Core.Extensions;
-using TALNENIX.Core.Helpers;
-using TALNENIX.Core.Handlers;
-using TALNENIX.Core.Settings;
-using TALNENIX.Core.Factories;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
 using ClientLauncher;
 using System;
 using System.Net;
@@ -124,8 +124,8 @@ namespace Startup
 				{
 					Messages.Warning(
 						AppHelper.GetConstant(
-							TALNENIX.Core.Constants.Strings.Message_Application_Already_Running,
-							AppHelper.GetConstant(TALNENIX.Core.Constants.Strings.Application_Caption))); ;
+							TALNENIX.Management.Constants.Strings.Message_Application_Already_Running,
+							AppHelper.GetConstant(TALNENIX.Management.Constants.Strings.Application_Caption))); ;
 				}
 
 			}

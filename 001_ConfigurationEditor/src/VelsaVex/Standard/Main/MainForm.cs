@@ -24,24 +24,24 @@ namespace ClientLauncher
             if (menuItem == null)
                 return;
             menuItem.Checked = !menuItem.Checked;
-            ((Shared.Core.Settings.ConfigurationSetting)menuItem.Tag).Configure = menuItem.Checked;
+            ((TALNENIX.Management.ConfigurationSetting)menuItem.Tag).Configure = menuItem.Checked;
         }
 
         private void OnTarget2WithCompanyClicked(object sender, EventArgs e)
         {
             var menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
             if (menuItem != null)
-                ((Shared.Core.Settings.ConfigurationSetting)menuItem.Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.MarketingClient, company: menuItem.ToolTipText);
+                ((TALNENIX.Management.ConfigurationSetting)menuItem.Tag).StartClient(TALNENIX.Management.Target.MarketingClient, company: menuItem.ToolTipText);
         }
 
         private void OnCompanyChanged(object sender, EventArgs e)
         {
             var comboBox = (System.Windows.Forms.ToolStripComboBox)sender;
             if (comboBox != null)
-                ((Shared.Core.Settings.ConfigurationSetting)comboBox.Tag).Company = comboBox.Text;
+                ((TALNENIX.Management.ConfigurationSetting)comboBox.Tag).Company = comboBox.Text;
         }
 
-        private void InitializeMenuItem(Shared.Core.Settings.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem menuItem)
+        private void InitializeMenuItem(TALNENIX.Management.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem menuItem)
         {
             menuItem.Image = setting.ClassicClientBitmap;
             menuItem.ImageTransparentColor = Color.Magenta;
@@ -60,13 +60,13 @@ namespace ClientLauncher
             if (IsInitialized)
                 AddConfigurationMenuItem(sender);
             else
-                ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.ClassicClient);
+                ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.ClassicClient);
         }
 
         private void OnTarget2Clicked(object sender, EventArgs e)
         {
             if (!IsInitialized)
-                ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.MarketingClient);
+                ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.MarketingClient);
             else
                 AddConfigurationMenuItem(sender);
         }
@@ -76,42 +76,42 @@ namespace ClientLauncher
             if (IsInitialized)
                 AddConfigurationMenuItem(sender);
             else
-                ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.DataGateway);
+                ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.DataGateway);
         }
 
         private void OnOpenSettingsClicked(object sender, EventArgs e)
         {
             var menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
-            OpenDbManagerWithSettings((Shared.Core.Settings.ConfigurationSetting)menuItem.Tag);
+            OpenDbManagerWithSettings((TALNENIX.Management.ConfigurationSetting)menuItem.Tag);
         }
 
         private void OnNewWorkbenchClicked(object sender, EventArgs e)
         {
-            Shared.Core.Factories.WorkbenchFactory.StartNewWorkbench((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag);
+            TALNENIX.Management.WorkbenchFactory.StartNewWorkbench((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag);
         }
 
-        private void OnTarget3Clicked(object sender, EventArgs e) => ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.ErrorReport);
+        private void OnTarget3Clicked(object sender, EventArgs e) => ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.ErrorReport);
 
-        private void OnTarget6Clicked(object sender, EventArgs e) => ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.Utilities);
+        private void OnTarget6Clicked(object sender, EventArgs e) => ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.Utilities);
 
-        private void OnTarget7Clicked(object sender, EventArgs e) => ((Shared.Core.Settings.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(Shared.Core.ClientManagement.Enum.Target.DataImport);
+        private void OnTarget7Clicked(object sender, EventArgs e) => ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.DataImport);
 
         private void AddConfigurationMenuItem(object sender)
         {
             var menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
-            var setting = (Shared.Core.Settings.ConfigurationSetting)menuItem.Tag;
+            var setting = (TALNENIX.Management.ConfigurationSetting)menuItem.Tag;
 
-            var existing = Shared.Core.Classes.SettingsManager.Instance.FindConfiguration(setting.ConfigID, Shared.Core.Classes.SettingsManager.Instance.SharedConfig.ConfigurationSettingList);
+            var existing = TALNENIX.Management.SettingsManager.Instance.FindConfiguration(setting.ConfigID, TALNENIX.Management.SettingsManager.Instance.SharedConfig.ConfigurationSettingList);
             if (!(existing is null))
                 return;
 
             setting = ReadConfiguration(setting);
 
-            if (setting.ClientType == Shared.Core.Enum.ClientType.Live || setting.Type == Shared.Core.Enum.ConfigurationType.Type3)
+            if (setting.ClientType == TALNENIX.Management.ClientType.Live || setting.Type == TALNENIX.Management.ConfigurationType.Type3)
                 menuItem.Text = setting.Name;
         }
 
-        public void BuildConfigurationEntry(Shared.Core.Settings.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem parent)
+        public void BuildConfigurationEntry(TALNENIX.Management.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem parent)
         {
             var menuItem = new System.Windows.Forms.ToolStripMenuItem(setting.Name);
             menuItem.Image = setting.ThirdPartyBitmap;
@@ -129,7 +129,7 @@ namespace ClientLauncher
             }
         }
 
-        public void AddSeparatorItem(Shared.Core.Settings.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem parent)
+        public void AddSeparatorItem(TALNENIX.Management.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem parent)
         {
             var separator = new System.Windows.Forms.ToolStripSeparator();
             separator.Tag = setting;

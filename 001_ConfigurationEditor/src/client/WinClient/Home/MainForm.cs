@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Shared.Core.Classes;
-using Shared.Core.ClientManagement.Enum;
-using Shared.Core.Enum;
-using Shared.Core.Helpers;
-using Shared.Core.Settings;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 
 namespace ClientLauncher
 {

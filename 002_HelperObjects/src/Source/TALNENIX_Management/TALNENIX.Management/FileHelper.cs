@@ -3,6 +3,7 @@ namespace TALNENIX.Management
     #region Usings
     using System;
     using System.Collections.Generic;
+    using System.Diagnostics;
     using System.IO;
     using System.Text;
     using System.Windows.Forms;
@@ -86,6 +87,67 @@ namespace TALNENIX.Management
             }
 
             return objects.ToArray();
+        }
+
+        /// <summary>
+        /// NAV object text files are read and written byte for byte, whatever their code page
+        /// </summary>
+        static readonly Encoding ObjectTextEncoding = Encoding.GetEncoding(28591);
+
+        /// <summary>
+        /// Splits a NAV object text file into one file per object (named by App.JoinSplitFileName with type and id)
+        /// in a folder named after the file beside it
+        /// </summary>
+        public static void SplitFile(string fileName)
+        {
+            string folder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName)), Path.GetFileNameWithoutExtension(fileName));
+            Directory.CreateDirectory(folder);
+
+            StringBuilder objectText = null;
+            string objectFileName = null;
+            foreach (string line in File.ReadAllLines(fileName, ObjectTextEncoding))
+            {
+                if (line.StartsWith("OBJECT "))
+                {
+                    string[] words = line.Split(' ');
+                    objectFileName = string.Format(SettingsManager.Instance.App.JoinSplitFileName, words[1], words[2]);
+                    objectText = new StringBuilder();
+                }
+                if (objectText == null)
+                    continue;
+
+                objectText.Append(line).Append("\r\n");
+                if (line == "}")
+                {
+                    File.WriteAllText(Path.Combine(folder, objectFileName), objectText.ToString(), ObjectTextEncoding);
+                    objectText = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Joins the object text files (*.txt) of a folder into one file in that folder, named after the folder
+        /// </summary>
+        public static void JoinFiles(string folder)
+        {
+            folder = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar);
+            string joinedFileName = Path.Combine(folder, Path.GetFileName(folder) + ".txt");
+            string[] files = Directory.GetFiles(folder, "*.txt");
+            Array.Sort(files, StringComparer.OrdinalIgnoreCase);
+
+            StringBuilder text = new StringBuilder();
+            foreach (string file in files)
+                if (file != joinedFileName)
+                    text.Append(File.ReadAllText(file, ObjectTextEncoding));
+            File.WriteAllText(joinedFileName, text.ToString(), ObjectTextEncoding);
+        }
+
+        /// <summary>
+        /// Compares two folders with the compare program of the settings (App.Arguments: {0} left, {1} right)
+        /// </summary>
+        public static void CompareDirectories(string leftFolder, string rightFolder)
+        {
+            Process.Start(SettingsManager.Instance.App.CompareFileName, string.Format(SettingsManager.Instance.App.Arguments, leftFolder, rightFolder));
         }
 
         public static string LoadBackupFile (string fileName)

@@ -2,8 +2,10 @@ namespace TALNENIX.Management
 {
     #region Usings
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Windows.Forms;
+    using System.Xml.Serialization;
     using Microsoft.Win32;
     using Properties;
     #endregion
@@ -33,6 +35,7 @@ namespace TALNENIX.Management
         private SettingsManager()
         {
             config = new ConfigurationSettings();
+            sharedConfig = new ConfigurationSettings();
         }
 
         #endregion
@@ -50,7 +53,12 @@ namespace TALNENIX.Management
 
         public TALNENIXSettings App
         {
-            get { return app; }
+            get
+            {
+                if (app == null)
+                    LoadSettings();
+                return app;
+            }
             set { app = value; }
         }
 
@@ -59,6 +67,71 @@ namespace TALNENIX.Management
 
         private CodeTemplateSettings codetemplates;
         public CodeTemplateSettings CodeTemplates { get { return codetemplates; } }
+
+        private HotkeySettings hotkeySettings;
+        public HotkeySettings HotkeySettings { get { return hotkeySettings; } }
+
+        private RecentlyUsedConfigurations recentlyUsed;
+        public RecentlyUsedConfigurations RecentlyUsedConfigurations { get { return recentlyUsed; } }
+
+        public event EventHandler OnUpdateRecentlyUsed;
+
+        /// <summary>
+        /// The shared configuration of App.SharedConfigurationFolder
+        /// </summary>
+        private ConfigurationSettings sharedConfig;
+        public ConfigurationSettings SharedConfig { get { return sharedConfig; } }
+
+        /// <summary>
+        /// The lock file of the shared configuration folder while this instance edits the shared configuration
+        /// </summary>
+        private string sharedLockFile;
+
+        /// <summary>
+        /// Editing the shared configuration: takes the lock of the shared configuration folder
+        /// </summary>
+        public bool SharedConfigureMode
+        {
+            get { return sharedLockFile != null; }
+            set
+            {
+                if (!value)
+                {
+                    UnlockSharedConfigMode();
+                    return;
+                }
+                if (sharedLockFile != null)
+                    return;
+
+                string lockFile = Path.Combine(App.SharedConfigurationFolder, SharedLockFileName);
+                if (File.Exists(lockFile))
+                    throw new LockException(string.Format("The shared configuration in {0} is being edited by {1}.", App.SharedConfigurationFolder, File.ReadAllText(lockFile)));
+                File.WriteAllText(lockFile, Environment.UserName + "@" + Environment.MachineName);
+                sharedLockFile = lockFile;
+            }
+        }
+
+        /// <summary>
+        /// The configuration copied in the configuration tree, to paste
+        /// </summary>
+        public static ConfigurationSetting Configuration { get; set; }
+
+        public static bool HasConfiguration
+        {
+            get { return Configuration != null; }
+        }
+
+        public DateTime LastDateTimeCheckUpdates
+        {
+            get { return App.LastDateTimeCheckUpdates; }
+            set { App.LastDateTimeCheckUpdates = value; }
+        }
+
+        public DateTime NextDateTimeCheckUpdates
+        {
+            get { return App.NextDateTimeCheckUpdates; }
+            set { App.NextDateTimeCheckUpdates = value; }
+        }
 
         public bool RunAtStartup
         {
@@ -133,6 +206,18 @@ namespace TALNENIX.Management
             TALNENIXFunctions.LoadXmlConfiguration(ref cfg4, Resources.FilenameCodeTemplateSettings);
             codetemplates = (CodeTemplateSettings)cfg4;
 
+            object cfg5 = new HotkeySettings();
+            TALNENIXFunctions.LoadXmlConfiguration(ref cfg5, FilenameHotkeySettings);
+            hotkeySettings = (HotkeySettings)cfg5;
+
+            object cfg6 = new RecentlyUsedConfigurations();
+            TALNENIXFunctions.LoadXmlConfiguration(ref cfg6, FilenameRecentlyUsed);
+            recentlyUsed = (RecentlyUsedConfigurations)cfg6;
+
+            sharedConfig = new ConfigurationSettings();
+            if (!string.IsNullOrEmpty(app.SharedConfigurationFolder) && File.Exists(SharedConfigurationFilename))
+                sharedConfig = (ConfigurationSettings)LoadXml(typeof(ConfigurationSettings), SharedConfigurationFilename);
+
             UpgradeSettings();
         }
 
@@ -178,7 +263,116 @@ namespace TALNENIX.Management
             TALNENIXFunctions.SaveXmlConfiguration(app, Resources.FilenameApplicationSettings);
             TALNENIXFunctions.SaveXmlConfiguration(codesmart, Resources.FilenameCodeSmartSettings);
             TALNENIXFunctions.SaveXmlConfiguration(codetemplates, Resources.FilenameCodeTemplateSettings);
+            TALNENIXFunctions.SaveXmlConfiguration(hotkeySettings, FilenameHotkeySettings);
+            TALNENIXFunctions.SaveXmlConfiguration(recentlyUsed, FilenameRecentlyUsed);
+        }
 
+        /// <summary>
+        /// Saves the settings, and with shared the shared configuration too
+        /// </summary>
+        public void SaveSettings(bool shared)
+        {
+            SaveSettings("");
+            if (shared)
+                SaveXml(sharedConfig, SharedConfigurationFilename);
+        }
+
+        public void UnlockSharedConfigMode()
+        {
+            if (sharedLockFile != null)
+                File.Delete(sharedLockFile);
+            sharedLockFile = null;
+        }
+
+        /// <summary>
+        /// Saves the recently used configurations and tells the menu
+        /// </summary>
+        public void UpdateRecentlyUsed()
+        {
+            TALNENIXFunctions.SaveXmlConfiguration(recentlyUsed, FilenameRecentlyUsed);
+            if (OnUpdateRecentlyUsed != null)
+                OnUpdateRecentlyUsed(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The configuration with this id, in the configurations or the shared configurations
+        /// </summary>
+        public ConfigurationSetting FindConfiguration(string id)
+        {
+            return FindConfiguration(id, config.ConfigurationSettingList) ?? FindConfiguration(id, sharedConfig.ConfigurationSettingList);
+        }
+
+        public ConfigurationSetting FindConfiguration(string id, List<ConfigurationSetting> list)
+        {
+            foreach (ConfigurationSetting setting in list)
+            {
+                if (setting.ConfigID == id)
+                    return setting;
+                ConfigurationSetting found = FindConfiguration(id, setting.SubConfigurationSettingsList);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The kind of client the menu starts for a client (by its key, or by its executable when the key is unknown):
+        /// Classic for fin.exe and finsql.exe, RTC for the Windows client
+        /// </summary>
+        public ClientType GetClientType(string client, string name)
+        {
+            ClientSetting setting = config.ClientSettingsList.Find(c => c.Key == client) ?? new ClientSetting { Location = name };
+            return setting.ClientType() == ClientType.RTC ? ClientType.RTC : ClientType.Classic;
+        }
+
+        /// <summary>
+        /// Reads one configuration from its own file
+        /// </summary>
+        public ConfigurationSetting LoadConfig(string path)
+        {
+            return (ConfigurationSetting)LoadXml(typeof(ConfigurationSetting), path);
+        }
+
+        /// <summary>
+        /// Writes one configuration to its own file
+        /// </summary>
+        public void ExportConfig(ConfigurationSetting setting, string path)
+        {
+            SaveXml(setting, path);
+        }
+
+        static object LoadXml(Type type, string path)
+        {
+            using (FileStream stream = File.OpenRead(path))
+                return new XmlSerializer(type).Deserialize(stream);
+        }
+
+        static void SaveXml(object settings, string path)
+        {
+            using (StreamWriter writer = new StreamWriter(path))
+                new XmlSerializer(settings.GetType()).Serialize(writer, settings);
+        }
+
+        const string FilenameHotkeySettings = "HotkeySettings.sbe";
+        const string FilenameRecentlyUsed = "RecentlyUsed.sbe";
+        const string SharedLockFileName = "ConfigurationSettings.lock";
+
+        string SharedConfigurationFilename
+        {
+            get { return Path.Combine(App.SharedConfigurationFolder, Resources.FilenameConfigurationSettings); }
+        }
+
+        /// <summary>
+        /// The settings file that is copied to and from another location (Dropbox): the configurations
+        /// </summary>
+        public string DbxFileName
+        {
+            get { return ConfigurationSettingsFilename; }
+        }
+
+        public string AutoBackupPath
+        {
+            get { return Path.Combine(BaseFolderPath, "Auto Backup"); }
         }
 
         string BaseFolderPath
@@ -233,8 +427,9 @@ namespace TALNENIX.Management
                 File.Copy(ConfigurationSettingsFilename, folder + Path.DirectorySeparatorChar + Path.GetFileName(Instance.ConfigurationSettingsFilename));
                 File.Copy(CodeTemplateSettingsFilename, folder + Path.DirectorySeparatorChar + Path.GetFileName(Instance.CodeTemplateSettingsFilename));
                 File.Copy(CodeSmartSettingsFilename, folder + Path.DirectorySeparatorChar + Path.GetFileName(Instance.CodeSmartSettingsFilename));
+                File.Copy(BaseFolderPath + FilenameHotkeySettings, Path.Combine(folder, FilenameHotkeySettings));
 
-                string[] dirs = Directory.GetDirectories(Path.Combine(BaseFolderPath, "Auto Backup"));
+                string[] dirs = Directory.GetDirectories(AutoBackupPath);
                 if (dirs.Length > 10)
                 {
                     for (int i = 0; i < dirs.Length - 10; i++)
@@ -257,7 +452,7 @@ namespace TALNENIX.Management
 
         private string CreateAutoBackupPath()
         {
-            string folder = Path.Combine(BaseFolderPath, "Auto Backup", DateTime.Now.ToString("yyyyMMdd hhmmssff"));
+            string folder = Path.Combine(AutoBackupPath, DateTime.Now.ToString("yyyyMMdd hhmmssff"));
 
             if (!Directory.Exists(folder))
                 Directory.CreateDirectory(folder);

@@ -1,10 +1,10 @@
 using CodeTemplateEditing;
 using ResourceStrings;
-using Shared.Core.Classes;
-using Shared.Core.Helpers;
-using Shared.Core.Interfaces;
-using Shared.Core.Settings;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

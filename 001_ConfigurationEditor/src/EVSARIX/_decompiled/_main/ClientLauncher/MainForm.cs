@@ -6,12 +6,12 @@ using System.Windows.Forms;
 using SplashScreen;
 using ClientScan;
 using ResourceStrings;
-using TALNENIX.Core.Helpers;
-using TALNENIX.Core.Classes;
-using TALNENIX.Core.Handlers;
-using TALNENIX.Core.Enum;
-using TALNENIX.Core.Exceptions;
-using TALNENIX.Core.Forms;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
 
 namespace ClientLauncher
 {
@@ -229,8 +229,8 @@ namespace ClientLauncher
 			InitializeComponent();
 			if (IsSharedMode)
 			{
-				l5uGi7fdAejrY7ReHV(this, Shared.Properties.Resources.IMFbCLrCn());
-				OLs4v05pj90N40aX5h(notifyIcon, Shared.Properties.Resources.IMFbCLrCn());
+				l5uGi7fdAejrY7ReHV(this, TALNENIX.Properties.Resources.IMFbCLrCn());
+				OLs4v05pj90N40aX5h(notifyIcon, TALNENIX.Properties.Resources.IMFbCLrCn());
 				G5EqJRhrmtl5lvQaq6(aniFxvZP9y83t7VLW8(yHEBw4n2jpfvItwbjp(StatusLabel), 4));
 			}
 			tv7WuD75ZCxPc0uGss(this, n9qkMhwxWLwCm8A8h0(IsSharedMode ? AppHelper.GetConstant(StringTable.AMpaP70mOl(6230)) : AppHelper.GetConstant(StringTable.AMpaP70mOl(6190)), AppHelper.ApplicationName));

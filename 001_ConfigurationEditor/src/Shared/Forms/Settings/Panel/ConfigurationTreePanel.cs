@@ -2,12 +2,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Shared.Core.Classes;
-using Shared.Core.Enum;
-using Shared.Core.Helpers;
-using Shared.Core.Interfaces;
-using Shared.Core.Settings;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 
 namespace ConfigurationEditor
 {

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using ResourceStrings;
-using Shared.Core.Factories;
-using Shared.Core.Handlers;
-using Shared.Core.Helpers;
-using Shared.Properties;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Management;
+using TALNENIX.Properties;
 
 namespace L6MFCLGrCn5s7NLEMa
 {
@@ -78,7 +78,7 @@ namespace L6MFCLGrCn5s7NLEMa
 
         private void UpdateAuthenticationFields(object sender, EventArgs e)
         {
-            accountBox.Enabled = !checkNine.Checked;
+            accountBox.Enabled = !isLicensed.Checked;
         }
 
         private void LookupCompany(object sender, EventArgs e)

@@ -1,0 +1,8 @@
+namespace TALNENIX.Management
+{
+    public enum Plugins
+    {
+        ConfigurationAssistant = 0,
+        Settings = 1
+    }
+}
