@@ -13,8 +13,8 @@ internal partial class MainForm : Form
 {
     private void RebuildMenu(bool updateHotkeys = true)
     {
-        SuspendLayoutOf(SharedModeToggle);
-        SetEnabledState(notifyIcon, false);
+        SetEntryState(SharedModeToggle, false);
+        notifyIcon.Visible = false;
         if (updateHotkeys)
         {
             ApplyHotkeySettings(false);
@@ -23,7 +23,7 @@ internal partial class MainForm : Form
         {
             try
             {
-                RemoveItemAt(GetItems(BackupCache), 0);
+                BackupCache.Items.RemoveAt(0);
             }
             catch (Exception)
             {
@@ -45,8 +45,8 @@ internal partial class MainForm : Form
         {
             ApplyHotkeySettings(true);
         }
-        SetEnabledState(notifyIcon, true);
-        ResumeLayoutOf(SharedModeToggle);
+        notifyIcon.Visible = true;
+        SetEntryState(SharedModeToggle, true);
     }
 
     private void AddSettingItems(List<ConfigurationSetting> settings, ToolStripMenuItem parent)
@@ -82,9 +82,9 @@ internal partial class MainForm : Form
     private ToolStripMenuItem CreateSettingMenuItem(ConfigurationSetting setting, ToolStripMenuItem parent, bool skipCount = false)
     {
         ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(setting.Name);
-        SetItemImage(toolStripMenuItem, TALNENIX.Properties.Resources.folder);
-        SetItemStyle(toolStripMenuItem, GetFolderItemStyle());
-        SetItemTag(toolStripMenuItem, setting);
+        SetToolStripItemImage(toolStripMenuItem, TALNENIX.Properties.Resources.folder);
+        SetImageTransparentColor(toolStripMenuItem, GetTransparentColor());
+        toolStripMenuItem.Tag = setting;
         if (parent == null)
         {
             ExecuteItemAction(toolStripMenuItem);
@@ -148,30 +148,30 @@ internal partial class MainForm : Form
 
     private void ApplyDefaultMenuItem(ConfigurationSetting setting, ToolStripMenuItem item)
     {
-        SetItemTag(item, setting);
+        item.Tag = setting;
         AddClickHandler(item, OnNewWorkbenchClicked);
-        SetToolTipText(item, FormatMenuText(setting.Name, StringTable.GetString(7264), AppHelper.GetConstant(StringTable.GetString(7274))));
-        SetItemImage(item, TALNENIX.Properties.Resources.DefaultClientImage);
-        SetItemStyle(item, GetDefaultItemStyle());
+        SetToolStripItemToolTip(item, string.Concat(setting.Name, StringTable.GetString(7264), AppHelper.GetConstant(StringTable.GetString(7274))));
+        SetToolStripItemImage(item, TALNENIX.Properties.Resources.DefaultClientImage);
+        SetImageTransparentColor(item, GetTransparentColor());
     }
 
     private void ApplyWindowsClientMenuItem(ConfigurationSetting setting, ToolStripMenuItem item)
     {
-        SetItemTag(item, setting);
-        AddMouseDownHandler(item, OnMenuMouseDown);
+        item.Tag = setting;
+        item.MouseDown += OnMenuMouseDown;
         AddClickHandler(item, OnTarget2Clicked);
-        SetToolTipText(item, FormatMenuText(setting.Name, StringTable.GetString(7264), setting.WindowsClientName));
-        SetItemImage(item, setting.WindowsClientBitmap);
-        SetItemStyle(item, GetDefaultItemStyle());
+        SetToolStripItemToolTip(item, string.Concat(setting.Name, StringTable.GetString(7264), setting.WindowsClientName));
+        SetToolStripItemImage(item, setting.WindowsClientBitmap);
+        SetImageTransparentColor(item, GetTransparentColor());
     }
 
     private void ApplyClassicMenuItem(ConfigurationSetting setting, ToolStripMenuItem item)
     {
-        SetItemTag(item, setting);
-        AddMouseDownHandler(item, OnMenuMouseDown);
+        item.Tag = setting;
+        item.MouseDown += OnMenuMouseDown;
         AddClickHandler(item, OnTarget1Clicked);
-        SetToolTipText(item, FormatMenuText(setting.Name, StringTable.GetString(7264), setting.ClassicClientName));
-        SetItemImage(item, setting.ClassicClientBitmap);
-        SetItemStyle(item, GetDefaultItemStyle());
+        SetToolStripItemToolTip(item, string.Concat(setting.Name, StringTable.GetString(7264), setting.ClassicClientName));
+        SetToolStripItemImage(item, setting.ClassicClientBitmap);
+        SetImageTransparentColor(item, GetTransparentColor());
     }
 }

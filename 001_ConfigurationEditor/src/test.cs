@@ -114,10 +114,6 @@ namespace ClientLauncher {
     System.IO.File.Move((string)o, (string)aq);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static System.RuntimeTypeHandle ResolveTypeHandle(int token) {
-      return (Interop.TypeResolver.wiHA6ClZaY34I(token));
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static System.Type ToSystemType(System.RuntimeTypeHandle o) {
     return (System.Type.GetTypeFromHandle(o));
     }
@@ -247,7 +243,7 @@ namespace ClientLauncher {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static int GetRecentItemCount(object o) {
-    return (((System.Collections.Generic.List<TALNENIX.Management.RecentlyUsedSetting>)o).Count);
+    return (((System.Collections.Generic.List<TALNENIX.Management.RecentlyUsedConfiguration>)o).Count);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void DisposeForm(object o, bool aq) {
@@ -386,7 +382,7 @@ namespace ClientLauncher {
     ((System.Windows.Forms.ListView)o).UseCompatibleStateImageBehavior = aq;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void IXDeNuFOCIU5514ocma(object o, System.Windows.Forms.View aq) {
+    internal static void SetListViewView(object o, System.Windows.Forms.View aq) {
     ((System.Windows.Forms.ListView)o).View = (System.Windows.Forms.View)aq;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -432,6 +428,38 @@ namespace ClientLauncher {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AddWorkerDoWorkHandler(object o, object aq) {
     ((System.ComponentModel.BackgroundWorker)o).DoWork += (System.ComponentModel.DoWorkEventHandler)aq;
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void SetToolStripItemText(object o, object aq) {
+    ((System.Windows.Forms.ToolStripItem)o).Text = (string)aq;
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void SetToolStripItemImage(object o, object aq) {
+    ((System.Windows.Forms.ToolStripItem)o).Image = (System.Drawing.Image)aq;
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void SetImageTransparentColor(object o, System.Drawing.Color aq) {
+    ((System.Windows.Forms.ToolStripItem)o).ImageTransparentColor = aq;
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static System.Drawing.Color GetTransparentColor() {
+    return (System.Drawing.Color.Magenta);
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void SetToolStripItemVisible(object o, bool aq) {
+    ((System.Windows.Forms.ToolStripItem)o).Visible = aq;
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void AddClickHandler(object o, System.EventHandler aq) {
+    ((System.Windows.Forms.ToolStripItem)o).Click += aq;
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static object GetDropDownItems(object o) {
+    return (((System.Windows.Forms.ToolStripDropDownItem)o).DropDownItems);
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    internal static void SetEntryState(object o, bool aq) {
+    ((System.Windows.Forms.Timer)o).Enabled = aq;
     }
   }
 }

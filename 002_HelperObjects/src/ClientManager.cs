@@ -124,7 +124,34 @@ namespace TALNENIX.Management
             return null;
         }
 
-        public void CreateProcess(ConfigurationSetting config)
+        public void StartClassicClient(ConfigurationSetting config)
+        {
+            StartClient(config, config.ClassicClientName, null);
+        }
+        public void StartWindowsClient(ConfigurationSetting config)
+        {
+            StartClient(config, config.WindowsClientName, null);
+        }
+        public void StartWebClient(ConfigurationSetting config)
+        {
+            AppHelper.OpenUrl(string.Format("http://{0}:{1}/{2}/WebClient/", config.WebServer, config.WebPort, config.WebInstanceName));
+        }
+        /// <summary>
+        /// Starts the configuration's client of that key, with the arguments given or those the configuration builds for its kind
+        /// </summary>
+        public void StartClient(ConfigurationSetting config, string client, string arguments)
+        {
+            ClientSetting setting = SettingsManager.Instance.Config.ClientSettingsList.Find(c => c.Key == client);
+            if (setting != null)
+                config.ClientType = setting.ClientType();
+            CreateProcess(config, client, arguments);
+        }
+        public void StartRemoteDesktop(string machine)
+        {
+            Process.Start("mstsc.exe", "/v:" + machine.Split('\\', ':')[0]);
+        }
+
+        public void CreateProcess(ConfigurationSetting config, string client = null, string arguments = null)
         {
             if (config.Type == ConfigurationType.ThirdParty)
             {
@@ -137,7 +164,7 @@ namespace TALNENIX.Management
                 ClientSetting clientSetting = null;
                 foreach (ClientSetting setting in SettingsManager.Instance.Config.ClientSettingsList)
                 {
-                    if (setting.Key.Equals(config.Client) && IsAvailable(setting, config))
+                    if (setting.Key.Equals(client ?? config.Client) && IsAvailable(setting, config))
                     {
                         clientSetting = setting;
                         break;
@@ -146,7 +173,9 @@ namespace TALNENIX.Management
                 if (clientSetting != null)
                 {
                     process.FileName = clientSetting.Location;
-                    process.Arguments = config.Arguments;
+                    process.Arguments = arguments ?? config.Arguments;
+                    if (config.RunAsAdministrator)
+                        process.Verb = "runas";
                     Process runningProcess = System.Diagnostics.Process.Start(process);
 
                     if (config.ClientType != ClientType.RTC)
@@ -157,7 +186,8 @@ namespace TALNENIX.Management
                             while (winHandle == IntPtr.Zero)
                             {
                                 //Wait until the application is in idle before trying to get the handle
-                                runningProcess.WaitForInputIdle();
+                                if (!runningProcess.WaitForInputIdle())
+                                    return;
 
                                 //Refresh the process info and retry to get the handle
                                 runningProcess.Refresh();
@@ -182,7 +212,7 @@ namespace TALNENIX.Management
                     }
                 }
                 else
-                    Messages.Message(FocusWindow, Properties.Resources.NoMoreClientsAvailable);
+                    Messages.Message(FocusWindow, Properties.Resources.NoMoreClientsAvailable, client ?? config.Client);
             }
         }
 

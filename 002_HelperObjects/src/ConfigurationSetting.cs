@@ -505,7 +505,7 @@ namespace TALNENIX.Management
 
                     if (clientType == ClientType.RTC)
                     {
-                        parameters = string.Format(@"DynamicsNAV://{0}:{1}/{2}/", server, port, database);
+                        parameters = string.Format(@"DynamicsNAV://{0}/", ServiceTierAddress);
                         if (!string.IsNullOrEmpty(company))
                             parameters += string.Format(@"""{0}""/", Uri.EscapeUriString(company));
                         if (!string.IsNullOrWhiteSpace(profile))
@@ -529,7 +529,7 @@ namespace TALNENIX.Management
 
                         //Add the server and database selection
                         if (clientType == ClientType.SQL)
-                            parameters += "," + string.Format(Properties.Resources.DatabaseParameter, database) + "," + string.Format(Properties.Resources.SqlServerParameter, server);
+                            parameters += "," + string.Format(Properties.Resources.DatabaseParameter, database) + "," + string.Format(Properties.Resources.SqlServerParameter, server, database, ntauthentication);
                         else
                         {
                             if (database != null && database!="")
@@ -554,6 +554,71 @@ namespace TALNENIX.Management
             {
                 arguments = value;
             }
+        }
+
+        /// <summary>
+        /// server:port/instance of the Windows client's service tier (older entries kept them in Server and Database)
+        /// </summary>
+        string ServiceTierAddress
+        {
+            get
+            {
+                bool older = string.IsNullOrEmpty(serviceTier) && string.IsNullOrEmpty(instanceName);
+                return string.Format("{0}:{1}/{2}", older ? server : serviceTier, port, older ? database : instanceName);
+            }
+        }
+
+        /// <summary>
+        /// Starts what the target names; a company or profile given is used instead of the configuration's,
+        /// an index picks the configuration's client by its position (-1: the first of the target's kind)
+        /// </summary>
+        public void StartClient(Target target, string company = null, string profile = null, int index = -1)
+        {
+            ConfigurationSetting setting = this;
+            if (company != null || profile != null)
+            {
+                setting = (ConfigurationSetting)MemberwiseClone();
+                setting.company = company ?? this.company;
+                setting.profile = profile ?? this.profile;
+            }
+            string key = index < 0 ? null : Clients[index];
+            string debugger = string.Format(@"-consolemode -shownavigationpage:0 ""DynamicsNAV://{0}//debug""", ServiceTierAddress);
+            switch (target)
+            {
+                case Target.ClassicClient:
+                    ClientManager.Instance.StartClient(setting, key ?? ClassicClientName, null);
+                    break;
+                case Target.WindowsClient:
+                    ClientManager.Instance.StartClient(setting, key ?? WindowsClientName, null);
+                    break;
+                case Target.Workbench:
+                    WorkbenchFactory.StartNewWorkbench(this);
+                    break;
+                case Target.DataGateway:
+                    ClientManager.Instance.StartWebClient(setting);
+                    break;
+                case Target.ErrorReport:
+                    ClientManager.Instance.StartClient(setting, key ?? WindowsClientName, debugger);
+                    break;
+                case Target.Utilities:
+                    ClientManager.Instance.StartClient(setting, key ?? WindowsClientName, debugger);
+                    ClientManager.Instance.StartWebClient(setting);
+                    break;
+                case Target.DataImport:
+                    AppHelper.OpenUrl(string.Format("http://{0}:{1}/", helpServerName, helpPortNo));
+                    break;
+                case Target.RemoteServer:
+                    ClientManager.Instance.StartRemoteDesktop(server);
+                    break;
+                case Target.RemoteServiceTier:
+                    ClientManager.Instance.StartRemoteDesktop(serviceTier);
+                    break;
+                default:
+                    ClientManager.Instance.CreateProcess(setting);
+                    break;
+            }
+            SettingsManager.Instance.RecentlyUsedConfigurations.Add(configID);
+            SettingsManager.Instance.UpdateRecentlyUsed();
         }
 
         private string BuildDimensions(Rectangle rect)

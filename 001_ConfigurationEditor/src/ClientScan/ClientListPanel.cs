@@ -77,6 +77,11 @@ namespace ClientScan
 			progressBar.Visible = true;
 		}
 
+		private void OnUpdateAction(object sender, EventArgs e)
+		{
+			LoadList();
+		}
+
 		#endregion
 
 		#region Load / Save list

@@ -48,7 +48,7 @@ namespace ConfigurationEditor
 
             if (setting.Type == ConfigurationType.Group)
             {
-                if (IAXUKXypaG)
+                if (sharedOnly)
                     return;
 
                 using (InputDialog inputDialog = new InputDialog())
@@ -56,7 +56,7 @@ namespace ConfigurationEditor
                     inputDialog.Text = Resources.ERfj4h8oBR();
                     inputDialog.InputText = setting.Name;
 
-                    if (inputDialog.ShowDialog() == DialogResult.OK && !IAXUKXypaG)
+                    if (inputDialog.ShowDialog() == DialogResult.OK && !sharedOnly)
                     {
                         setting.Name = inputDialog.InputText;
                         node.Text = inputDialog.InputText;
@@ -68,7 +68,7 @@ namespace ConfigurationEditor
             {
                 using (ClientSettingsForm clientForm = new ClientSettingsForm())
                 {
-                    clientForm.Text = IAXUKXypaG
+                    clientForm.Text = sharedOnly
                         ? AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(21852))
                         : AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(13038));
                     clientForm.PopulateClientCombos(SettingsManager.Instance.Config.ClientSettingsList);
@@ -118,7 +118,7 @@ namespace ConfigurationEditor
 
                     string oldZupFileName = setting.FileNameZupFile;
 
-                    if (clientForm.ShowDialog() == DialogResult.OK && !IAXUKXypaG)
+                    if (clientForm.ShowDialog() == DialogResult.OK && !sharedOnly)
                     {
                         setting.Name = clientForm.ItemName;
                         setting.ZupFileName = clientForm.ZupFileName;
@@ -164,7 +164,7 @@ namespace ConfigurationEditor
             {
                 using (HotkeyConfigForm hotkeyForm = new HotkeyConfigForm())
                 {
-                    hotkeyForm.Text = IAXUKXypaG
+                    hotkeyForm.Text = sharedOnly
                         ? AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(21900))
                         : AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(13086));
                     hotkeyForm.ItemName = setting.Name;
@@ -172,7 +172,7 @@ namespace ConfigurationEditor
                     hotkeyForm.Arguments = setting.Arguments;
                     hotkeyForm.Hotkey = setting.Hotkey;
 
-                    if (hotkeyForm.ShowDialog() == DialogResult.OK && !IAXUKXypaG)
+                    if (hotkeyForm.ShowDialog() == DialogResult.OK && !sharedOnly)
                     {
                         setting.Name = hotkeyForm.ItemName;
                         setting.CommandLine = hotkeyForm.CommandLine;

@@ -17,7 +17,7 @@ namespace ConfigurationEditor
 
         // Private fields
         private readonly bool sharedOnly;
-        private object activeConfig;
+        private ConfigurationSettings activeConfig;
         private TreeNode dragSourceNode;
         private IContainer ownedComponents;
         private TreeView rootNode;

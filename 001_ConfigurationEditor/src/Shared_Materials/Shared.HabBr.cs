@@ -17,6 +17,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
+using System.Xml.Serialization;
 
 namespace ClientLauncher
 {
@@ -46,7 +47,10 @@ namespace ClientLauncher
         private void InvokeHostMethod()
         {
             MethodInfo methodInfo = typeof(NotifyIcon).GetMethod(StringTable.AMpaP70mOl(7700), BindingFlags.Instance | BindingFlags.NonPublic);
-            methodInfo.Invoke(notifyIcon, null);
+            if(methodInfo == null) // Mono's NotifyIcon has no ShowContextMenu: show the menu as its right click does
+                BackupCache.Show(Cursor.Position);
+            else
+                methodInfo.Invoke(notifyIcon, null);
         }
 
         /// <summary>
@@ -324,6 +328,36 @@ namespace ClientLauncher
             }
 
             SettingsManager.Instance.CodeTemplates.Settings.Add(setting);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReadAppSettings(XmlNode node)
+        {
+            SettingsManager.Instance.App = (TALNENIXSettings)Deserialize(node, typeof(TALNENIXSettings));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReadConfigurationNode(XmlNode node, ConfigurationSetting parent)
+        {
+            foreach(XmlNode childNode in node.ChildNodes)
+            {
+                ReadConfigurationSetting(childNode, parent);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReadConfigurationSetting(XmlNode node, ConfigurationSetting parent)
+        {
+            parent.SubConfigurationSettingsList.Add((ConfigurationSetting)Deserialize(node, typeof(ConfigurationSetting)));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static object Deserialize(XmlNode node, Type type)
+        {
+            using(XmlNodeReader reader = new XmlNodeReader(node))
+            {
+                return new XmlSerializer(type, new XmlRootAttribute(node.Name)).Deserialize(reader);
+            }
         }
 
         /// <summary>

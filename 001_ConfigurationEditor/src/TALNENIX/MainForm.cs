@@ -3,7 +3,7 @@ using TALNENIX.Management;
 using TALNENIX.Management;
 using TALNENIX.Management;
 using TALNENIX.Management;
-using TALNENIX.Management;
+using System.IO;
 using App.Settings2;
 using ClientScan;
 using ClientSettingsUi;
@@ -60,7 +60,7 @@ namespace ClientLauncher
         {
             try
             {
-                LicenseManager.Instance.ConfirmLicense();
+                TALNENIX.Management.LicenseManager.Instance.ConfirmLicense();
                 this.LicenseTextLabel.Visible = false;
                 this.ProFeatureEntrySeven.Visible = true;
                 ConfirmCloseAllowed(false);
@@ -74,7 +74,7 @@ namespace ClientLauncher
         {
             if (Messages.Confirm(this, AppHelper.GetConstant(ResourceStrings.StringTable.Get(7898))))
             {
-                LicenseManager.Instance.Unregister();
+                TALNENIX.Management.LicenseManager.Instance.Unregister();
                 this.LicenseTextLabel.Visible = true;
                 this.ProFeatureEntrySeven.Visible = false;
             }
@@ -83,8 +83,8 @@ namespace ClientLauncher
 		{
             if (this.IsLoaded)
             {
-                this.BackupCache.DropDownItems.RemoveAt(this.ItemCount);
-                this.BackupCache.DropDownItems.RemoveAt(this.ItemCount);
+                this.BackupCache.Items.RemoveAt(this.ItemCount);
+                this.BackupCache.Items.RemoveAt(this.ItemCount);
                 this.IsLoaded = false;
             }
             if (SettingsManager.Instance.RecentlyUsedConfigurations.Settings.Count == 0)
@@ -134,6 +134,134 @@ namespace ClientLauncher
 		{
 				this.OnStartConfig(sender, e);
 		}
+
+        private void OnActivateTalnenix(object sender, EventArgs e)
+        {
+            ActivatePanel();
+        }
+
+        private void OnToggleHotkeys(object sender, EventArgs e)
+        {
+            this.Tracking = !this.Tracking;
+        }
+
+        private void OnGoProClick(object sender, EventArgs e)
+        {
+            DonateFactory.ShowGoPro();
+        }
+
+        private void OnOpenDbManagerClick(object sender, EventArgs e)
+        {
+            OpenDbManagerWithSettings(null);
+        }
+
+        private void OpenDbManagerWithSettings(ConfigurationSetting setting)
+        {
+            TALNENIX.Management.LicenseManager.Instance.CheckLicense(this);
+        }
+
+        private void OnDbCompareClick(object sender, EventArgs e)
+        {
+            TALNENIX.Management.LicenseManager.Instance.CheckLicense(this);
+        }
+
+        private void OnStartConfig(object sender, EventArgs e)
+        {
+            string fileName = null;
+            if (DialogHelper.OpenFile(ResourceStrings.StringTable.Get(8606), AppHelper.GetConstant("C_CONFIGURATION"), AppHelper.GetConstant("C_CONFIG_EXTENSION"), ref fileName))
+            {
+                WorkbenchFactory.StartNewWorkbench(SettingsManager.Instance.LoadConfig(fileName));
+            }
+        }
+
+        private void OnProfileClicked(object sender, EventArgs e)
+        {
+            var item = (ToolStripMenuItem)sender;
+            ((ConfigurationSetting)item.Tag).StartClient(Target.WindowsClient, null, item.Text, -1);
+        }
+
+        private void OnFileViewerClick(object sender, EventArgs e)
+        {
+            string fileName = null;
+            if (!DialogHelper.OpenFile(ResourceStrings.StringTable.Get(8898), null, null, ref fileName))
+            {
+                return;
+            }
+            switch (Path.GetExtension(fileName).ToLowerInvariant())
+            {
+                case Constants.VB6ObjectConfigFileExtension:
+                    FormFactory.CreateObjectFileForm(fileName).Show();
+                    break;
+                case Constants.VB6LicenseConfigFileExtension:
+                    FormFactory.CreateLicenseFileForm(fileName).Show();
+                    break;
+                default:
+                    FormFactory.CreateFileForm(fileName, this).Show();
+                    break;
+            }
+        }
+
+        private void OnCompareClick(object sender, EventArgs e)
+        {
+            FormFactory.CreateCompare(null, null).Show();
+        }
+
+        private void OnDirectoryCompareClick(object sender, EventArgs e)
+        {
+            string leftFolder = null, rightFolder = null;
+            if (DialogHelper.SelectFolder(ResourceStrings.StringTable.Get(9032), ref leftFolder) && DialogHelper.SelectFolder(ResourceStrings.StringTable.Get(9032), ref rightFolder))
+            {
+                FileHelper.CompareDirectories(leftFolder, rightFolder);
+            }
+        }
+
+        private void OnSplitFileClick(object sender, EventArgs e)
+        {
+            string fileName = null;
+            if (DialogHelper.OpenFile(ResourceStrings.StringTable.Get(9148), null, null, ref fileName))
+            {
+                FileHelper.SplitFile(fileName);
+            }
+        }
+
+        private void OnJoinFilesClick(object sender, EventArgs e)
+        {
+            string folder = null;
+            if (DialogHelper.SelectFolder(ResourceStrings.StringTable.Get(9216), ref folder))
+            {
+                FileHelper.JoinFiles(folder);
+            }
+        }
+
+        private void OnFileTouchClick(object sender, EventArgs e)
+        {
+            using (var dialog = new OpenFileDialog { Title = ResourceStrings.StringTable.Get(9356), Multiselect = true })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                foreach (string fileName in dialog.FileNames)
+                {
+                    File.SetLastWriteTime(fileName, DateTime.Now);
+                }
+            }
+        }
+
+        private void OnSharedModeTimerTick(object sender, EventArgs e)
+        {
+            if (this.IsSyncPending)
+            {
+                this.IsSyncPending = false;
+                SettingsManager.Instance.LoadSettings();
+                RebuildMenu(true);
+            }
+        }
+
+        private void OnUpdateRequested(object sender, EventArgs e)
+        {
+            OnCheckUpdatesClick(sender, e);
+        }
 
         protected override void Dispose(bool disposing)
         {

@@ -12,7 +12,7 @@ namespace ClientLauncher
         private void InitializeComponent()
         {
             SavedLayout = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(ToSystemType(ResolveTypeHandle(33554439)));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
             ListViewGroup listViewGroup1 = new ListViewGroup(ResourceStrings.StringTable.GetString(7968), HorizontalAlignment.Left);
             ListViewGroup listViewGroup2 = new ListViewGroup(ResourceStrings.StringTable.GetString(7986), HorizontalAlignment.Left);
             ListViewGroup listViewGroup3 = new ListViewGroup(ResourceStrings.StringTable.GetString(8016), HorizontalAlignment.Left);
@@ -102,13 +102,13 @@ namespace ClientLauncher
 
             // notifyIcon
             SetTrayContextMenu(notifyIcon, BackupCache);
-            SetTrayIcon(notifyIcon, (Icon)GetResourceObject(resources, ResourceStrings.StringTable.GetString(8318)));
-            SetTrayText(notifyIcon, ResourceStrings.StringTable.GetString(8354));
+            notifyIcon.Icon = (Icon)GetResourceObject(resources, ResourceStrings.StringTable.GetString(8318));
+            notifyIcon.Text = ResourceStrings.StringTable.GetString(8354);
             AddTrayDoubleClickHandler(notifyIcon, new EventHandler(OnApplyClicked));
-            AddTrayMouseClickHandler(notifyIcon, new MouseEventHandler(OnTrayMouseClick));
+            AddTrayMouseClickHandler(notifyIcon, new MouseEventHandler(OnNotifyIconMouseDown));
 
             // BackupCache
-            AddToolStripItems(GetToolStripItems(BackupCache), new ToolStripItem[] {
+            AddToolStripItems(BackupCache.Items, new ToolStripItem[] {
                     TitleLabel,
                     ProFeatureEntrySix,
                     ProFeatureEntryOne,
@@ -124,7 +124,7 @@ namespace ClientLauncher
                     ThemeState});
             SetControlName2(BackupCache, ResourceStrings.StringTable.GetString(8392));
             SetControlSize(BackupCache, new Size(207, 242));
-            SetControlText(BackupCache, ResourceStrings.StringTable.GetString(8354));
+            BackupCache.Text = ResourceStrings.StringTable.GetString(8354);
             AddControlDoubleClickHandler(BackupCache, new EventHandler(OnApplyClicked));
 
             // TitleLabel
@@ -355,7 +355,7 @@ namespace ClientLauncher
             SetItemToolTipText(listViewItem7, ResourceStrings.StringTable.GetString(10454));
             SetItemGroup(listViewItem8, listViewGroup3);
             SetItemToolTipText(listViewItem8, ResourceStrings.StringTable.GetString(10500));
-            AddListViewItems(GetListViewItems(StatusLabel), new ListViewItem[] {
+            AddListViewItems(StatusLabel.Items, new ListViewItem[] {
                     listViewItem1,
                     listViewItem2,
                     listViewItem3,
@@ -399,7 +399,7 @@ namespace ClientLauncher
             SetControlTabIndex(ContentPanel, 2);
 
             // MenuEntryFour
-            AddToolStripItems(GetToolStripItems(MenuEntryFour), new ToolStripItem[] {
+            AddToolStripItems(MenuEntryFour.Items, new ToolStripItem[] {
                     MenuEntryFive,
                     MenuEntryFortySeven,
                     MenuEntryEight});
@@ -407,7 +407,7 @@ namespace ClientLauncher
             SetControlName2(MenuEntryFour, ResourceStrings.StringTable.GetString(10942));
             SetControlSize(MenuEntryFour, new Size(751, 24));
             SetControlTabIndex(MenuEntryFour, 3);
-            SetControlText(MenuEntryFour, ResourceStrings.StringTable.GetString(10960));
+            MenuEntryFour.Text = ResourceStrings.StringTable.GetString(10960);
 
             // MenuEntryFive
             AddToolStripItems(GetDropDownItems(MenuEntryFive), new ToolStripItem[] {
@@ -635,7 +635,7 @@ namespace ClientLauncher
             SetToolStripItemName(MenuEntryTen, ResourceStrings.StringTable.GetString(12734));
             SetToolStripItemSize(MenuEntryTen, new Size(198, 22));
             SetToolStripItemText(MenuEntryTen, ResourceStrings.StringTable.GetString(9894));
-            AddClickHandler(MenuEntryTen, new EventHandler(OnMenuEntryTenClick));
+            AddClickHandler(MenuEntryTen, new EventHandler(OnDonateClick));
 
             // SharedModeToggle
             SetTimerInterval(SharedModeToggle, 1000);
@@ -647,40 +647,40 @@ namespace ClientLauncher
 
             // MenuEntrySixteen
             AddWorkerDoWorkHandler(MenuEntrySixteen, new DoWorkEventHandler(AutoCheckUpdatesWork));
-            BindWorkerCompleted(MenuEntrySixteen, new RunWorkerCompletedEventHandler(OnAutoCheckCompleted));
+            MenuEntrySixteen.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnAutoCheckCompleted);
 
             // MenuEntryTwentyTwo
             SetTimerInterval(MenuEntryTwentyTwo, 50);
             AddTimerTickHandler(MenuEntryTwentyTwo, new EventHandler(OnTemplateActivatorClick));
 
             // MenuEntryFiftySix
-            SetEnableRaisingEvents(MenuEntryFiftySix, true);
-            SetWatcherSynchronizer(MenuEntryFiftySix, this);
+            MenuEntryFiftySix.EnableRaisingEvents = true;
+            MenuEntryFiftySix.SynchronizingObject = this;
 
             // MainForm
-            SetAutoScaleDimensions(this, new SizeF(6F, 13F));
-            SetAutoScaleMode(this, AutoScaleMode.Font);
-            SetClientSize(this, new Size(751, 534));
-            AddControl(GetControls(this), StatusLabel);
-            AddControl(GetControls(this), MenuEntryFour);
-            AddControl(GetControls(this), ContentPanel);
-            SetFormIcon(this, (Icon)GetResourceObject(resources, ResourceStrings.StringTable.GetString(12782)));
-            SetKeyPreview(this, true);
-            SetMainMenuStrip(this, MenuEntryFour);
-            SetControlName(this, ResourceStrings.StringTable.GetString(12806));
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(751, 534);
+            Controls.Add(StatusLabel);
+            Controls.Add(MenuEntryFour);
+            Controls.Add(ContentPanel);
+            Icon = (Icon)GetResourceObject(resources, ResourceStrings.StringTable.GetString(12782));
+            KeyPreview = true;
+            MainMenuStrip = MenuEntryFour;
+            Name = ResourceStrings.StringTable.GetString(12806);
             SetFormOpacity(this, 0D);
             SetShowInTaskbar(this, false);
-            SetStartPosition(this, FormStartPosition.CenterScreen);
-            SetControlText(this, ResourceStrings.StringTable.GetString(8354));
-            BindShown(this, new EventHandler(OnShowCodeSmartTip));
-            AddHelpRequestedHandler(this, new HelpEventHandler(ShowContextHelp));
-            BindKeyPress(this, new KeyPressEventHandler(OnEscapeKeyPress));
-            ResumeControlLayout(BackupCache, false);
-            ResumeControlLayout(MenuEntryFour, false);
-            ApplyControlLayout(MenuEntryFour);
-            FinishInit(MenuEntryFiftySix);
-            ResumeControlLayoutSafe(this, false);
-            RefreshControlLayout(this);
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = ResourceStrings.StringTable.GetString(8354);
+            Shown += new EventHandler(OnShowCodeSmartTip);
+            HelpRequested += new HelpEventHandler(ShowContextHelp);
+            KeyPress += new KeyPressEventHandler(OnEscapeKeyPress);
+            BackupCache.ResumeLayout(false);
+            MenuEntryFour.ResumeLayout(false);
+            MenuEntryFour.PerformLayout();
+            ((ISupportInitialize)MenuEntryFiftySix).EndInit();
+            ResumeLayout(false);
+            PerformLayout();
         }
     }
 }

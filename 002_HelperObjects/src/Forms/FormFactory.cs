@@ -22,6 +22,7 @@ namespace TALNENIX.Management
                     return false;
             }
             SettingsManager.Instance.App.EulaAccepted = true;
+            System.IO.Directory.CreateDirectory(AppHelper.ApplicationFolder);
             SettingsManager.Instance.SaveSettings();
             return true;
         }

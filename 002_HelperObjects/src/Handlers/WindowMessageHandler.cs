@@ -12,7 +12,7 @@ namespace TALNENIX.Management
 
         public WindowMessageHandler()
         {
-            CreateHandle(new CreateParams());
+            CreateHandle(new CreateParams { Caption = "" });
         }
 
         protected override void WndProc(ref Message m)

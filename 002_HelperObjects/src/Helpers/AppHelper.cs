@@ -191,7 +191,10 @@ namespace TALNENIX.Management
         /// </summary>
         public static void OpenUrl(string url)
         {
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + url + "\"");
+            else
+                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
         }
     }
 }

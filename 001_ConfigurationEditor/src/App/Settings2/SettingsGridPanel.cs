@@ -27,7 +27,6 @@ namespace App.Settings2
         public bool IsChanged => true;
         public SettingsGridPanel()
         {
-            PrepareControl(this);
             InitializeComponent();
             BindData();
         }

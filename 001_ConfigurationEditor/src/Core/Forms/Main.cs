@@ -12,7 +12,7 @@ using TALNENIX.Management;
 using TALNENIX.Management;
 using TALNENIX.Management;
 using TALNENIX.Management;
-using TALNENIX.Management;
+using TALNENIX.Win32;
 using TALNENIX.Properties;
 
 namespace ClientLauncher
@@ -175,25 +175,25 @@ namespace ClientLauncher
             {
                 if (IsServerMode)
                 {
-                    SetBalloonTipTitle(notifyIcon, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(92)));
-                    SetBalloonTipText(notifyIcon, Resources.TrayBalloonText);
-                    SetBalloonTipIcon(notifyIcon, ToolTipIcon.Info);
+                    notifyIcon.BalloonTipTitle = AppHelper.GetConstant(ResourceStrings.StringTable.GetString(92));
+                    notifyIcon.BalloonTipText = Resources.TrayBalloonText;
+                    notifyIcon.BalloonTipIcon = ToolTipIcon.Info;
                     ShowTrayBalloon(notifyIcon, 10000);
                 }
                 else
                 {
-                    ShowForm(this);
+                    Show();
                 }
             }
 
             SetShowInTaskbar(this, true);
             SetFormOpacity(this, 100d);
-            SetItemSelected(GetItemAt(GetItems(StatusLabel), 0), true);
-            SetItemFocused(GetItemAt(GetItems(StatusLabel), 0), true);
+            SetItemSelected(StatusLabel.Items[0], true);
+            SetItemFocused(StatusLabel.Items[0], true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnExitClicked(object o, EventArgs e)
+        private void OnThemeStateClick(object o, EventArgs e)
         {
             if (dockPanel != null)
             {
@@ -219,9 +219,9 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCheckUpdates(object o, EventArgs e)
         {
-            SetNotifyIconVisible(notifyIcon, true);
+            notifyIcon.Visible = true;
 
-            if (IsCheckDue(SettingsManager.Instance.NextDateTimeCheckUpdates, GetCurrentTime()) && !IsWorkerBusy(MenuEntrySixteen))
+            if (SettingsManager.Instance.NextDateTimeCheckUpdates <= DateTime.Now && !IsWorkerBusy(MenuEntrySixteen))
             {
                 StartWorker(MenuEntrySixteen);
             }
@@ -230,7 +230,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnInsertCodeSmart(object sender, EventArgs e)
         {
-            SetMenuItemEnabled(MenuEntryTwelve, false);
+            SetEntryState(MenuEntryTwelve, false);
 
             if (!((CodeSmartHandler)codeSmartHandler).IsClear)
             {
@@ -248,7 +248,7 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MnuAboutOnClick(object o, EventArgs e)
+        private void OnMenuEntryNineteenClick(object o, EventArgs e)
         {
             FormFactory.ShowAbout(this);
         }
@@ -275,7 +275,7 @@ namespace ClientLauncher
                     DeleteFile(filePath);
                 }
 
-                CopyFile(SettingsManager.Instance.DbxFileName, filePath);
+                File.Copy(SettingsManager.Instance.DbxFileName, filePath);
                 Messages.Message(AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7572), GetSelectedPath(folderBrowserDialog)));
             }
             finally
@@ -326,14 +326,14 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SyncDropboxFile(string o)
         {
-            if (File.Exists(GetBackupPath(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648)))))
+            if (File.Exists(string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648)))))
             {
-                DeleteFile(GetBackupPath(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
+                DeleteFile(string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
             }
             MoveFile(
                 SettingsManager.Instance.DbxFileName,
-                GetBackupPath(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
-            CopyFile(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
+                string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
+            File.Copy(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
             SettingsManager.Instance.LoadSettings();
             RebuildMenu(true);
         }

@@ -6,7 +6,7 @@ using TALNENIX.Management;
 using TALNENIX.Management;
 using TALNENIX.Management;
 using TALNENIX.Management;
-using TALNENIX.Management;
+using TALNENIX.Win32;
 
 namespace ClientLauncher
 {

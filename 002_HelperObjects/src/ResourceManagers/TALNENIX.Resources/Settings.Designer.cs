@@ -53,5 +53,17 @@ namespace TALNENIX.Management.Properties {
                 this["LicenseServiceUrl"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string SqlBrowserAddress {
+            get {
+                return ((string)(this["SqlBrowserAddress"]));
+            }
+            set {
+                this["SqlBrowserAddress"] = value;
+            }
+        }
     }
 }

@@ -10,7 +10,7 @@ using TALNENIX.Management;
 using TALNENIX.Management;
 using Hotkey = TALNENIX.Management.Hotkey;
 using TALNENIX.Management;
-using TALNENIX.Management;
+using TALNENIX.Win32;
 using TALNENIX.Management;
 using L6MFCLGrCn5s7NLEMa;
 using ResourceStrings;
@@ -129,90 +129,113 @@ namespace ClientLauncher
             }
         }
 
+        private void WireHotkeyEvents()
+        {
+            ((HotkeyHandler)hotkeyHandler).HotkeyPressed += HandleHotkey;
+        }
+
+        private void OnTemplateActivatorClick(object sender, EventArgs e)
+        {
+            SetEntryState(MenuEntryTwentyTwo, false);
+
+            if ((SettingsManager.Instance.CodeTemplates.Settings?.Count ?? 0) == 0)
+            {
+                return;
+            }
+
+            var hWnd = WinAPI.GetForegroundWindow();
+            using var activateHotkeyForm = new ActivateHotkeyForm { AvailableHotkeys = SettingsManager.Instance.CodeTemplates.Settings.ToList<IHotkey>() };
+
+            if (activateHotkeyForm.ShowDialog(new UnmanagedWindow(hWnd)) == DialogResult.OK)
+            {
+                TALNENIXFunctions.InsertCode(activateHotkeyForm.Selected, hWnd, hWnd);
+            }
+        }
+
         private ConfigurationSetting ReadConfiguration(ConfigurationSetting o)
         {
             if (o.Type == ConfigurationType.Client)
             {
-                using var settingsForm = new ClientSettingsForm();
+                using var settingsForm = new ConnectionSettingsForm();
 
                 settingsForm.Text = AppHelper.GetConstant(StringTable.GetString(13038));
                 settingsForm.PopulateClientCombos(SettingsManager.Instance.Config.ClientSettingsList);
 
-                DispatchTextOne(settingsForm, o.Name);
-                DispatchTextTwo(settingsForm, o.ZupFileName);
-                DispatchClientType(settingsForm, o.ClientType);
-                SetClientValue(settingsForm, o.Client);
+                settingsForm.ItemName = o.Name;
+                settingsForm.ZupFileName = o.ZupFileName;
+                settingsForm.ClientType = o.ClientType;
+                settingsForm.Client = o.Client;
 
                 if (!o.IsClassicClient && o.IsWindowsClient && string.IsNullOrEmpty(o.ServiceTier) && string.IsNullOrEmpty(o.InstanceName))
                 {
-                    DispatchTextThree(settingsForm, o.Server);
-                    DispatchTextFour(settingsForm, o.Database);
+                    settingsForm.ServiceTier = o.Server;
+                    settingsForm.InstanceName = o.Database;
                 }
                 else
                 {
-                    DispatchTextFive(settingsForm, o.Server);
-                    DispatchTextSix(settingsForm, o.Database);
-                    DispatchTextThree(settingsForm, o.ServiceTier);
-                    DispatchTextFour(settingsForm, o.InstanceName);
+                    settingsForm.Server = o.Server;
+                    settingsForm.Database = o.Database;
+                    settingsForm.ServiceTier = o.ServiceTier;
+                    settingsForm.InstanceName = o.InstanceName;
                 }
 
-                DispatchTextSeven(settingsForm, o.ConfigFileName);
-                DispatchTextEight(settingsForm, o.Profile);
-                DispatchFlagOne(settingsForm, o.Configure);
-                DispatchFlagTwo(settingsForm, o.RunAsAdministrator);
-                DispatchFlagThree(settingsForm, o.UseOldEditor);
-                DispatchFlagFour(settingsForm, o.GenerateSymbolReference);
-                DispatchTextNine(settingsForm, o.WebServer);
-                DispatchTextTen(settingsForm, o.WebPort);
-                DispatchTextEleven(settingsForm, o.WebInstanceName);
-                DispatchTextTwelve(settingsForm, o.HelpServerName);
-                DispatchTextThirteen(settingsForm, o.HelpPortNo);
-                DispatchTextFourteen(settingsForm, o.Tenant);
-                DispatchTextFifteen(settingsForm, o.SourceControlFolder);
-                DispatchIndex(settingsForm, o.Port);
-                DispatchNetType(settingsForm, o.NetType);
-                DispatchTextSixteen(settingsForm, o.Company);
-                DispatchFlagFive(settingsForm, o.NTAuthentication);
-                DispatchTextSeventeen(settingsForm, o.Username);
-                DispatchTextEighteen(settingsForm, o.Password);
-                SetHotkey2(settingsForm, o.Hotkey);
-                DispatchMenuDefault(settingsForm, o.MenuDefault);
-                SetInactive(settingsForm, o.Inactive);
+                settingsForm.ConfigFileName = o.ConfigFileName;
+                settingsForm.Profile = o.Profile;
+                settingsForm.Configure = o.Configure;
+                settingsForm.RunAsAdministrator = o.RunAsAdministrator;
+                settingsForm.UseOldEditor = o.UseOldEditor;
+                settingsForm.GenerateSymbolReference = o.GenerateSymbolReference;
+                settingsForm.WebServer = o.WebServer;
+                settingsForm.WebPort = o.WebPort;
+                settingsForm.WebInstanceName = o.WebInstanceName;
+                settingsForm.HelpServerName = o.HelpServerName;
+                settingsForm.HelpPortNo = o.HelpPortNo;
+                settingsForm.Tenant = o.Tenant;
+                settingsForm.SourceControlFolder = o.SourceControlFolder;
+                settingsForm.Port = o.Port;
+                settingsForm.NetType = o.NetType;
+                settingsForm.Company = o.Company;
+                settingsForm.NTAuthentication = o.NTAuthentication;
+                settingsForm.Username = o.Username;
+                settingsForm.Password = o.Password;
+                settingsForm.Hotkey = o.Hotkey;
+                settingsForm.MenuDefault = o.MenuDefault;
+                settingsForm.Inactive = o.Inactive;
 
                 var oldName = o.Name;
 
                 if (settingsForm.ShowDialog() != DialogResult.OK)
                     return o;
 
-                o.Name = (string)GetSessionOne(settingsForm);
-                o.ZupFileName = (string)GetSessionTwo(settingsForm);
-                o.Client = (string)GetClientName(settingsForm);
-                o.Server = (string)GetSessionThree(settingsForm);
-                o.Database = (string)GetSessionFour(settingsForm);
-                o.ServiceTier = (string)GetSessionFive(settingsForm);
-                o.InstanceName = (string)GetSessionSix(settingsForm);
-                o.ConfigFileName = (string)GetSessionSeven(settingsForm);
-                o.Profile = (string)GetSessionEight(settingsForm);
-                o.Configure = HasSessionOne(settingsForm);
-                o.RunAsAdministrator = HasSessionTwo(settingsForm);
-                o.UseOldEditor = HasSessionThree(settingsForm);
-                o.GenerateSymbolReference = HasSessionFour(settingsForm);
-                o.WebServer = (string)GetSessionNine(settingsForm);
-                o.WebPort = (string)GetSessionTen(settingsForm);
-                o.WebInstanceName = (string)GetSessionEleven(settingsForm);
-                o.HelpServerName = (string)GetSessionTwelve(settingsForm);
-                o.HelpPortNo = (string)GetSessionThirteen(settingsForm);
-                o.Tenant = (string)GetSessionFourteen(settingsForm);
-                o.SourceControlFolder = (string)GetSessionFifteen(settingsForm);
-                o.Port = GetSessionCount(settingsForm);
-                o.NetType = GetNetType(settingsForm);
-                o.Company = (string)GetSessionSixteen(settingsForm);
-                o.NTAuthentication = HasSessionFive(settingsForm);
-                o.Username = (string)GetChildren(settingsForm);
-                o.Password = (string)GetDisplayName(settingsForm);
-                o.Hotkey = (Hotkey)GetHotkey(settingsForm);
-                o.MenuDefault = GetMenuDefault(settingsForm);
-                o.Inactive = IsInactive(settingsForm);
+                o.Name = settingsForm.ItemName;
+                o.ZupFileName = settingsForm.ZupFileName;
+                o.Client = settingsForm.Client;
+                o.Server = settingsForm.Server;
+                o.Database = settingsForm.Database;
+                o.ServiceTier = settingsForm.ServiceTier;
+                o.InstanceName = settingsForm.InstanceName;
+                o.ConfigFileName = settingsForm.ConfigFileName;
+                o.Profile = settingsForm.Profile;
+                o.Configure = settingsForm.Configure;
+                o.RunAsAdministrator = settingsForm.RunAsAdministrator;
+                o.UseOldEditor = settingsForm.UseOldEditor;
+                o.GenerateSymbolReference = settingsForm.GenerateSymbolReference;
+                o.WebServer = settingsForm.WebServer;
+                o.WebPort = settingsForm.WebPort;
+                o.WebInstanceName = settingsForm.WebInstanceName;
+                o.HelpServerName = settingsForm.HelpServerName;
+                o.HelpPortNo = settingsForm.HelpPortNo;
+                o.Tenant = settingsForm.Tenant;
+                o.SourceControlFolder = settingsForm.SourceControlFolder;
+                o.Port = settingsForm.Port;
+                o.NetType = settingsForm.NetType;
+                o.Company = settingsForm.Company;
+                o.NTAuthentication = settingsForm.NTAuthentication;
+                o.Username = settingsForm.Username;
+                o.Password = settingsForm.Password;
+                o.Hotkey = settingsForm.Hotkey;
+                o.MenuDefault = settingsForm.MenuDefault;
+                o.Inactive = settingsForm.Inactive;
 
                 ApplyToZupFiles(oldName, o.Name);
 
@@ -224,18 +247,18 @@ namespace ClientLauncher
 
                 hotkeyConfigForm.Text = AppHelper.GetConstant(StringTable.GetString(13086));
 
-                SetKeyText(hotkeyConfigForm, o.Name);
-                SetStoredValue(hotkeyConfigForm, o.CommandLine);
-                SelectEntry(hotkeyConfigForm, o.Arguments);
-                SetHotkey(hotkeyConfigForm, o.Hotkey);
+                hotkeyConfigForm.ItemName = o.Name;
+                hotkeyConfigForm.CommandLine = o.CommandLine;
+                hotkeyConfigForm.Arguments = o.Arguments;
+                hotkeyConfigForm.Hotkey = o.Hotkey;
 
                 if (hotkeyConfigForm.ShowDialog() != DialogResult.OK)
                     return o;
 
-                o.Name = (string)GetStoredValue(hotkeyConfigForm);
-                o.CommandLine = (string)GetKeyName(hotkeyConfigForm);
-                o.Arguments = (string)GetEntries(hotkeyConfigForm);
-                o.Hotkey = (Hotkey)GetStoredHotkey(hotkeyConfigForm);
+                o.Name = hotkeyConfigForm.ItemName;
+                o.CommandLine = hotkeyConfigForm.CommandLine;
+                o.Arguments = hotkeyConfigForm.Arguments;
+                o.Hotkey = hotkeyConfigForm.Hotkey;
 
                 SaveAppSettings();
             }

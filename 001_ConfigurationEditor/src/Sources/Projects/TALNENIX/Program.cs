@@ -20,6 +20,9 @@ namespace Startup
 {
     internal static class Launcher
     {
+		[STAThread]
+		static void Main(string[] args) => StartApplication(args);
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void StartApplication(object o)
 		{

@@ -53,6 +53,8 @@ namespace ClientLauncher
         private void OnMenuMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             IsInitialized = e.Button == System.Windows.Forms.MouseButtons.Right;
+            if (IsInitialized && Type.GetType("Mono.Runtime") != null) // Mono's menus raise no Click for the right button
+                ((System.Windows.Forms.ToolStripItem)sender).PerformClick();
         }
 
         private void OnTarget1Clicked(object sender, EventArgs e)
@@ -160,11 +162,15 @@ namespace ClientLauncher
         {
             base.OnLoad(e);
 
+            // Mono raises Load again when the window is recreated for ShowInTaskbar (OnShowCodeSmartTip)
+            if (ShowInTaskbar)
+                return;
+
             // Settings Stuff
             ApplyHotkeySettings(true);
 
             // Event Handler
-            MenuEntryFortyFour.Click += OnMenuEntryFortyFourClicked;
+            MenuEntryFortyFour.Click += OnDonateClick;
 
             RebuildMenu(true);
             StartWorker(MenuEntrySixteen);

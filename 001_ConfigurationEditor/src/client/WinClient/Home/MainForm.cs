@@ -62,7 +62,7 @@ namespace ClientLauncher
 			if (isNav70)
 			{
 				ts.DropDownItems.Add(new ToolStripSeparator());
-				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_Debugger_$$"), o.DebuggerBitmap, OnDebuggerClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
+				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_Debugger_$$"), o.DebuggerBitmap, OnTarget3Clicked) { Tag = o, ImageTransparentColor = Color.Magenta };
 				ts.DropDownItems.Add(node);
 
 				if (AppHelper.IsPro)

@@ -37,6 +37,7 @@ namespace TALNENIX.Management
             // sqlBindingSource
             // 
             this.sqlBindingSource.AllowNew = false;
+            this.sqlBindingSource.DataSource = typeof(TALNENIX.Management.SqlServerInfo);
             // 
             // sqlGridView
             // 

@@ -33,7 +33,6 @@ namespace CodeTemplatePanels
 
         public CodeTemplatePanel()
         {
-            iVKIs0Q9Jsi9axZD26R(this);
             this.InitializeComponent();
             this.LoadTemplates();
         }

@@ -23,11 +23,11 @@ namespace ClientLauncher
 
 		private readonly object messageHandler = new WindowMessageHandler();
 
-		private object codeSmartHandler;
+		private CodeSmartHandler codeSmartHandler;
 
 		private object hotkeyHandler;
 
-		private object PendingAction;
+		private UserActivityHook PendingAction;
 
 		private int ItemCount;
 
@@ -43,9 +43,9 @@ namespace ClientLauncher
 
 		private List<Plugins> LoadedPlugins;
 
-		private object ClientFolderWatcher;
+		private FileSystemWatcher ClientFolderWatcher;
 
-		private object SharedFolderWatcher;
+		private FileSystemWatcher SharedFolderWatcher;
 
 		private object ScanFolderText = "";
 
@@ -55,147 +55,153 @@ namespace ClientLauncher
 
 		private bool IsLoaded;
 
-		private object SavedLayout;
+		private System.ComponentModel.IContainer SavedLayout;
 
-		private object notifyIcon;
+		private NotifyIcon notifyIcon;
 
-		private object BackupCache;
+		private ContextMenuStrip BackupCache;
 
-		private object ThemeState;
+		private ToolStripMenuItem ThemeState;
 
-		private object StatusLabel;
+		private ListView StatusLabel;
 
-		private object DefaultLayout;
+		private ColumnHeader DefaultLayout;
 
-		private object contentPanel;
+		private Panel ContentPanel;
 
-		private object TitleLabel;
+		private Panel u0rERoBNOL => ContentPanel;
 
-		private object MenuEntryOne;
+		private ToolStripMenuItem ImportSettingsMenuItem;
 
-		private object MenuEntryTwo;
+		private ToolStripSeparator ContextMenuSeparator;
 
-		private object MenuEntryThree;
+		private ToolStripMenuItem TitleLabel;
 
-		private object MenuEntryFour;
+		private ToolStripSeparator MenuEntryOne;
 
-		private object MenuEntryFive;
+		private ToolStripMenuItem MenuEntryTwo;
 
-		private object MenuEntrySix;
+		private ToolStripSeparator MenuEntryThree;
 
-		private object MenuEntrySeven;
+		private MenuStrip MenuEntryFour;
 
-		private object MenuEntryEight;
+		private ToolStripMenuItem MenuEntryFive;
 
-		private object MenuEntryNine;
+		private ToolStripMenuItem MenuEntrySix;
 
-		private object MenuEntryTen;
+		private ToolStripMenuItem MenuEntrySeven;
 
-		private object MenuEntryEleven;
+		private ToolStripMenuItem MenuEntryEight;
 
-		private object SharedModeToggle;
+		private ToolStripMenuItem MenuEntryNine;
 
-		private object MenuEntryTwelve;
+		private ToolStripMenuItem MenuEntryTen;
 
-		private object MenuEntryThirteen;
+		private ImageList MenuEntryEleven;
 
-		private object MenuEntryFourteen;
+		private Timer SharedModeToggle;
 
-		private object MenuEntryFifteen;
+		private Timer MenuEntryTwelve;
 
-		private object MenuEntrySixteen;
+		private ToolStripMenuItem MenuEntryThirteen;
 
-		private object MenuEntrySeventeen;
+		private ToolStripMenuItem MenuEntryFourteen;
+
+		private ToolStripSeparator MenuEntryFifteen;
+
+		private System.ComponentModel.BackgroundWorker MenuEntrySixteen;
+
+		private ToolStripSeparator MenuEntrySeventeen;
 
 		private object MenuEntryEighteen;
 
-		private object MenuEntryNineteen;
+		private ToolStripMenuItem MenuEntryNineteen;
 
-		private object MenuEntryTwenty;
+		private ToolStripSeparator MenuEntryTwenty;
 
-		private object MenuEntryTwentyOne;
+		private ToolStripMenuItem MenuEntryTwentyOne;
 
-		private object MenuEntryTwentyTwo;
+		private Timer MenuEntryTwentyTwo;
 
-		private object ProFeatureEntryOne;
+		private ToolStripMenuItem ProFeatureEntryOne;
 
-		private object MenuEntryTwentyThree;
+		private ToolStripMenuItem MenuEntryTwentyThree;
 
-		private object MenuEntryTwentyFour;
+		private ToolStripMenuItem MenuEntryTwentyFour;
 
-		private object MenuEntryTwentyFive;
+		private ToolStripMenuItem MenuEntryTwentyFive;
 
-		private object MenuEntryTwentySix;
+		private ToolStripMenuItem MenuEntryTwentySix;
 
-		private object MenuEntryTwentySeven;
+		private ToolStripMenuItem MenuEntryTwentySeven;
 
-		private object MenuEntryTwentyEight;
+		private ToolStripMenuItem MenuEntryTwentyEight;
 
-		private object MenuEntryTwentyNine;
+		private ToolStripMenuItem MenuEntryTwentyNine;
 
-		private object MenuEntryThirty;
+		private ToolStripSeparator MenuEntryThirty;
 
-		private object MenuEntryThirtyOne;
+		private ToolStripMenuItem MenuEntryThirtyOne;
 
-		private object MenuEntryThirtyTwo;
+		private ToolStripMenuItem MenuEntryThirtyTwo;
 
-		private object MenuEntryThirtyThree;
+		private ToolStripMenuItem MenuEntryThirtyThree;
 
-		private object MenuEntryThirtyFour;
+		private ToolStripMenuItem MenuEntryThirtyFour;
 
-		private object MenuEntryThirtyFive;
+		private ToolStripSeparator MenuEntryThirtyFive;
 
-		private object ProFeatureEntryTwo;
+		private ToolStripSeparator ProFeatureEntryTwo;
 
-		private object ProFeatureEntryThree;
+		private ToolStripMenuItem ProFeatureEntryThree;
 
-		private object MenuEntryThirtyNine;
+		private ToolStripMenuItem MenuEntryThirtyNine;
 
-		private object MenuEntryForty;
+		private ToolStripMenuItem MenuEntryForty;
 
-		private object MenuEntryFortyOne;
+		private ToolStripSeparator MenuEntryFortyOne;
 
-		private object MenuEntryFortyTwo;
+		private ToolStripMenuItem MenuEntryFortyTwo;
 
-		private object MenuEntryFortyThree;
+		private ToolStripMenuItem MenuEntryFortyThree;
 
-		private object MenuEntryFortyFour;
+		private ToolStripMenuItem MenuEntryFortyFour;
 
 		private object MenuEntryFortyFive;
 
-		private object MenuEntryFortySix;
+		private ToolStripMenuItem MenuEntryFortySix;
 
-		private object MenuEntryFortySeven;
+		private ToolStripMenuItem MenuEntryFortySeven;
 
-		private object MenuEntryFortyEight;
+		private ToolStripMenuItem MenuEntryFortyEight;
 
-		private object MenuEntryFortyNine;
+		private ToolStripMenuItem MenuEntryFortyNine;
 
-		private object MenuEntryFifty;
+		private ToolStripMenuItem MenuEntryFifty;
 
-		private object MenuEntryFiftyOne;
+		private ToolStripSeparator MenuEntryFiftyOne;
 
-		private object MenuEntryFiftyTwo;
+		private ToolStripMenuItem MenuEntryFiftyTwo;
 
-		private object MenuEntryFiftyThree;
+		private ToolStripMenuItem MenuEntryFiftyThree;
 
-		private object MenuEntryFiftyFour;
+		private ToolStripSeparator MenuEntryFiftyFour;
 
-		private object MenuEntryFiftyFive;
+		private ToolStripMenuItem MenuEntryFiftyFive;
 
-		private object ProFeatureEntryFour;
+		private ToolStripSeparator ProFeatureEntryFour;
 
-		private object ProFeatureEntryFive;
+		private ToolStripMenuItem ProFeatureEntryFive;
 
-		private object ProFeatureEntrySix;
+		private ToolStripMenuItem ProFeatureEntrySix;
 
-		private object LicenseTextLabel;
+		private ToolStripMenuItem LicenseTextLabel;
 
-		private object MenuEntryFiftySix;
+		private FileSystemWatcher MenuEntryFiftySix;
 
-		private object ProFeatureEntrySeven;
+		private ToolStripMenuItem ProFeatureEntrySeven;
 
-		private object MenuEntryFiftyEight;
+		private ToolStripMenuItem MenuEntryFiftyEight;
 
 		private int ReservedCounter;
 
@@ -229,16 +235,16 @@ namespace ClientLauncher
 			InitializeComponent();
 			if (IsSharedMode)
 			{
-				l5uGi7fdAejrY7ReHV(this, TALNENIX.Properties.Resources.IMFbCLrCn());
-				OLs4v05pj90N40aX5h(notifyIcon, TALNENIX.Properties.Resources.IMFbCLrCn());
-				G5EqJRhrmtl5lvQaq6(aniFxvZP9y83t7VLW8(yHEBw4n2jpfvItwbjp(StatusLabel), 4));
+				Icon = TALNENIX.Properties.Resources.IMFbCLrCn();
+				notifyIcon.Icon = TALNENIX.Properties.Resources.IMFbCLrCn();
+				StatusLabel.Items[4].Remove();
 			}
-			tv7WuD75ZCxPc0uGss(this, n9qkMhwxWLwCm8A8h0(IsSharedMode ? AppHelper.GetConstant(StringTable.AMpaP70mOl(6230)) : AppHelper.GetConstant(StringTable.AMpaP70mOl(6190)), AppHelper.ApplicationName));
-			Vb1jyvPGfyd0YmaZDZ(TitleLabel, new Font((Font)liy4BFsk5PeUR5hlZ5(TitleLabel), FontStyle.Bold));
-			RG0ab86ED2Yr0dZ3pR(ProFeatureEntrySix, !AppHelper.IsPro);
-			QkOVPrksGjWecxy3Rw(LicenseTextLabel, !AppHelper.IsPro);
-			RG0ab86ED2Yr0dZ3pR(ProFeatureEntrySeven, AppHelper.IsPro);
-			U3sBIA4a34JdiPUR0i(LicenseTextLabel, AppHelper.IsPro ? i1aGMEHnd87WFJ4hJX(LicenseManager.Instance.RegistrationText, StringTable.AMpaP70mOl(6336), LicenseManager.Instance.LicenseEndDate) : AppHelper.GetConstant(StringTable.AMpaP70mOl(6288)));
+			Text = string.Format(IsSharedMode ? AppHelper.GetConstant(StringTable.AMpaP70mOl(6230)) : AppHelper.GetConstant(StringTable.AMpaP70mOl(6190)), AppHelper.ApplicationName);
+			TitleLabel.Font = new Font(TitleLabel.Font, FontStyle.Bold);
+			SetToolStripItemVisible(ProFeatureEntrySix, !AppHelper.IsPro);
+			SetToolStripItemVisible(LicenseTextLabel, !AppHelper.IsPro);
+			SetToolStripItemVisible(ProFeatureEntrySeven, AppHelper.IsPro);
+			SetToolStripItemText(LicenseTextLabel, AppHelper.IsPro ? string.Concat(LicenseManager.Instance.RegistrationText, StringTable.AMpaP70mOl(6336), LicenseManager.Instance.LicenseEndDate) : AppHelper.GetConstant(StringTable.AMpaP70mOl(6288)));
 			ItemCount = 0;
 			codeSmartHandler = new CodeSmartHandler();
 			hotkeyHandler = new HotkeyHandler((WindowMessageHandler)messageHandler);
@@ -250,18 +256,18 @@ namespace ClientLauncher
 				ApplyDefaultSettings();
 				SettingsManager.Instance.OnUpdateRecentlyUsed += RebuildRecentMenu;
 				SettingsManager.Instance.SaveSettings(false);
-				vIS0S0AJ5X1dpTUQ7T(SharedModeToggle, true);
-				D4NWkslELA7qbeRoOg(notifyIcon, true);
+				SetEntryState(SharedModeToggle, true);
+				notifyIcon.Visible = true;
 				WireHotkeyEvents();
-				oygaPs9SyHdu32q32m(panelHost, contentPanel);
+				((Control)panelHost).Parent = ContentPanel;
 				SubscribeHookEvents();
 				WatchConfigurationFolders();
 				LoadedPlugins = new List<Plugins>();
-				RG0ab86ED2Yr0dZ3pR(ProFeatureEntryOne, true);
-				RG0ab86ED2Yr0dZ3pR(ProFeatureEntryTwo, true);
-				RG0ab86ED2Yr0dZ3pR(ProFeatureEntryThree, true);
-				RG0ab86ED2Yr0dZ3pR(ProFeatureEntryFour, true);
-				RG0ab86ED2Yr0dZ3pR(ProFeatureEntryFive, true);
+				SetToolStripItemVisible(ProFeatureEntryOne, true);
+				SetToolStripItemVisible(ProFeatureEntryTwo, true);
+				SetToolStripItemVisible(ProFeatureEntryThree, true);
+				SetToolStripItemVisible(ProFeatureEntryFour, true);
+				SetToolStripItemVisible(ProFeatureEntryFive, true);
 				LoadedPlugins.Add(Plugins.ConfigurationAssistant);
 				if (!IsSharedMode && SettingsManager.Instance.App.ScanClientFolderAtStartup)
 				{
@@ -293,85 +299,85 @@ namespace ClientLauncher
 			{
 				SharedFolderWatcher = new FileSystemWatcher();
 			}
-			if (!YX2JJAOxZX4X99TPra(SettingsManager.Instance.App.ClientScanFolder) && hpsHUfVmTueWAouG3v(SettingsManager.Instance.App.ClientScanFolder))
+			if (!string.IsNullOrEmpty(SettingsManager.Instance.App.ClientScanFolder) && Directory.Exists(SettingsManager.Instance.App.ClientScanFolder))
 			{
-				if (McT1AyM1yaVqVPmFoE(ClientFolderWatcher))
+				if (ClientFolderWatcher.EnableRaisingEvents)
 				{
-					v97fFfTQaRwc5ddrrC(ClientFolderWatcher, false);
+					ClientFolderWatcher.EnableRaisingEvents = false;
 				}
-				fp4KFq1SxbEe0p0CR8(ClientFolderWatcher, SettingsManager.Instance.App.ClientScanFolder);
-				x8S8vZDKOw0nUNaSnb(ClientFolderWatcher, NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite);
-				PtAVJmE5HajBsYTGKn(ClientFolderWatcher, StringTable.AMpaP70mOl(6354));
-				jcvlO4zeTsrxYnNwG4(ClientFolderWatcher, true);
-				Xd8gfLmocy7Ft4Rb87J(ClientFolderWatcher, new FileSystemEventHandler(OnClientFolderChanged));
-				gyxqEQmmeI2L9OaR7D9(ClientFolderWatcher, new FileSystemEventHandler(OnClientFolderChanged));
-				TY28cSma5G0PgapF2o2(ClientFolderWatcher, new FileSystemEventHandler(OnClientFolderChanged));
-				QAxxjRmF18RPh36vVDe(ClientFolderWatcher, new RenamedEventHandler(OnClientFolderChanged));
-				v97fFfTQaRwc5ddrrC(ClientFolderWatcher, true);
+				ClientFolderWatcher.Path = SettingsManager.Instance.App.ClientScanFolder;
+				ClientFolderWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite;
+				ClientFolderWatcher.Filter = StringTable.AMpaP70mOl(6354);
+				ClientFolderWatcher.IncludeSubdirectories = true;
+				ClientFolderWatcher.Changed += new FileSystemEventHandler(OnClientFolderChanged);
+				ClientFolderWatcher.Created += new FileSystemEventHandler(OnClientFolderChanged);
+				ClientFolderWatcher.Deleted += new FileSystemEventHandler(OnClientFolderChanged);
+				ClientFolderWatcher.Renamed += new RenamedEventHandler(OnClientFolderChanged);
+				ClientFolderWatcher.EnableRaisingEvents = true;
 			}
-			if (YX2JJAOxZX4X99TPra(SettingsManager.Instance.App.SharedConfigurationFolder) || !hpsHUfVmTueWAouG3v(SettingsManager.Instance.App.SharedConfigurationFolder))
+			if (string.IsNullOrEmpty(SettingsManager.Instance.App.SharedConfigurationFolder) || !Directory.Exists(SettingsManager.Instance.App.SharedConfigurationFolder))
 			{
 				return;
 			}
-			if (McT1AyM1yaVqVPmFoE(SharedFolderWatcher))
+			if (SharedFolderWatcher.EnableRaisingEvents)
 			{
-				v97fFfTQaRwc5ddrrC(SharedFolderWatcher, false);
+				SharedFolderWatcher.EnableRaisingEvents = false;
 			}
-			fp4KFq1SxbEe0p0CR8(SharedFolderWatcher, SettingsManager.Instance.App.SharedConfigurationFolder);
-			x8S8vZDKOw0nUNaSnb(SharedFolderWatcher, NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite);
-			jcvlO4zeTsrxYnNwG4(SharedFolderWatcher, false);
-			PtAVJmE5HajBsYTGKn(SharedFolderWatcher, StringTable.AMpaP70mOl(6368));
-			Xd8gfLmocy7Ft4Rb87J(SharedFolderWatcher, new FileSystemEventHandler(OnSharedConfigChanged));
-			gyxqEQmmeI2L9OaR7D9(SharedFolderWatcher, new FileSystemEventHandler(OnSharedConfigChanged));
-			TY28cSma5G0PgapF2o2(SharedFolderWatcher, new FileSystemEventHandler(OnSharedConfigChanged));
-			v97fFfTQaRwc5ddrrC(SharedFolderWatcher, true);
+			SharedFolderWatcher.Path = SettingsManager.Instance.App.SharedConfigurationFolder;
+			SharedFolderWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite;
+			SharedFolderWatcher.IncludeSubdirectories = false;
+			SharedFolderWatcher.Filter = StringTable.AMpaP70mOl(6368);
+			SharedFolderWatcher.Changed += new FileSystemEventHandler(OnSharedConfigChanged);
+			SharedFolderWatcher.Created += new FileSystemEventHandler(OnSharedConfigChanged);
+			SharedFolderWatcher.Deleted += new FileSystemEventHandler(OnSharedConfigChanged);
+			SharedFolderWatcher.EnableRaisingEvents = true;
 		}
 
 		private void OnSharedConfigChanged(object sender, FileSystemEventArgs e)
 		{
-			object lockFile = R7BACCmbMnWrqPSwfVG(SettingsManager.Instance.App.SharedConfigurationFolder, StringTable.AMpaP70mOl(6414));
+			object lockFile = Path.Combine(SettingsManager.Instance.App.SharedConfigurationFolder, StringTable.AMpaP70mOl(6414));
 			IsSyncPending = true;
-			if (!GXxkp4m0YEZLuQ1Cwuj(lockFile))
+			if (!File.Exists((string)lockFile))
 			{
-				KGaXk1mL4Cl4cTRYH7C(notifyIcon, 5000, AppHelper.GetConstant(StringTable.AMpaP70mOl(6448)), AppHelper.GetConstant(StringTable.AMpaP70mOl(6510)), ToolTipIcon.Info);
+				notifyIcon.ShowBalloonTip(5000, AppHelper.GetConstant(StringTable.AMpaP70mOl(6448)), AppHelper.GetConstant(StringTable.AMpaP70mOl(6510)), ToolTipIcon.Info);
 			}
 		}
 
 		private void OnClientFolderChanged(object sender, FileSystemEventArgs e)
 		{
-			if (c9MBeQmqmqj7DWDCDGK(ChangeDebounceUntil, DateTime.MinValue) || muNerkmt1nJTLIeXX6E(ChangeDebounceUntil, nh2XbBmgJ2uFuU8ZwwH()))
+			if (ChangeDebounceUntil == DateTime.MinValue || ChangeDebounceUntil < DateTime.Now)
 			{
-				ChangeDebounceUntil = nh2XbBmgJ2uFuU8ZwwH().AddSeconds(10.0);
-				ScanClientFolder((string)DmRsLSmJTyoothtBOFJ(qBekwWmNBeauB6V1sX1(e)));
+				ChangeDebounceUntil = DateTime.Now.AddSeconds(10.0);
+				ScanClientFolder(Path.GetDirectoryName(e.FullPath));
 			}
-			ChangeDebounceUntil = nh2XbBmgJ2uFuU8ZwwH().AddSeconds(10.0);
+			ChangeDebounceUntil = DateTime.Now.AddSeconds(10.0);
 		}
 
 		private static void ScanClientFolder(string folder = null)
 		{
-			if (YX2JJAOxZX4X99TPra(SettingsManager.Instance.App.ClientScanFolder))
+			if (string.IsNullOrEmpty(SettingsManager.Instance.App.ClientScanFolder))
 			{
 				return;
 			}
 			ClientListPanel clientListPanel = new ClientListPanel();
-			yDff2AmY24kHb8I5JKW(clientListPanel);
-			if (YX2JJAOxZX4X99TPra(folder))
+			clientListPanel.UpdatePanel();
+			if (string.IsNullOrEmpty(folder))
 			{
 				folder = SettingsManager.Instance.App.ClientScanFolder;
 			}
-			RGTVAdmK9K49LYSh0r8(clientListPanel, folder);
-			NEk1m5mSNJnMAbg1nQo(clientListPanel);
-			U2nWMcmQjQ1qsZBrdRN(clientListPanel);
+			clientListPanel.ScanDirectory(folder);
+			clientListPanel.UpdateSettings();
+			clientListPanel.Dispose();
 		}
 
 		private void LoadOrBackupSettings()
 		{
 			try
 			{
-				if (!hpsHUfVmTueWAouG3v(AppHelper.ApplicationFolder))
+				if (!Directory.Exists(AppHelper.ApplicationFolder))
 				{
-					VZKyskmy4udmxhSpAjq(AppHelper.ApplicationFolder);
-					flh2qym8a0b9qxhZT51(R7BACCmbMnWrqPSwfVG(AppHelper.ExecutableDbFolder, GROl1TmCQmycDYTdl5J(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
+					Directory.CreateDirectory(AppHelper.ApplicationFolder);
+					File.Copy(Path.Combine(AppHelper.ExecutableDbFolder, Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
 				}
 				SettingsManager.Instance.LoadSettings();
 				SettingsManager.Instance.SaveSettings(false);
@@ -379,10 +385,10 @@ namespace ClientLauncher
 			}
 			catch (Exception)
 			{
-				string[] backups = (string[])fkAbhCmjVBMettHbA4J(SettingsManager.Instance.AutoBackupPath);
-				if (backups.Length > 0 && GXxkp4m0YEZLuQ1Cwuj(R7BACCmbMnWrqPSwfVG(backups[backups.Length - 1], GROl1TmCQmycDYTdl5J(SettingsManager.Instance.DbxFileName))))
+				string[] backups = Directory.GetDirectories(SettingsManager.Instance.AutoBackupPath);
+				if (backups.Length > 0 && File.Exists(Path.Combine(backups[backups.Length - 1], Path.GetFileName(SettingsManager.Instance.DbxFileName))))
 				{
-					Q94Q8smRieVCqFvJoDq(R7BACCmbMnWrqPSwfVG(backups[backups.Length - 1], GROl1TmCQmycDYTdl5J(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName, true);
+					File.Copy(Path.Combine(backups[backups.Length - 1], Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName, true);
 				}
 				throw;
 			}

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -17,7 +18,7 @@ namespace ConfigurationEditor
 
         private void OnItemDrag(object sender, ItemDragEventArgs e)
         {
-            if (readOnly) return;
+            if (sharedOnly) return;
             dragSourceNode = (TreeNode)e.Item;
             rootNode.SelectedNode = dragSourceNode;
             DoDragDrop(e.Item, DragDropEffects.Move);
@@ -25,7 +26,7 @@ namespace ConfigurationEditor
 
         private void OnDragDrop(object sender, DragEventArgs e)
         {
-            if (readOnly) return;
+            if (sharedOnly) return;
             var point = rootNode.PointToClient(new Point(e.X, e.Y));
             var node = rootNode.GetNodeAt(point);
             rootNode.BeginUpdate();
@@ -53,14 +54,14 @@ namespace ConfigurationEditor
 
         private void OnDragOver(object sender, DragEventArgs e)
         {
-            if (readOnly) return;
+            if (sharedOnly) return;
             var point = rootNode.PointToClient(new Point(e.X, e.Y));
             rootNode.SelectedNode = rootNode.GetNodeAt(point);
         }
 
         private void OnDragEnter(object sender, DragEventArgs e)
         {
-            if (readOnly) return;
+            if (sharedOnly) return;
             e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : e.AllowedEffect;
         }
 
@@ -88,9 +89,9 @@ namespace ConfigurationEditor
         private void OnAfterSelect(object sender, CancelEventArgs e)
         {
             var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
-            collapseButton.Visible = item.Type == ConfigurationType.File && !readOnly;
+            collapseButton.Visible = item.Type == ConfigurationType.File && !sharedOnly;
             collapseButton.Checked = item.Inactive;
-            hintLabel.Enabled = !SettingsManager.HasConfiguration && !readOnly;
+            hintLabel.Enabled = SettingsManager.HasConfiguration && !sharedOnly;
         }
 
         private void OnInactiveChanged(object sender, EventArgs e)
@@ -129,7 +130,7 @@ namespace ConfigurationEditor
 
         private void InsertSettingNode(TreeNode node, ConfigurationSetting setting, bool fromFile = false)
         {
-            if (readOnly) return;
+            if (sharedOnly) return;
             TreeNodeCollection targetNodes;
             var inner = (node != null ? node.Tag : null) as ConfigurationSetting;
 
