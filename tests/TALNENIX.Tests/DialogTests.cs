@@ -28,18 +28,20 @@ namespace TALNENIX.Tests
         }
 
         /// <summary>
-        /// Runs the action while a timer records and closes the message boxes that open and presses OK on a modal dialog
+        /// Runs the action while a timer records and closes the message boxes that open and presses OK on the modal dialog that opens
         /// </summary>
         T Answer<T>(Func<T> action)
         {
+            List<Form> done = Application.OpenForms.Cast<Form>().ToList();
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += delegate
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Except(done).ToList())
                     {
                         if (form.GetType().Name == "MessageBoxForm")
                         {
+                            done.Add(form);
                             messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
                             form.DialogResult = DialogResult.OK;
                         }
