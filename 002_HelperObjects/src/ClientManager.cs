@@ -156,7 +156,10 @@ namespace TALNENIX.Management
             if (config.Type == ConfigurationType.ThirdParty)
             {
                 ProcessStartInfo process = new ProcessStartInfo(config.CommandLine, config.Arguments);
-                Process.Start(process);
+                if (config.CommandLine.Contains("://"))
+                    AppHelper.OpenUrl(config.CommandLine);
+                else
+                    Process.Start(process);
             }
             else if (config.Type == ConfigurationType.DynamicsNAV)
             {

@@ -19,6 +19,7 @@ namespace TALNENIX.Tests
             TestHome.Create();
             SettingsManager.Instance.LoadSettings();
             SettingsManager.Instance.App.ZupFolder = "zup";
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Here, "opener") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             SettingsManager.Instance.Config.ClientSettingsList.Add(new ClientSetting { Key = "NAV 2013 SQL", Location = Path.Combine(Here, "finsql.exe") });
             SettingsManager.Instance.Config.ClientSettingsList.Add(new ClientSetting { Key = "NAV 2013", Location = Path.Combine(Here, "Microsoft.Dynamics.Nav.Client.exe") });
         }
@@ -73,12 +74,14 @@ namespace TALNENIX.Tests
             var entry = new ConfigurationSetting { Type = ConfigurationType.Program, CommandLine = Path.Combine(Here, "fin.exe"), Arguments = "/open report.txt" };
 
             Assert.Equal("/open report.txt", Recorded(entry.CommandLine, () => entry.StartClient(Target.ClassicClient)));
+
+            var site = new ConfigurationSetting { Type = ConfigurationType.Url, CommandLine = "https://nav.example/help" };
+            Assert.Equal(site.CommandLine, Recorded(Path.Combine(Here, "opener", "xdg-open"), () => site.StartClient(Target.ClassicClient)));
         }
 
         [Fact]
         public void StartedWebClientLeadsTheRecentlyUsedList()
         {
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(Here, "opener") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             ConfigurationSetting config = Configuration();
 
             string url = Recorded(Path.Combine(Here, "opener", "xdg-open"), () => config.StartClient(Target.DataGateway));

@@ -333,7 +333,15 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReadAppSettings(XmlNode node)
         {
-            SettingsManager.Instance.App = (TALNENIXSettings)Deserialize(node, typeof(TALNENIXSettings));
+            TALNENIXSettings settings = (TALNENIXSettings)Deserialize(node, typeof(TALNENIXSettings));
+            foreach(XmlNode childNode in node.ChildNodes)
+            {
+                PropertyInfo property = typeof(TALNENIXSettings).GetProperty(childNode.Name);
+                if(property != null)
+                {
+                    property.SetValue(SettingsManager.Instance.App, property.GetValue(settings));
+                }
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -137,12 +137,14 @@ namespace TALNENIX.Management
             }
         }
 
+        /// <summary>
+        /// Shared configurations are offered in every edition; the shared folder itself is checked where it is used
+        /// </summary>
         public static bool IsSharedModeAvailable
         {
             get
             {
-                string folder = SettingsManager.Instance.App.SharedConfigurationFolder;
-                return !string.IsNullOrWhiteSpace(folder) && Directory.Exists(folder);
+                return true;
             }
         }
 

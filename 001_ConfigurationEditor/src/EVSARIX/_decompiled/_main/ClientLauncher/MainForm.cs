@@ -293,11 +293,11 @@ namespace ClientLauncher
 			}
 			if (ClientFolderWatcher == null)
 			{
-				ClientFolderWatcher = new FileSystemWatcher();
+				ClientFolderWatcher = new FileSystemWatcher { SynchronizingObject = this };
 			}
 			if (SharedFolderWatcher == null)
 			{
-				SharedFolderWatcher = new FileSystemWatcher();
+				SharedFolderWatcher = new FileSystemWatcher { SynchronizingObject = this }; // events on the window's thread: Mono opens the balloon on the calling thread
 			}
 			if (!string.IsNullOrEmpty(SettingsManager.Instance.App.ClientScanFolder) && Directory.Exists(SettingsManager.Instance.App.ClientScanFolder))
 			{
