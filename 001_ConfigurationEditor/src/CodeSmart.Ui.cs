@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using InputDialogs;
 using ResourceStrings;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using TALNENIX.Properties;
 
 namespace CodeSmart.Ui

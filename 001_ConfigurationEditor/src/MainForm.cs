@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ResourceStrings;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 
 namespace ClientLauncher;
 

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using FileVersionTools;
 using ResourceStrings;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using TALNENIX.Properties;
 
 namespace ClientScan

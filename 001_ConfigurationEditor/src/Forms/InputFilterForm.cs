@@ -6,9 +6,6 @@ namespace ShortcutSettings.Forms
     using System.IO;
     using System.Windows.Forms;
     using TALNENIX.Management;
-    using TALNENIX.Management;
-    using TALNENIX.Management;
-    using TALNENIX.Management;
     using TALNENIX.Properties;
 
     internal class HotkeyConfigForm : Form

@@ -1,13 +1,6 @@
 using OptionsForms;
 using ResourceStrings;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using TALNENIX.Properties;
 using System;
 using System.ComponentModel;

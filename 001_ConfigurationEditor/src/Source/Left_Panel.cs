@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using InputPrompt;
 using L6MFCLGrCn5s7NLEMa;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using TALNENIX.Properties;
 using ShortcutSettings.Forms;
 

@@ -1,8 +1,4 @@
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using System.IO;
 using App.Settings2;
 using ClientScan;

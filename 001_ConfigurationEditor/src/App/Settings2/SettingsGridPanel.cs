@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TALNENIX.Management;
-using TALNENIX.Management;
 using System.Drawing;
-using TALNENIX.Management;
 using TALNENIX.Properties;
 namespace App.Settings2
 {

@@ -9,9 +9,6 @@ using CodeSmart.Ui;
 using ConfigurationEditor;
 using Hotkeys;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using TALNENIX.Win32;
 using TALNENIX.Properties;
 

@@ -3,9 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using TALNENIX.Win32;
 
 namespace ClientLauncher

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using TALNENIX.Properties;
 
 namespace FileVersionTools

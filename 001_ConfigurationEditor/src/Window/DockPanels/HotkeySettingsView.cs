@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 
 namespace Hotkeys
 {

@@ -3,9 +3,6 @@ namespace ConfigurationEditor
     using InputPrompt;
     using L6MFCLGrCn5s7NLEMa;
     using TALNENIX.Management;
-    using TALNENIX.Management;
-    using TALNENIX.Management;
-    using TALNENIX.Management;
     using TALNENIX.Properties;
     using ShortcutSettings.Forms;
     using System;

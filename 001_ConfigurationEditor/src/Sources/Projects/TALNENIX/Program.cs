@@ -1,13 +1,4 @@
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using ClientLauncher;
 using System;
 using System.Net;

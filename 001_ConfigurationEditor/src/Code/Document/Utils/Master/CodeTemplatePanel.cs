@@ -1,9 +1,6 @@
 using CodeTemplateEditing;
 using ResourceStrings;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using TALNENIX.Properties;
 using System;
 using System.Collections.Generic;

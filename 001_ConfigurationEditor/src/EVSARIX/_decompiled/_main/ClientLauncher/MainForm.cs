@@ -7,11 +7,6 @@ using SplashScreen;
 using ClientScan;
 using ResourceStrings;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 
 namespace ClientLauncher
 {

@@ -4,8 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using ResourceStrings;
 using TALNENIX.Management;
-using TALNENIX.Management;
-using TALNENIX.Management;
 using TALNENIX.Properties;
 
 namespace L6MFCLGrCn5s7NLEMa
