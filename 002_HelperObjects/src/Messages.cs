@@ -11,7 +11,7 @@ namespace TALNENIX.Management
         {
             if (args != null && args.Length > 0)
                 text = string.Format(text, args);
-            return MessageBox.Show(owner, text, Application.ProductName, buttons, icon);
+            return MessageBox.Show(owner is Control || System.Type.GetType("Mono.Runtime") == null ? owner : null, text, Application.ProductName, buttons, icon);
         }
 
         public static void Message(IWin32Window owner, string text, params object[] args)

@@ -8,8 +8,16 @@ static class Program
 {
     static void Main(string[] args)
     {
-        using (var package = new GZipStream(File.OpenRead(args[0]), CompressionMode.Decompress))
-        using (var xml = File.Create(args[1]))
-            package.CopyTo(xml);
+        try
+        {
+            using (var package = new GZipStream(File.OpenRead(args[0]), CompressionMode.Decompress))
+            using (var xml = File.Create(args[1]))
+                package.CopyTo(xml);
+        }
+        catch
+        {
+            File.Delete(args[1]);
+            throw;
+        }
     }
 }

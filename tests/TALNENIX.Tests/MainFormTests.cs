@@ -172,6 +172,32 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
+        public void DisableCodeSmartGreysAndBlocksTheCodeSmartPage()
+        {
+            SettingsManager.Instance.App.DisableCodeSmart = true;
+            string[] grey = null;
+            object page = null;
+            bool codeSmartSelected = true;
+
+            Start(form =>
+            {
+                if (!(form is MainForm) || Field<object>(form, "dockPanel") == null)
+                    return;
+                ListView pages = Field<ListView>(form, "StatusLabel");
+                grey = pages.Items.Cast<ListViewItem>().Where(item => item.ForeColor == System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.ControlDark)).Select(item => item.Text).ToArray();
+                pages.Items[5].Selected = true;
+                page = Field<object>(form, "dockPanel");
+                pages.Items[6].Selected = true;
+                codeSmartSelected = pages.Items[6].Selected;
+                form.Dispose();
+            });
+
+            Assert.Equal(new[] { "CodeSmart" }, grey);
+            Assert.IsType<CodeTemplatePanels.CodeTemplatePanel>(page);
+            Assert.False(codeSmartSelected);
+        }
+
+        [Fact]
         public void FileStartOpensTheViewerOfItsKind()
         {
             var viewers = new List<Type>();

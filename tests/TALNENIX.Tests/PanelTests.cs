@@ -257,5 +257,17 @@ namespace TALNENIX.Tests
                 .Select(f => f.Name + "(" + string.Join(",", f.SubConfigurationSettingsList.Select(c => c.Name + "@" + c.Server)) + ")"));
             Assert.Equal(new[] { "Customers" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
         }
+
+        [Fact]
+        public void EmptyConfigurationTreeOpensItsContextMenuForNewEntries()
+        {
+            ConfigurationTreePanel panel = Open(() => new ConfigurationTreePanel());
+            TreeView tree = Get<TreeView>(panel, "rootNode");
+
+            Get<ContextMenuStrip>(panel, "contextMenu").Show(tree, 5, 5);
+            Click<InputPrompt.InputDialog>(panel, "gridPanel", dialog => dialog.InputText = "Customers");
+
+            Assert.Equal(new[] { "Customers" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
     }
 }

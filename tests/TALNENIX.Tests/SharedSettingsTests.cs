@@ -174,6 +174,19 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
+        public void SavingSettingsWhereTheyAreKeepsTheFileWhenOverwriteIsDeclined()
+        {
+            string folder = Path.GetDirectoryName(TestHome.TempFile("readme.txt", new byte[0]));
+            string file = Path.Combine(folder, Path.GetFileName(SettingsManager.Instance.DbxFileName));
+            File.WriteAllText(file, "other settings");
+
+            Start("OnChangeDropboxLocation", folder, form => { });
+
+            Assert.Equal("other settings", File.ReadAllText(file));
+            Assert.Equal(new[] { TALNENIX.Properties.Resources.OverwriteConfirmation }, messages);
+        }
+
+        [Fact]
         public void ASecondInstanceCannotTakeTheSharedLock()
         {
             string folder = Path.GetDirectoryName(TestHome.TempFile("readme.txt", new byte[0]));

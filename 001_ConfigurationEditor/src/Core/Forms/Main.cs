@@ -19,7 +19,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleItemSelectionChanged(Object o, ListViewItemSelectionChangedEventArgs e)
         {
-            if (SettingsManager.Instance.App.DisableCodeSmart && GetItemIndex(GetSelectedItem(e)) == 5)
+            if (SettingsManager.Instance.App.DisableCodeSmart && GetItemIndex(GetSelectedItem(e)) == (IsSharedMode ? 5 : 6))
             {
                 SetItemSelected(GetSelectedItem(e), false);
                 return;
@@ -267,8 +267,9 @@ namespace ClientLauncher
 
                 filePath = Path.Combine((string)GetSelectedPath(folderBrowserDialog), Path.GetFileName(SettingsManager.Instance.DbxFileName));
 
-                if (File.Exists(filePath) && Messages.Confirm(Resources.OverwriteConfirmation))
+                if (File.Exists(filePath))
                 {
+                    if (!Messages.Confirm(Resources.OverwriteConfirmation)) return;
                     DeleteFile(filePath);
                 }
 

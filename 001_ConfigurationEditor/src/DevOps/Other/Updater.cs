@@ -185,13 +185,13 @@ namespace ClientLauncher
             // If DisableCodeSmart is enabled, show the status item in a flat gray.
             if (SettingsManager.Instance.App.DisableCodeSmart)
             {
-                StatusLabel.Items[5].ForeColor = Color.FromKnownColor(KnownColor.ControlDark);
+                StatusLabel.Items[IsSharedMode ? 5 : 6].ForeColor = Color.FromKnownColor(KnownColor.ControlDark);
             }
 
             // Otherwise, show it in the normal text color.
             else
             {
-                StatusLabel.Items[5].ForeColor = Color.FromKnownColor(KnownColor.ControlText);
+                StatusLabel.Items[IsSharedMode ? 5 : 6].ForeColor = Color.FromKnownColor(KnownColor.ControlText);
             }
         }
         #endregion

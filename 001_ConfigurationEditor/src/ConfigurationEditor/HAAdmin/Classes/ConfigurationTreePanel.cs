@@ -180,6 +180,7 @@ namespace ConfigurationEditor
                     configurationSetting.Password = (string)this.GetConnectionState(connectionManager);
                     configurationSetting.Hotkey = (Hotkey)this.GetHotkey(connectionManager);
                     configurationSetting.MenuDefault = this.GetMenuDefault(connectionManager);
+                    configurationSetting.Inactive = this.IsInactive(connectionManager);
                     this.AddItemNode(configurationSetting, selectedNode, false);
                     this.changed = true;
                 }

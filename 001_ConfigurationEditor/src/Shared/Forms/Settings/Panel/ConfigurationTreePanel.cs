@@ -39,6 +39,7 @@ namespace ConfigurationEditor
                     }
                     return;
                 }
+                if (node == null) return;
                 var draggedNode = (ConfigurationSetting)dragSourceNode.Tag;
                 InsertSettingNode(node, draggedNode, false);
             } finally
@@ -84,6 +85,7 @@ namespace ConfigurationEditor
 
         private void OnAfterSelect(object sender, CancelEventArgs e)
         {
+            if (rootNode.SelectedNode == null) return;
             var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
             collapseButton.Visible = item.Type == ConfigurationType.File && !sharedOnly;
             collapseButton.Checked = item.Inactive;
