@@ -19,7 +19,7 @@ namespace TALNENIX.Management
             { "C_CONFIG_EXTENSION", "cgsi" },
             { "C_CONFIGURATION", "Configuration Files (*.cgsi)|*.cgsi" },
             { "Label_ApplicationOutdated", "A newer version of {0} is available. Do you want to check for updates now?" },
-            { "Label_Inactive", "Hotkeys active" },
+            { "Label_Active", "Hotkeys active" },
             { "Confirm_AutoStartServiceTier", "{0} can start the service tier of a configuration when its Windows client starts. Do you want to turn this on?" },
             { "Hotkey_Unindent", "Ctrl+Shift+U" },
             { "Hotkey_Indent", "Ctrl+Shift+I" },
