@@ -4,7 +4,7 @@
 // the login's database must be a file of the folder, or master) and SQL batches. A batch is run as it is on the SQLite
 // file of the login's database (SQLite reads [names] as SQL Server does); sys.databases lists the files. Result
 // columns go back as INT, DATETIME or NVARCHAR; a SQLite error goes back as a SQL Server error.
-// Usage: sqlserver <folder> <tcp port> <udp port>   (listens on 127.0.0.1)
+// Usage: sqlserver <folder> <tcp port> <udp port>   (listens on every local address)
 using System;
 using System.IO;
 using System.Net;
@@ -29,9 +29,9 @@ static class Program
     static void Main(string[] args)
     {
         folder = Path.GetFullPath(args[0]);
-        TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[1]));
+        TcpListener listener = new TcpListener(IPAddress.Any, int.Parse(args[1]));
         listener.Start();
-        UdpClient browser = new UdpClient(new IPEndPoint(IPAddress.Loopback, int.Parse(args[2])));
+        UdpClient browser = new UdpClient(new IPEndPoint(IPAddress.Any, int.Parse(args[2])));
         new Thread(() => Browse(browser, args[1])) { IsBackground = true }.Start();
         Console.WriteLine("SQL Server stand-in serving {0} on 127.0.0.1,{1} (browser on UDP port {2})", folder, args[1], args[2]);
         while (true)

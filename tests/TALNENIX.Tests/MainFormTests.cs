@@ -249,6 +249,34 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
+        public void TrayMenuOfASqlConfigurationHoldsTheCompaniesAndProfilesOfItsDatabase()
+        {
+            SettingsManager.Instance.Config.ClientSettingsList.Add(new ClientSetting { Key = "NAV 2013", Location = Path.Combine(Here, "Microsoft.Dynamics.Nav.Client.exe") });
+            ToolStripItem[] submenu = null;
+
+            using (var sql = new SqlServerTests())
+            {
+                var setting = Field<ConfigurationSetting>(sql, "setting");
+                setting.Type = ConfigurationType.DynamicsNAV;
+                setting.Client = "NAV 2013";
+                setting.Company = "My Company";
+                SettingsManager.Instance.Config.ConfigurationSettingList.Add(setting);
+                Start(form =>
+                {
+                    if (!(form is MainForm) || Field<object>(form, "dockPanel") == null)
+                        return;
+                    submenu = ((ToolStripMenuItem)Field<ContextMenuStrip>(form, "BackupCache").Items[0]).DropDownItems.Cast<ToolStripItem>().ToArray();
+                    form.Dispose();
+                });
+            }
+
+            var companies = submenu.OfType<ToolStripComboBox>().Single();
+            Assert.Equal(new[] { "CRONUS International Ltd.", "My Company" }, companies.Items.Cast<string>());
+            Assert.Equal("My Company", companies.Text);
+            Assert.Equal(new[] { "ACCOUNTANT", "ORDER PROCESSOR" }, ((ToolStripMenuItem)submenu.Single(item => item.Text == "Profiles")).DropDownItems.Cast<ToolStripItem>().Select(item => item.Text));
+        }
+
+        [Fact]
         public void ClassicClientStartStartsTheClientOfTheConfigurationFile()
         {
             string file = ConfigurationFile();

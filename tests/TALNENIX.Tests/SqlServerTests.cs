@@ -20,7 +20,9 @@ namespace TALNENIX.Tests
             INSERT INTO [Object] VALUES (1, 18, 'Customer', '2012-09-25 00:00:00', '1754-01-01 12:00:00', 0, 1, 13521, 'NAVW17.00');
             INSERT INTO [Object] VALUES (5, 80, 'Sales-Post', '2014-03-01 00:00:00', '1754-01-01 09:30:15', 1, 1, 20480, 'NAVW17.10,MINE');
             CREATE TABLE [Company] ([Name] NVARCHAR(30));
-            INSERT INTO [Company] VALUES ('CRONUS International Ltd.'), ('My Company');";
+            INSERT INTO [Company] VALUES ('CRONUS International Ltd.'), ('My Company');
+            CREATE TABLE [Profile] ([Profile ID] NVARCHAR(30));
+            INSERT INTO [Profile] VALUES ('ACCOUNTANT'), ('ORDER PROCESSOR');";
 
         readonly string folder = Path.Combine(Path.GetTempPath(), "talnenix-sql-" + Guid.NewGuid().ToString("N"));
         readonly Process standIn;

@@ -55,6 +55,11 @@ namespace ClientLauncher
 				ts.DropDownItems.Add(node);
 			}
 
+			if (!string.IsNullOrEmpty(o.Server) && !string.IsNullOrEmpty(o.Database))
+			{
+				BuildCompanyMenu(o, ts, o.IsWindowsClient);
+			}
+
 			if (isNav70)
 			{
 				ts.DropDownItems.Add(new ToolStripSeparator());
@@ -155,7 +160,7 @@ namespace ClientLauncher
 				return;
 			}
 
-			ToolStripMenuItemProfiles = new ToolStripMenuItem("$$_Connectinfo_$$");
+			ToolStripMenuItemProfiles = new ToolStripMenuItem(AppHelper.GetConstant("$$_Connectinfo_$$"));
 			object[] ToolProfiles = DynamicsNAVHelper.GetProfiles(o);
 			foreach (var item in ToolProfiles)
 			{
