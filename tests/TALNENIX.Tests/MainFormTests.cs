@@ -147,6 +147,26 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
+        public void ServerStartLeavesTheWindowHiddenWithTheTrayIconVisible()
+        {
+            bool window = true, trayIcon = false;
+
+            Start(form =>
+            {
+                if (form is MainForm)
+                {
+                    window = form.Visible;
+                    trayIcon = Field<NotifyIcon>(form, "notifyIcon").Visible;
+                }
+                // the balloon too, which would outlive the window
+                form.Dispose();
+            }, "/server");
+
+            Assert.False(window);
+            Assert.True(trayIcon);
+        }
+
+        [Fact]
         public void SharedStartEditsTheSharedConfigurationUnderItsLock()
         {
             string shared = TestHome.TempFile("readme.txt", new byte[0]);

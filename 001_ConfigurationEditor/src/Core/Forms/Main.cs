@@ -187,6 +187,7 @@ namespace ClientLauncher
             SetFormOpacity(this, 100d);
             SetItemSelected(StatusLabel.Items[0], true);
             SetItemFocused(StatusLabel.Items[0], true);
+            Visible = !IsServerMode;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -204,6 +205,7 @@ namespace ClientLauncher
 
             StopHook();
             SettingsManager.Instance.UnlockSharedConfigMode();
+            notifyIcon.Dispose();
             ExitApplication();
         }
 
