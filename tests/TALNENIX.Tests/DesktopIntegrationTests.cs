@@ -97,6 +97,27 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
+        public void CodeSmartListsTheTemplatesMarkedForItByTheirShortKey()
+        {
+            SettingsManager.Instance.CodeSmart.Settings = new List<CodeSmartSetting> { new CodeSmartSetting { Name = "HEADER", Code = "HEADER" } };
+            SettingsManager.Instance.CodeTemplates.Settings = new List<CodeTemplateSetting>
+            {
+                new CodeTemplateSetting { Name = "Header", Code = "// <:]Author>:)", ShortKey = "hdr", UseInCodeSmart = true },
+                new CodeTemplateSetting { Name = "Hidden", Code = "// hidden", ShortKey = "hdx" }
+            };
+            CodeSmartHandler codeSmart = new CodeSmartHandler();
+            codeSmart.CreateCodeSmartWindow(IntPtr.Zero);
+
+            codeSmart.Filter = "hd";
+            codeSmart.Move(MoveType.End);
+            codeSmart.CloseCodeSmartWindow();
+
+            Assert.Equal("Header", codeSmart.Name);
+            Assert.Equal("// <:]Author>:)", codeSmart.Code);
+            Assert.True(codeSmart.Preselected);
+        }
+
+        [Fact]
         public void ExecuteScriptSendsEachLineOfTheScriptAsKeys()
         {
             using (Form editor = new Form())
@@ -115,6 +136,34 @@ namespace TALNENIX.Tests
                 Application.DoEvents();
 
                 Assert.Equal("acbd", text.Text);
+            }
+        }
+
+        [Fact]
+        public void EditorActionsIndentUnindentCommentAndUncommentTheSelectedLines()
+        {
+            SettingsManager.Instance.App.IndentLevel = 2;
+            using (Form editor = new Form())
+            {
+                TextBox text = new TextBox { Multiline = true, AcceptsReturn = true, Dock = DockStyle.Fill, Text = "a\r\nb" };
+                editor.Controls.Add(text);
+                editor.Show();
+                text.Focus();
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                XSetInputFocus(display, editor.Handle, 2, IntPtr.Zero);
+                XCloseDisplay(display);
+                Application.DoEvents();
+                List<string> texts = new List<string>();
+
+                foreach (Action<IntPtr> action in new Action<IntPtr>[] { TALNENIXFunctions.Indent, TALNENIXFunctions.Unindent, TALNENIXFunctions.Comment, TALNENIXFunctions.Uncomment })
+                {
+                    text.SelectAll();
+                    action(IntPtr.Zero);
+                    Application.DoEvents();
+                    texts.Add(text.Text);
+                }
+
+                Assert.Equal(new[] { "  a\r\n  b", "a\r\nb", "//a\r\n//b", "a\r\nb" }, texts);
             }
         }
     }

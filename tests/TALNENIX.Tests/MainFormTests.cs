@@ -131,6 +131,47 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
+        public void SpecialHotkeysDoTheirActionsAndNoneRepeatsTheLastEntry()
+        {
+            SettingsManager.Instance.Config.ConfigurationSettingList.Add(new ConfigurationSetting { Type = ConfigurationType.Program, Name = "Client", CommandLine = Path.Combine(Here, "fin.exe"), Hotkey = new Hotkey("Ctrl+Alt+F5") });
+            int starts = 0;
+            bool pressed = false, colorAsked = false, windowShown = false, menuShown = false;
+            var hotkeysActive = new List<bool>();
+
+            Start(form =>
+            {
+                if (form.GetType().Name == "DialogForm")
+                {
+                    colorAsked = true;
+                    form.Close();
+                }
+                if (!(form is MainForm) || Field<object>(form, "dockPanel") == null || pressed)
+                    return;
+                pressed = true;
+                SettingsManager.Instance.OnUpdateRecentlyUsed += delegate { starts++; };
+                var messageHandler = Field<WindowMessageHandler>(form, "messageHandler");
+                MethodInfo wndProc = typeof(WindowMessageHandler).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                form.Hide();
+                form.BeginInvoke((Action)delegate
+                {
+                    foreach (int id in new[] { 4096, 1018, 1019, 1020, 1021, 1022, 1023, 1024, 1026, 1027, 1017, 1017 })
+                    {
+                        wndProc.Invoke(messageHandler, new object[] { Message.Create(messageHandler.Handle, 0x312, (IntPtr)id, IntPtr.Zero) });
+                        if (id == 1017)
+                            hotkeysActive.Add(Field<ToolStripMenuItem>(form, "MenuEntryTwo").Checked);
+                    }
+                    windowShown = form.Visible;
+                    menuShown = Field<ContextMenuStrip>(form, "BackupCache").Visible;
+                    form.Dispose();
+                });
+            });
+
+            Assert.Equal(new[] { false, true }, hotkeysActive);
+            Assert.True(windowShown && menuShown && colorAsked);
+            Assert.Equal(1, starts);
+        }
+
+        [Fact]
         public void ServerStartTellsInTheTrayThatItKeepsRunning()
         {
             string balloon = null;

@@ -90,6 +90,13 @@ namespace TALNENIX.Management
                         if (setting.Name.StartsWith(filter, StringComparison.CurrentCultureIgnoreCase)) list.Items.Add(setting);
                     }
                 }
+                if (SettingsManager.Instance.CodeTemplates.Settings != null)
+                {
+                    foreach (CodeTemplateSetting template in SettingsManager.Instance.CodeTemplates.Settings)
+                    {
+                        if (template.UseInCodeSmart && template.ShortKey.StartsWith(filter, StringComparison.CurrentCultureIgnoreCase)) list.Items.Add(new CodeSmartSetting { Name = template.Name, Code = template.Code });
+                    }
+                }
                 if (list.Items.Count > 0) list.SelectedIndex = 0;
             }
         }

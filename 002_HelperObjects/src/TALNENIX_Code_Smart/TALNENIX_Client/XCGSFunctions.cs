@@ -539,6 +539,87 @@ namespace TALNENIX.Management
             }
         }
 
+        public static void Indent(IntPtr calWindow)
+        {
+            ChangeSelectedLines(calWindow, line => new string(' ', SettingsManager.Instance.App.IndentLevel) + line);
+        }
+
+        public static void Unindent(IntPtr calWindow)
+        {
+            ChangeSelectedLines(calWindow, line => line.Substring(Math.Min(line.Length - line.TrimStart(' ').Length, SettingsManager.Instance.App.IndentLevel)));
+        }
+
+        public static void Comment(IntPtr calWindow)
+        {
+            ChangeSelectedLines(calWindow, line => "//" + line);
+        }
+
+        public static void Uncomment(IntPtr calWindow)
+        {
+            ChangeSelectedLines(calWindow, line => line.StartsWith("//") ? line.Substring(2) : line);
+        }
+
+        /// <summary>
+        /// Asks for a colour and inserts its Win32 colour value, the number NAV's colour properties take
+        /// </summary>
+        public static void InsertColor(IntPtr foregroundWindow, IntPtr calWindow)
+        {
+            using (ColorDialog colorDialog = new ColorDialog())
+            {
+                if (colorDialog.ShowDialog(new UnmanagedWindow(foregroundWindow)) != DialogResult.OK) return;
+                WinAPI.SetForegroundWindow(calWindow);
+                WinAPI.SetActiveWindow(calWindow);
+                WinAPI.BringWindowToTop(calWindow);
+                WinAPI.SetFocus(calWindow);
+                SendKeysAndWait(ColorTranslator.ToWin32(colorDialog.Color).ToString(), 0);
+            }
+        }
+
+        /// <summary>
+        /// Copies the selection of the C/AL window, changes each of its lines that is not empty and pastes it back
+        /// </summary>
+        private static void ChangeSelectedLines(IntPtr calWindow, Func<string, string> change)
+        {
+            // Activate target window
+            WinAPI.SetForegroundWindow(calWindow);
+            WinAPI.SetActiveWindow(calWindow);
+            WinAPI.BringWindowToTop(calWindow);
+            WinAPI.SetFocus(calWindow);
+
+            FlushKeys();
+
+            // Lock Window for changes (speeds up and prevents flicker)
+            WinAPI.LockWindowUpdate(calWindow);
+
+            // Backup Clipboard
+            DataObject clipboardBackup = backupClipboard();
+
+            try
+            {
+                Clipboard.Clear();
+                SendKeysAndWait("^c");
+                string[] lines = Clipboard.GetText().Split(new string[] { Convert.ToChar(13).ToString() + Convert.ToChar(10).ToString() }, StringSplitOptions.None);
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    if (lines[i] != "") lines[i] = change(lines[i]);
+                }
+                string text = string.Join(Convert.ToChar(13).ToString() + Convert.ToChar(10).ToString(), lines);
+                if (text != "")
+                {
+                    Clipboard.SetText(text, TextDataFormat.Text);
+                    SendKeysAndWait("^v");
+                }
+            }
+            finally
+            {
+                // Restore clipboard
+                restoreClipboard(clipboardBackup);
+
+                // Unlock Window for changes
+                WinAPI.LockWindowUpdate(IntPtr.Zero);
+            }
+        }
+
         /// <summary>
         /// Replace controll characters in text with wrapped versions
         /// </summary>
@@ -647,7 +728,7 @@ namespace TALNENIX.Management
         /// <param name="clearData">Whether or not to delete the object</param>
         public static void restoreClipboard(DataObject data, Boolean clearData)
         {
-            Clipboard.SetDataObject(data, true);
+            if (data == null) Clipboard.Clear(); else Clipboard.SetDataObject(data, true);
             if (clearData) data = null;
         }
         /// <summary>

@@ -27,6 +27,40 @@ namespace ClientLauncher
             {
                 var activeHwnd = WinAPI.GetFocus();
 
+                switch ((SpecialHotkey)hotkeyPressed)
+                {
+                    case SpecialHotkey.ToggleHotkeys:
+                        OnToggleHotkeys(o, EventArgs.Empty);
+                        return;
+                    case SpecialHotkey.OpenTALNENIX:
+                        OnActivateTalnenix(o, EventArgs.Empty);
+                        return;
+                    case SpecialHotkey.Indent:
+                        TALNENIXFunctions.Indent(activeHwnd);
+                        return;
+                    case SpecialHotkey.Unindent:
+                        TALNENIXFunctions.Unindent(activeHwnd);
+                        return;
+                    case SpecialHotkey.Comment:
+                        TALNENIXFunctions.Comment(activeHwnd);
+                        return;
+                    case SpecialHotkey.Uncomment:
+                        TALNENIXFunctions.Uncomment(activeHwnd);
+                        return;
+                    case SpecialHotkey.InsertColor:
+                        TALNENIXFunctions.InsertColor(hWnd, activeHwnd);
+                        return;
+                    case SpecialHotkey.InsertCredentials:
+                        TALNENIXFunctions.InsertCredentials(activeHwnd);
+                        return;
+                    case SpecialHotkey.InsertTemplate:
+                        OnTemplateActivatorClick(o, EventArgs.Empty);
+                        return;
+                    case SpecialHotkey.ShowMenu:
+                        InvokeHostMethod();
+                        return;
+                }
+
                 if (hotkeyPressed >= 4096)
                 {
                     ReservedCounter = hotkeyPressed;
