@@ -172,25 +172,10 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
-        public void ServerStartTellsInTheTrayThatItKeepsRunning()
-        {
-            string balloon = null;
-
-            Start(form =>
-            {
-                if (!(form is MainForm))
-                    return;
-                balloon = Field<NotifyIcon>(form, "notifyIcon").BalloonTipText;
-                form.Dispose();
-            }, "/server");
-
-            Assert.Equal(TALNENIX.Properties.Resources.TrayBalloonText, balloon);
-        }
-
-        [Fact]
-        public void ServerStartLeavesTheWindowHiddenWithTheTrayIconVisible()
+        public void ServerStartStaysInTheTrayAndTellsThatItKeepsRunning()
         {
             bool window = true, trayIcon = false;
+            string balloon = null;
 
             Start(form =>
             {
@@ -198,6 +183,7 @@ namespace TALNENIX.Tests
                 {
                     window = form.Visible;
                     trayIcon = Field<NotifyIcon>(form, "notifyIcon").Visible;
+                    balloon = Field<NotifyIcon>(form, "notifyIcon").BalloonTipText;
                 }
                 // the balloon too, which would outlive the window
                 form.Dispose();
@@ -205,6 +191,7 @@ namespace TALNENIX.Tests
 
             Assert.False(window);
             Assert.True(trayIcon);
+            Assert.Equal(TALNENIX.Properties.Resources.TrayBalloonText, balloon);
         }
 
         [Fact]
