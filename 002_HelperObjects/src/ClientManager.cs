@@ -73,16 +73,21 @@ namespace TALNENIX.Management
             client.Config = config;
             client.Application = application;
 
-            clients.Add(client);
+            lock (clients)
+                clients.Add(client);
         }
         public void RemoveProcess(Process application)
         {
-            foreach (Client client in clients)
+            //Called when a client exits, on a thread of its own
+            lock (clients)
             {
-                if (client.Application == application)
+                foreach (Client client in clients)
                 {
-                    clients.Remove(client);
-                    break;
+                    if (client.Application == application)
+                    {
+                        clients.Remove(client);
+                        break;
+                    }
                 }
             }
         }
@@ -91,14 +96,17 @@ namespace TALNENIX.Management
             //Check if there is a process running with that client setting
             if (config.Server == null || config.Server == "")
             {
-                foreach (Client client in clients)
+                lock (clients)
                 {
-                    if (client.Setting == setting)             //Check if the configurations match, if this process is using the same database then ofcourse the same client has to be used
+                    foreach (Client client in clients)
                     {
-                        if (client.Config.Server == null || client.Config.Server == "")
+                        if (client.Setting == setting)             //Check if the configurations match, if this process is using the same database then ofcourse the same client has to be used
                         {
-                            if (client.Config != config)
-                                return false;
+                            if (client.Config.Server == null || client.Config.Server == "")
+                            {
+                                if (client.Config != config)
+                                    return false;
+                            }
                         }
                     }
                 }
@@ -107,19 +115,25 @@ namespace TALNENIX.Management
         }
         public bool IsRunning(ClientSetting setting)
         {
-            foreach (Client client in clients)
+            lock (clients)
             {
-                if (client.Setting == setting)
-                    return true;
+                foreach (Client client in clients)
+                {
+                    if (client.Setting == setting)
+                        return true;
+                }
             }
             return false;
         }
         public ConfigurationSetting GetConfigFromProcess(Process process)
         {
-            foreach (Client client in clients)
+            lock (clients)
             {
-                if (client.Application.Id == process.Id)
-                    return client.Config;
+                foreach (Client client in clients)
+                {
+                    if (client.Application.Id == process.Id)
+                        return client.Config;
+                }
             }
             return null;
         }
@@ -186,11 +200,14 @@ namespace TALNENIX.Management
                         try
                         {
                             IntPtr winHandle = IntPtr.Zero;
+                            int tries = 0;
                             while (winHandle == IntPtr.Zero)
                             {
-                                //Wait until the application is in idle before trying to get the handle
-                                if (!runningProcess.WaitForInputIdle())
+                                //Wait until the application is in idle before trying to get the handle, for a window at most 10 seconds
+                                if (!runningProcess.WaitForInputIdle() || ++tries > 100)
                                     return;
+                                if (tries > 1)
+                                    System.Threading.Thread.Sleep(100);
 
                                 //Refresh the process info and retry to get the handle
                                 runningProcess.Refresh();

@@ -269,7 +269,8 @@ namespace TALNENIX.Management
         {
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
                 return null;
-            return Icon.ExtractAssociatedIcon(path).ToBitmap();
+            using (Icon icon = Icon.ExtractAssociatedIcon(path))
+                return icon.ToBitmap();
         }
 
         public string Server
@@ -592,7 +593,7 @@ namespace TALNENIX.Management
                     ClientManager.Instance.StartClient(setting, key ?? WindowsClientName, null);
                     break;
                 case Target.Workbench:
-                    WorkbenchFactory.StartNewWorkbench(this);
+                    WorkbenchFactory.StartNewWorkbench(setting);
                     break;
                 case Target.DataGateway:
                     ClientManager.Instance.StartWebClient(setting);

@@ -74,5 +74,18 @@ namespace TALNENIX.Tests
             Assert.False(RegistryHelper.FileAssociationSet);
             Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\Classes\.fob"));
         }
+
+        [Fact]
+        public void RunAtStartupIsWrittenAndCleared()
+        {
+            // Never set: nothing to clear
+            SettingsManager.Instance.RunAtStartup = false;
+            Assert.False(SettingsManager.Instance.RunAtStartup);
+
+            SettingsManager.Instance.RunAtStartup = true;
+            Assert.True(SettingsManager.Instance.RunAtStartup);
+            SettingsManager.Instance.RunAtStartup = false;
+            Assert.False(SettingsManager.Instance.RunAtStartup);
+        }
     }
 }

@@ -245,6 +245,11 @@ namespace TALNENIX.Tests
                 Assert.True(Answer(() => SqlFactory.SelectSqlServer(ref server)));
                 Assert.Equal("NAVSQL\\NAV", server);
             }
+
+            // No instance answers: OK on the empty list keeps the server
+            string kept = "NAVSQL\\NAV";
+            Assert.True(Answer(() => SqlFactory.SelectSqlServer(ref kept)));
+            Assert.Equal("NAVSQL\\NAV", kept);
         }
     }
 }

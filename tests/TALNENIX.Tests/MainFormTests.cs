@@ -172,6 +172,48 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
+        public void RightClickOnATrayEntryEditsItAndRenamesItsZupFiles()
+        {
+            string zupFolder = Path.Combine(Path.GetDirectoryName(TestHome.TempFile("readme.txt", new byte[0])), "Dev zup");
+            Directory.CreateDirectory(zupFolder);
+            File.WriteAllText(Path.Combine(zupFolder, "Dev.zup"), "zup");
+            SettingsManager.Instance.App.ZupFolder = zupFolder;
+            SettingsManager.Instance.Config.ClientSettingsList.Add(new ClientSetting { Key = "NAV 2013 SQL", Location = Path.Combine(Here, "finsql.exe") });
+            SettingsManager.Instance.Config.ConfigurationSettingList.Add(new ConfigurationSetting { Type = ConfigurationType.DynamicsNAV, Name = "Dev", Client = "NAV 2013 SQL", NTAuthentication = true });
+            Exception failure = null;
+            bool clicked = false;
+
+            Start(form =>
+            {
+                if (form is L6MFCLGrCn5s7NLEMa.ConnectionSettingsForm dialog && dialog.Modal)
+                {
+                    dialog.ItemName = "Prod";
+                    dialog.AcceptButton.PerformClick();
+                }
+                if (!(form is MainForm) || Field<object>(form, "dockPanel") == null || clicked)
+                    return;
+                clicked = true;
+                ToolStripItem entry = ((ToolStripMenuItem)Field<ContextMenuStrip>(form, "BackupCache").Items[0]).DropDownItems[2];
+                form.BeginInvoke((Action)delegate
+                {
+                    try
+                    {
+                        typeof(MainForm).GetMethod("OnMenuMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { entry, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0) });
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        failure = e.InnerException;
+                    }
+                    form.Dispose();
+                });
+            });
+
+            Assert.Null(failure);
+            Assert.Equal("Prod", SettingsManager.Instance.Config.ConfigurationSettingList[0].Name);
+            Assert.Equal(new[] { "Prod.zup" }, Directory.GetFiles(zupFolder).Select(Path.GetFileName));
+        }
+
+        [Fact]
         public void ServerStartStaysInTheTrayAndTellsThatItKeepsRunning()
         {
             bool window = true, trayIcon = false;

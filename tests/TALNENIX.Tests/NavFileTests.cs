@@ -94,6 +94,7 @@ namespace TALNENIX.Tests
             Assert.True(right.IsOlder(left));
             Assert.True(left.IsDifferent(right));
             Assert.False(Object(1, day).IsDifferent(Object(1, day)));
+            Assert.Equal(Object(1, day).GetHashCode(), Object(1, day.AddDays(1)).GetHashCode());
             Assert.True(Object(1, day).IsDifferent(Object(1, day, "V2")));
             // Unknown dates are neither newer nor older
             Assert.False(Object(1, DateTime.MinValue).IsNewer(right));

@@ -176,6 +176,45 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
+        public void ClientListPanelShownAgainWhileItScansStartsNoSecondScan()
+        {
+            string folder = Path.GetDirectoryName(TestHome.TempFile("readme.txt", new byte[1]));
+            SettingsManager.Instance.App.MruFolder = folder;
+            Exception failure = null;
+            System.Threading.ThreadExceptionEventHandler record = (sender, e) => failure = e.Exception;
+            using (var scanning = new System.Threading.ManualResetEvent(false))
+            using (var timer = new Timer { Interval = 50 })
+            {
+                // answers the scan question with Yes and the folder dialog with OK
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                        form.DialogResult = form.GetType().Name == "MessageBoxForm" ? DialogResult.Yes : DialogResult.OK;
+                };
+                timer.Start();
+                Application.ThreadException += record;
+                try
+                {
+                    Open(() =>
+                    {
+                        var panel = new ClientListPanel();
+                        var worker = Get<System.ComponentModel.BackgroundWorker>(panel, "scanWorker");
+                        worker.DoWork += delegate { scanning.WaitOne(); };
+                        worker.RunWorkerAsync(folder);
+                        return panel;
+                    });
+                }
+                finally
+                {
+                    Application.ThreadException -= record;
+                    scanning.Set();
+                }
+            }
+
+            Assert.Null(failure);
+        }
+
+        [Fact]
         public void CodeTemplatePanelWritesBackTheAddedAndDeletedTemplates()
         {
             SettingsManager.Instance.CodeTemplates.Settings = new List<CodeTemplateSetting> { new CodeTemplateSetting { Name = "Old", Hotkey = new Hotkey("Ctrl+Shift+O") } };

@@ -23,6 +23,7 @@ namespace TALNENIX.Tests
     {
         static readonly string Here = AppDomain.CurrentDomain.BaseDirectory;
         readonly List<string> messages = new List<string>();
+        DialogResult answer = DialogResult.OK;
 
         [DllImport("__Internal")]
         static extern int mono_runtime_set_main_args(int argc, string[] argv);
@@ -105,7 +106,7 @@ namespace TALNENIX.Tests
                         foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm" && form.DialogResult == DialogResult.None).ToList())
                         {
                             messages.Add((string)Field(form, "msgbox_text"));
-                            form.DialogResult = DialogResult.OK;
+                            form.DialogResult = answer;
                         }
                     };
                     timer.Start();
@@ -157,6 +158,20 @@ namespace TALNENIX.Tests
         }
 
         [Fact]
+        public void ImportOfAPackageThatHoldsNothingChangesNothing()
+        {
+            string package = TestHome.TempFile("empty.tpk", new byte[0]);
+            using (new GZipStream(File.Create(package), CompressionMode.Compress))
+            {
+            }
+
+            Start("OnImportSettingsClick", package, form => form.Close());
+            SettingsManager.Instance.LoadSettings();
+
+            Assert.Equal("Tester", SettingsManager.Instance.App.Author);
+        }
+
+        [Fact]
         public void SelectingASettingsFolderTakesItsConfigurationsIntoTheMenu()
         {
             string folder = Path.GetDirectoryName(TestHome.TempFile("readme.txt", new byte[0]));
@@ -184,6 +199,21 @@ namespace TALNENIX.Tests
 
             Assert.Equal("other settings", File.ReadAllText(file));
             Assert.Equal(new[] { TALNENIX.Properties.Resources.OverwriteConfirmation }, messages);
+        }
+
+        [Fact]
+        public void SavingToOrSelectingTheFolderThatHoldsTheSettingsKeepsThem()
+        {
+            SettingsManager.Instance.Config.ConfigurationSettingList.Add(new ConfigurationSetting { Type = ConfigurationType.Program, Name = "Local entry", CommandLine = "notepad.exe" });
+            string folder = Path.GetDirectoryName(SettingsManager.Instance.DbxFileName);
+            answer = DialogResult.Yes;
+
+            Start("OnChangeDropboxLocation", folder, form => { });
+            Start("OnSelectDropboxFolder", folder, form => { });
+
+            Assert.Equal("Local entry", SettingsManager.Instance.Config.ConfigurationSettingList.Single().Name);
+            Assert.Equal("The settings have been saved to '" + folder + "'.", messages[0]);
+            Assert.StartsWith("The settings location has been changed to '" + folder + "'.", messages[1]);
         }
 
         [Fact]

@@ -139,7 +139,7 @@ namespace ClientScan
 
 		private void AddEditorClick(object sender, EventArgs e)
 		{
-			var div = new FileVersionForm();
+			using var div = new FileVersionForm();
 			div.SetTitle("");
 			div.SetFilePath("");
 			div.SetVersion("");
@@ -171,7 +171,7 @@ namespace ClientScan
 					}
 					if (!lvi.SubItems[0].Text.Equals(title))
 						continue;
-					if (lvi.SubItems[2].Text.Equals(info.FileVersion.ToUpper()) &&
+					if (lvi.SubItems[2].Text.ToUpper().Equals(info.FileVersion.ToUpper()) &&
 						System.IO.Path.GetFileNameWithoutExtension(lvi.SubItems[1].Text).ToUpper()
 							.Equals(System.IO.Path.GetFileNameWithoutExtension(fileName).ToUpper()))
 						continue;
@@ -277,7 +277,7 @@ namespace ClientScan
 				return;
 
 			ListViewItem lvi = listView.SelectedItems[0];
-			var div = new FileVersionForm();
+			using var div = new FileVersionForm();
 			div.SetTitle(lvi.Text);
 			div.SetFilePath(lvi.SubItems[1].Text);
 			div.SetVersion(lvi.SubItems[2].Text);
@@ -393,7 +393,7 @@ namespace ClientScan
 		{
 			if (!Visible)
 				return;
-			if (listView.Items.Count != 0)
+			if (listView.Items.Count != 0 || scanWorker.IsBusy)
 				return;
 			if (!Messages.Confirm(AppHelper.GetConstant(StringTable.Get(19898))))
 				return;

@@ -195,7 +195,7 @@ namespace ConfigurationEditor
             {
                 try
                 {
-                    File.Move(file.FullName, file.FullName.Replace(oldName, newName));
+                    File.Move(file.FullName, Path.Combine(file.DirectoryName, file.Name.Replace(oldName, newName)));
                 }
                 catch
                 {

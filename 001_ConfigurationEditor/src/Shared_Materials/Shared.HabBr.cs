@@ -149,7 +149,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnImportSettingsClick(object sender, EventArgs e)
         {
-            OptionsDialog optionsDialog = new OptionsDialog();
+            using OptionsDialog optionsDialog = new OptionsDialog();
             SetPreferences(optionsDialog, true);
             ApplyPreferenceChange(optionsDialog, true);
             SetConfigurations(optionsDialog, true);
@@ -166,7 +166,7 @@ namespace ClientLauncher
             }
 
             string unpackerPath = Path.Combine(applicationFolder, Resources.xYiXGCqL91());
-            OpenFileDialog openFileDialog = new OpenFileDialog();
+            using OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.DefaultExt = Resources.ztPXE2i8xP();
             openFileDialog.Filter = Resources.cmeXkXXMws();
             openFileDialog.Title = Resources.in2XmsYIZg();
@@ -176,27 +176,34 @@ namespace ClientLauncher
                 return;
             }
 
+            // Created empty: the unpacker writes the settings into it
             string tempFilePath = Path.GetTempFileName();
-            Process process = Process.Start(unpackerPath, string.Format(StringTable.AMpaP70mOl(7734), openFileDialog.FileName, tempFilePath));
-            if(process != null)
+            try
             {
-                process.WaitForExit();
-            }
+                using Process process = Process.Start(unpackerPath, string.Format(StringTable.AMpaP70mOl(7734), openFileDialog.FileName, tempFilePath));
+                if(process != null)
+                {
+                    process.WaitForExit();
+                }
 
-            if(!File.Exists(tempFilePath))
+                if(!File.Exists(tempFilePath) || new FileInfo(tempFilePath).Length == 0)
+                {
+                    return;
+                }
+
+                XmlDocument xmlDocument = new XmlDocument();
+                xmlDocument.Load(tempFilePath);
+                foreach(XmlNode childNode in xmlDocument.ChildNodes)
+                {
+                    ReadSettingsNode(childNode, GetPreferences(optionsDialog), IsOperationAllowed(optionsDialog), GetConfigurations(optionsDialog), HasPendingChanges(optionsDialog));
+                }
+
+                ((IDockPanel)dockPanel).UpdatePanel();
+            }
+            finally
             {
-                return;
+                File.Delete(tempFilePath);
             }
-
-            XmlDocument xmlDocument = new XmlDocument();
-            xmlDocument.Load(tempFilePath);
-            foreach(XmlNode childNode in xmlDocument.ChildNodes)
-            {
-                ReadSettingsNode(childNode, GetPreferences(optionsDialog), IsOperationAllowed(optionsDialog), GetConfigurations(optionsDialog), HasPendingChanges(optionsDialog));
-            }
-
-            ((IDockPanel)dockPanel).UpdatePanel();
-            File.Delete(tempFilePath);
         }
 
         /// <summary>

@@ -111,7 +111,7 @@ namespace TALNENIX.Management
                 byte[] keyState = new byte[256];
                 byte[] keyChar = new byte[2];
                 if (KeyPress != null && !handled && WinAPI.GetKeyboardState(keyState)
-                    && WinAPI.ToAscii(data.vkCode, data.scanCode, keyState, keyChar, data.flags) == 1)
+                    && WinAPI.ToAscii(data.vkCode, data.scanCode, keyState, keyChar, 0) == 1)
                 {
                     KeyPressEventArgs e = new KeyPressEventArgs((char)keyChar[0]);
                     KeyPress(this, e);

@@ -269,17 +269,22 @@ namespace ClientLauncher
 
                 filePath = Path.Combine((string)GetSelectedPath(folderBrowserDialog), Path.GetFileName(SettingsManager.Instance.DbxFileName));
 
-                if (File.Exists(filePath))
+                // The settings file of the folder that holds them already is the one just saved
+                if (!IsCurrentDropboxPath((string)GetSelectedPath(folderBrowserDialog)))
                 {
-                    if (!Messages.Confirm(Resources.OverwriteConfirmation)) return;
-                    DeleteFile(filePath);
-                }
+                    if (File.Exists(filePath))
+                    {
+                        if (!Messages.Confirm(Resources.OverwriteConfirmation)) return;
+                        DeleteFile(filePath);
+                    }
 
-                File.Copy(SettingsManager.Instance.DbxFileName, filePath);
+                    File.Copy(SettingsManager.Instance.DbxFileName, filePath);
+                }
                 Messages.Message(AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7572), GetSelectedPath(folderBrowserDialog)));
             }
             finally
             {
+                folderBrowserDialog?.Dispose();
                 SettingsManager.Instance.LoadSettings();
             }
         }
@@ -313,6 +318,7 @@ namespace ClientLauncher
             }
             finally
             {
+                folderBrowserDialog?.Dispose();
                 SettingsManager.Instance.LoadSettings();
             }
         }
@@ -323,17 +329,29 @@ namespace ClientLauncher
             return !File.Exists(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName)));
         }
 
+        /// <summary>
+        /// The folder is the one that holds the settings file
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool IsCurrentDropboxPath(string o)
+        {
+            return string.Equals(Path.GetFullPath(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName))), Path.GetFullPath(SettingsManager.Instance.DbxFileName), StringComparison.OrdinalIgnoreCase);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SyncDropboxFile(string o)
         {
-            if (File.Exists(string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648)))))
+            if (!IsCurrentDropboxPath(o))
             {
-                DeleteFile(string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
+                if (File.Exists(string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648)))))
+                {
+                    DeleteFile(string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
+                }
+                MoveFile(
+                    SettingsManager.Instance.DbxFileName,
+                    string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
+                File.Copy(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
             }
-            MoveFile(
-                SettingsManager.Instance.DbxFileName,
-                string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
-            File.Copy(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
             SettingsManager.Instance.LoadSettings();
             RebuildMenu(true);
         }

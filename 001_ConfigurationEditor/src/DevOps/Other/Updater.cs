@@ -228,7 +228,7 @@ namespace ClientLauncher
         void StopHook()
         {
             UpdateStatusColor();
-            if (PendingAction != null && !SettingsManager.Instance.App.DisableCodeSmart)
+            if (PendingAction != null)
             {
                 PendingAction.Stop();
             }

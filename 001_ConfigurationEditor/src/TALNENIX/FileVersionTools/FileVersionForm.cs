@@ -85,7 +85,7 @@ internal partial class FileVersionForm : Form
 
   private void filePathTextBox_ButtonClicked(object sender, EventArgs e)
   {
-    OpenFileDialog openFileDialog = new OpenFileDialog();
+    using OpenFileDialog openFileDialog = new OpenFileDialog();
     openFileDialog.FileName = AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(13166));
     openFileDialog.Filter = AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(13220));
     openFileDialog.Multiselect = false;

@@ -34,6 +34,7 @@ namespace Hotkeys
         {
             InitializeComponent();
             LoadValues();
+            ReEnableControls(this, new EventArgs());
         }
 
         #endregion
@@ -791,6 +792,8 @@ namespace Hotkeys
             this.tsiOpenConfigLauncher.Name = "tsiOpenConfigLauncher";
             this.tsiOpenConfigLauncher.Size = new System.Drawing.Size(308, 21);
             this.tsiOpenConfigLauncher.TabIndex = 25;
+            this.tsiOpenConfigLauncher.HelpRequested +=
+                this.OpenConfigLauncher_HelpRequested;
             // 
             // lblOpenConfigLauncher
             // 

@@ -1089,6 +1089,7 @@ namespace TALNENIX.Management
             imgattr.SetColorMatrix(colorMatrix);
             g.DrawImage(original, new Rectangle(0, 0, original.Width, original.Height), 0, 0, original.Width, original.Height, System.Drawing.GraphicsUnit.Pixel, imgattr);
             g.Dispose();
+            imgattr.Dispose();
             return newBitmap;
         }
 

@@ -111,7 +111,7 @@ namespace ClientLauncher
 
                 if (hotkeys.Count > 1 || chooseFromList)
                 {
-                    var activateHotkeyForm = new ActivateHotkeyForm()
+                    using var activateHotkeyForm = new ActivateHotkeyForm()
                     {
                         AvailableHotkeys = hotkeys
                     };
@@ -307,7 +307,7 @@ namespace ClientLauncher
 
             foreach (var file in files)
             {
-                File.Move(file.FullName, file.FullName.Replace(oldName, newName));
+                File.Move(file.FullName, Path.Combine(file.DirectoryName, file.Name.Replace(oldName, newName)));
             }
         }
     }

@@ -208,7 +208,7 @@ namespace ClientSettingsUi
 
 		private void ZupFolderTextBox_ButtonClicked(object sender, EventArgs e)
 		{
-			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+			using FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 			if (sender != zupFolderTextBox)
 			{
 				return;
@@ -231,7 +231,7 @@ namespace ClientSettingsUi
 
 		private void NewerColorButton_Click(object sender, EventArgs e)
 		{
-			ColorDialog colorDialog = new ColorDialog();
+			using ColorDialog colorDialog = new ColorDialog();
 			colorDialog.AnyColor = true;
 			colorDialog.Color = SettingsManager.Instance.App.NewerColor;
 			if (colorDialog.ShowDialog(this) == DialogResult.OK)
@@ -243,7 +243,7 @@ namespace ClientSettingsUi
 
 		private void NotPresentColorButton_Click(object sender, EventArgs e)
 		{
-			ColorDialog colorDialog = new ColorDialog();
+			using ColorDialog colorDialog = new ColorDialog();
 			colorDialog.AnyColor = true;
 			colorDialog.Color = SettingsManager.Instance.App.NotPresentColor;
 			if (colorDialog.ShowDialog(this) == DialogResult.OK)
@@ -255,7 +255,7 @@ namespace ClientSettingsUi
 
 		private void OlderColorButton_Click(object sender, EventArgs e)
 		{
-			ColorDialog colorDialog = new ColorDialog();
+			using ColorDialog colorDialog = new ColorDialog();
 			colorDialog.AnyColor = true;
 			colorDialog.Color = SettingsManager.Instance.App.OlderColor;
 			if (colorDialog.ShowDialog(this) == DialogResult.OK)
@@ -267,7 +267,7 @@ namespace ClientSettingsUi
 
 		private void DifferentColorButton_Click(object sender, EventArgs e)
 		{
-			ColorDialog colorDialog = new ColorDialog();
+			using ColorDialog colorDialog = new ColorDialog();
 			colorDialog.AnyColor = true;
 			colorDialog.Color = SettingsManager.Instance.App.DifferentColor;
 			if (colorDialog.ShowDialog(this) == DialogResult.OK)
@@ -279,7 +279,7 @@ namespace ClientSettingsUi
 
 		private void EditorTextBox_ButtonClicked(object sender, EventArgs e)
 		{
-			OpenFileDialog openFileDialog = new OpenFileDialog();
+			using OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.CheckFileExists = true;
 			openFileDialog.DefaultExt = StringTable.AMpaP70mOl(27008);
 			openFileDialog.FileName = editorTextBox.Text;
@@ -295,7 +295,7 @@ namespace ClientSettingsUi
 
 		private void CompareTextBox_ButtonClicked(object sender, EventArgs e)
 		{
-			OpenFileDialog openFileDialog = new OpenFileDialog();
+			using OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.CheckFileExists = true;
 			openFileDialog.DefaultExt = StringTable.AMpaP70mOl(27008);
 			openFileDialog.FileName = compareTextBox.Text;

@@ -121,6 +121,8 @@ namespace Startup
 							TALNENIX.Management.Constants.Strings.Message_Application_Already_Running,
 							AppHelper.GetConstant(TALNENIX.Management.Constants.Strings.Application_Caption))); ;
 				}
+				// The single-instance mutex is held for as long as the program runs
+				GC.KeepAlive(mutex);
 
 			}
 			catch (LockException exLock)

@@ -146,10 +146,10 @@ namespace ClientLauncher
 				Tag = o
 			};
 			ToolStripComboBoxCompanies.DropDownStyle = ComboBoxStyle.DropDownList;
+			ToolStripComboBoxCompanies.Items.AddRange(companies);
 			ToolStripComboBoxCompanies.ComboBox.DropDownWidth = GetWidestItemWidth(ToolStripComboBoxCompanies.ComboBox);
 			ToolStripComboBoxCompanies.Width = GetWidestItemWidth(ToolStripComboBoxCompanies.ComboBox);
 			ToolStripComboBoxCompanies.SelectedIndexChanged += OnCompanyChanged;
-			ToolStripComboBoxCompanies.Items.AddRange(companies);
 			ToolStripComboBoxCompanies.Text = o.Company;
 			ToolStripComboBoxCompanies.Image = Resources.companies;
 			ToolStripComboBoxCompanies.ImageTransparentColor = Color.Magenta;

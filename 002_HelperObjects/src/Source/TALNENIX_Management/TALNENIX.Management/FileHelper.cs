@@ -47,8 +47,11 @@ namespace TALNENIX.Management
                 bool skipNewLine = true;
                 while (skipNewLine)
                 {
-                    if (fs.Read (buf, 0, buf.Length) == 0)
+                    int read = fs.Read (buf, 0, buf.Length);
+                    if (read == 0)
                         break;
+                    // a short last block is padded, not filled with the block before
+                    Array.Clear (buf, read, buf.Length - read);
                     ms.Write (buf, 0, buf.Length);
 
                     skipNewLine = !((buf[0] == 26 && buf[1] == 26) || (buf[0] == 26 && buf[1] == 1));
@@ -161,8 +164,11 @@ namespace TALNENIX.Management
                 bool skipNewLine = true;
                 while (skipNewLine)
                 {
-                    if (fs.Read (buf, 0, 108) == 0)
+                    int read = fs.Read (buf, 0, 108);
+                    if (read == 0)
                         break;
+                    // a record the file ends in is padded, not filled with the record before
+                    Array.Clear (buf, read, buf.Length - read);
                     if( buf[106] == 13 && buf[107] == 10 )
                     {
                         ms.Write( buf, 0, 108 );
@@ -195,8 +201,8 @@ namespace TALNENIX.Management
         {
             if (license != null)
             {
-                int length = 0;
-                for (int i = 0; i < license.Length; i++)
+                int length = license.Length - 1;
+                for (int i = 0; i + 7 < license.Length; i++)
                 {
                     if (license[i] == 26 && license[i + 1] == 4 && license[i + 2] == 255 && license[i + 3] == 13 &&
                         license[i + 4] == 16 && license[i + 5] == 8 && license[i + 6] == 27 && license[i + 7] == 64)

@@ -129,7 +129,7 @@ namespace TALNENIX.Management
         /// </returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ObjectType.GetHashCode() ^ Id.GetHashCode();
         }
 
         public override bool Equals(object obj)

@@ -104,9 +104,16 @@ namespace TALNENIX.Management
                     return;
 
                 string lockFile = Path.Combine(App.SharedConfigurationFolder, SharedLockFileName);
-                if (File.Exists(lockFile))
+                try
+                {
+                    // created only where none is, so that of two instances one takes the lock
+                    using (StreamWriter writer = new StreamWriter(new FileStream(lockFile, FileMode.CreateNew)))
+                        writer.Write(Environment.UserName + "@" + Environment.MachineName);
+                }
+                catch (IOException) when (File.Exists(lockFile))
+                {
                     throw new LockException(string.Format("The shared configuration in {0} is being edited by {1}.", App.SharedConfigurationFolder, File.ReadAllText(lockFile)));
-                File.WriteAllText(lockFile, Environment.UserName + "@" + Environment.MachineName);
+                }
                 sharedLockFile = lockFile;
             }
         }
@@ -150,8 +157,8 @@ namespace TALNENIX.Management
                 else
                 {
                     RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(getKey(false), true);
-                    registryKey.DeleteValue(Resources.ApplicationTitle);
-                    registryKey.Close();
+                    registryKey?.DeleteValue(Resources.ApplicationTitle, false);
+                    registryKey?.Close();
                 }
             }
         }
@@ -430,6 +437,7 @@ namespace TALNENIX.Management
                 File.Copy(BaseFolderPath + FilenameHotkeySettings, Path.Combine(folder, FilenameHotkeySettings));
 
                 string[] dirs = Directory.GetDirectories(AutoBackupPath);
+                Array.Sort(dirs); // oldest first, by their time names
                 if (dirs.Length > 10)
                 {
                     for (int i = 0; i < dirs.Length - 10; i++)
@@ -452,7 +460,7 @@ namespace TALNENIX.Management
 
         private string CreateAutoBackupPath()
         {
-            string folder = Path.Combine(AutoBackupPath, DateTime.Now.ToString("yyyyMMdd hhmmssff"));
+            string folder = Path.Combine(AutoBackupPath, DateTime.Now.ToString("yyyyMMdd HHmmssff"));
 
             if (!Directory.Exists(folder))
                 Directory.CreateDirectory(folder);

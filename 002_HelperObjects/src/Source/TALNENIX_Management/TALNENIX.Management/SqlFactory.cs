@@ -43,7 +43,7 @@ namespace TALNENIX.Management
             {
                 if (form.ShowDialog() != DialogResult.OK)
                     return false;
-                server = form.Selected;
+                server = form.Selected ?? server;
                 return true;
             }
         }

@@ -45,7 +45,7 @@ namespace TALNENIX.Management
         {
             get
             {
-                return sqlBindingSource.Current.ToString();
+                return sqlBindingSource.Current?.ToString();
             }
         }
 

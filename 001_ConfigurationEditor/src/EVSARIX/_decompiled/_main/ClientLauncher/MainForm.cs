@@ -354,7 +354,7 @@ namespace ClientLauncher
 			{
 				return;
 			}
-			ClientListPanel clientListPanel = new ClientListPanel();
+			using ClientListPanel clientListPanel = new ClientListPanel();
 			clientListPanel.UpdatePanel();
 			if (string.IsNullOrEmpty(folder))
 			{
@@ -362,7 +362,6 @@ namespace ClientLauncher
 			}
 			clientListPanel.ScanDirectory(folder);
 			clientListPanel.UpdateSettings();
-			clientListPanel.Dispose();
 		}
 
 		private void LoadOrBackupSettings()
@@ -381,6 +380,7 @@ namespace ClientLauncher
 			catch (Exception)
 			{
 				string[] backups = Directory.GetDirectories(SettingsManager.Instance.AutoBackupPath);
+				Array.Sort(backups);
 				if (backups.Length > 0 && File.Exists(Path.Combine(backups[backups.Length - 1], Path.GetFileName(SettingsManager.Instance.DbxFileName))))
 				{
 					File.Copy(Path.Combine(backups[backups.Length - 1], Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName, true);

@@ -39,7 +39,7 @@ namespace ConfigurationEditor
                     }
                     return;
                 }
-                if (node == null) return;
+                if (node == null || dragSourceNode == null) return;
                 var draggedNode = (ConfigurationSetting)dragSourceNode.Tag;
                 InsertSettingNode(node, draggedNode, false);
             } finally
