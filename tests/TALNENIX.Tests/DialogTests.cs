@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using CodeTemplateEditing;
 using FileVersionTools;
-using L6MFCLGrCn5s7NLEMa;
+using ConnectionSettings;
 using OptionsForms;
 using ShortcutSettings.Forms;
 using TALNENIX.Management;

@@ -185,7 +185,7 @@ namespace TALNENIX.Tests
 
             Start(form =>
             {
-                if (form is L6MFCLGrCn5s7NLEMa.ConnectionSettingsForm dialog && dialog.Modal)
+                if (form is ConnectionSettings.ConnectionSettingsForm dialog && dialog.Modal)
                 {
                     dialog.ItemName = "Prod";
                     dialog.AcceptButton.PerformClick();

@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using App.Settings2;
+using TagSettings;
 using ClientScan;
 using ClientSettingsUi;
 using CodeSmart.Ui;
@@ -14,7 +14,7 @@ using CodeTemplatePanels;
 using ConfigurationEditor;
 using FileVersionTools;
 using Hotkeys;
-using L6MFCLGrCn5s7NLEMa;
+using ConnectionSettings;
 using TALNENIX.Management;
 using Xunit;
 

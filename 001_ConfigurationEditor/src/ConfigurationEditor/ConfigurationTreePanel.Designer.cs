@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using InputPrompt;
-using L6MFCLGrCn5s7NLEMa;
+using ConnectionSettings;
 using ShortcutSettings.Forms;
 using TALNENIX.Management;
 using TALNENIX.Properties;
