@@ -39,7 +39,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InvokeHostMethod()
         {
-            MethodInfo methodInfo = typeof(NotifyIcon).GetMethod(StringTable.AMpaP70mOl(7700), BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo methodInfo = typeof(NotifyIcon).GetMethod(StringTable.GetString(7700), BindingFlags.Instance | BindingFlags.NonPublic);
             if(methodInfo == null) // Mono's NotifyIcon has no ShowContextMenu: show the menu as its right click does
                 BackupCache.Show(Cursor.Position);
             else
@@ -165,11 +165,11 @@ namespace ClientLauncher
                 return;
             }
 
-            string unpackerPath = Path.Combine(applicationFolder, Resources.xYiXGCqL91());
+            string unpackerPath = Path.Combine(applicationFolder, Resources.UnpackerFileName());
             using OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.DefaultExt = Resources.ztPXE2i8xP();
-            openFileDialog.Filter = Resources.cmeXkXXMws();
-            openFileDialog.Title = Resources.in2XmsYIZg();
+            openFileDialog.DefaultExt = Resources.SettingsPackageExtension();
+            openFileDialog.Filter = Resources.SettingsPackageFilter();
+            openFileDialog.Title = Resources.ImportSettingsTitle();
             openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             if(openFileDialog.ShowDialog(this) != DialogResult.OK)
             {
@@ -180,7 +180,7 @@ namespace ClientLauncher
             string tempFilePath = Path.GetTempFileName();
             try
             {
-                using Process process = Process.Start(unpackerPath, string.Format(StringTable.AMpaP70mOl(7734), openFileDialog.FileName, tempFilePath));
+                using Process process = Process.Start(unpackerPath, string.Format(StringTable.GetString(7734), openFileDialog.FileName, tempFilePath));
                 if(process != null)
                 {
                     process.WaitForExit();
@@ -218,25 +218,25 @@ namespace ClientLauncher
         {
             foreach(XmlNode childNode in node.ChildNodes)
             {
-                if(readAppSettings && AreStringsEqual(childNode.Name, Resources.rB4uly02FR()))
+                if(readAppSettings && AreStringsEqual(childNode.Name, Resources.ApplicationSettingsElement()))
                 {
                     ReadAppSettings(childNode);
                     continue;
                 }
 
-                if(readConfigurations && (AreStringsEqual(childNode.Name, Resources.kYwXahKvqm()) || AreStringsEqual(childNode.Name, Resources.rQdXiigPBO())))
+                if(readConfigurations && (AreStringsEqual(childNode.Name, Resources.ConfigurationElement()) || AreStringsEqual(childNode.Name, Resources.ConfigurationSettingElement())))
                 {
                     ReadConfigurationNode(childNode);
                     continue;
                 }
 
-                if(readCodeTemplates && AreStringsEqual(childNode.Name, Resources.CaiXLSxDpr()))
+                if(readCodeTemplates && AreStringsEqual(childNode.Name, Resources.CodeTemplateElement()))
                 {
                     ReadCodeTemplate(childNode);
                     continue;
                 }
 
-                if(readSubConfigurations && AreStringsEqual(childNode.Name, Resources.M1TXRyNTe2()))
+                if(readSubConfigurations && AreStringsEqual(childNode.Name, Resources.SubConfigurationElement()))
                 {
                     ReadConfigurationSetting(childNode);
                 }
@@ -254,19 +254,19 @@ namespace ClientLauncher
             configurationSetting.Type = ConfigurationType.SubConfiguration;
             foreach(XmlNode childNode in node.ChildNodes)
             {
-                if(AreStringsEqual(childNode.Name, Resources.U0bXouHcf3()))
+                if(AreStringsEqual(childNode.Name, Resources.NameElement()))
                 {
                     configurationSetting.Name = childNode.InnerText;
                 }
-                else if(AreStringsEqual(childNode.Name, Resources.cvkXuSEFae()))
+                else if(AreStringsEqual(childNode.Name, Resources.CommandLineElement()))
                 {
                     configurationSetting.CommandLine = childNode.InnerText;
                 }
-                else if(AreStringsEqual(childNode.Name, Resources.Cm6uRR6wNZ()))
+                else if(AreStringsEqual(childNode.Name, Resources.ArgumentsElement()))
                 {
                     configurationSetting.Arguments = childNode.InnerText;
                 }
-                else if(AreStringsEqual(childNode.Name, Resources.RPuXKHvsrg()))
+                else if(AreStringsEqual(childNode.Name, Resources.HotkeyElement()))
                 {
                     configurationSetting.Hotkey = new Hotkey(childNode.InnerText);
                 }
@@ -284,7 +284,7 @@ namespace ClientLauncher
             ConfigurationSetting configurationSetting = null;
             foreach(ConfigurationSetting configurationSetting1 in SettingsManager.Instance.Config.ConfigurationSettingList)
             {
-                if(configurationSetting1.Type == ConfigurationType.Configuration && AreStringsEqual(configurationSetting1.Name, Resources.muxXgOKK8W()))
+                if(configurationSetting1.Type == ConfigurationType.Configuration && AreStringsEqual(configurationSetting1.Name, Resources.ImportedSettingsFolder()))
                 {
                     configurationSetting = configurationSetting1;
                     break;
@@ -298,7 +298,7 @@ namespace ClientLauncher
 
             configurationSetting = new ConfigurationSetting();
             configurationSetting.Type = ConfigurationType.Configuration;
-            configurationSetting.Name = Resources.muxXgOKK8W();
+            configurationSetting.Name = Resources.ImportedSettingsFolder();
             SettingsManager.Instance.Config.ConfigurationSettingList.Add(configurationSetting);
             return configurationSetting;
         }
@@ -312,16 +312,16 @@ namespace ClientLauncher
             CodeTemplateSetting setting = new CodeTemplateSetting();
             foreach(XmlNode childNode in node.ChildNodes)
             {
-                if(AreStringsEqual(childNode.Name, Resources.U0bXouHcf3()))
+                if(AreStringsEqual(childNode.Name, Resources.NameElement()))
                 {
                     setting.Name = childNode.InnerText;
                     setting.ToolTip = childNode.InnerText;
                 }
-                else if(AreStringsEqual(childNode.Name, Resources.oq5XcJNvkW()))
+                else if(AreStringsEqual(childNode.Name, Resources.CodeElement()))
                 {
                     setting.Code = childNode.InnerText;
                 }
-                else if(AreStringsEqual(childNode.Name, Resources.RPuXKHvsrg()))
+                else if(AreStringsEqual(childNode.Name, Resources.HotkeyElement()))
                 {
                     setting.Hotkey = new Hotkey(childNode.InnerText);
                 }
@@ -375,11 +375,11 @@ namespace ClientLauncher
         private void ReadConfigurationNode(XmlNode node)
         {
             ConfigurationSetting configurationSetting = (ConfigurationSetting)GetDefaultValue();
-            if(AreStringsEqual(node.Name, Resources.kYwXahKvqm()))
+            if(AreStringsEqual(node.Name, Resources.ConfigurationElement()))
             {
                 ReadConfigurationNode(node, configurationSetting);
             }
-            else if(AreStringsEqual(node.Name, Resources.rQdXiigPBO()))
+            else if(AreStringsEqual(node.Name, Resources.ConfigurationSettingElement()))
             {
                 ReadConfigurationSetting(node, configurationSetting);
             }

@@ -21,35 +21,35 @@ namespace ClientLauncher
         {
             if (this.dockPanel == null)
             {
-                HelpHandler.ShowHelp(ResourceStrings.StringTable.Get(7772), null);
+                HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(7772), null);
             }
             if (this.dockPanel is SettingsPanel)
             {
-                HelpHandler.ShowHelp(ResourceStrings.StringTable.Get(7784), null);
+                HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(7784), null);
             }
             if (this.dockPanel is HotkeyPanel)
             {
-                HelpHandler.ShowHelp(ResourceStrings.StringTable.Get(2462), null);
+                HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(2462), null);
             }
             if (this.dockPanel is ClientListPanel)
             {
-                HelpHandler.ShowHelp(ResourceStrings.StringTable.Get(7798), null);
+                HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(7798), null);
             }
             if (this.dockPanel is ConfigurationTreePanel)
             {
-                HelpHandler.ShowHelp(ResourceStrings.StringTable.Get(7816), null);
+                HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(7816), null);
             }
             if (this.dockPanel is CodeTemplatePanels.CodeTemplatePanel)
             {
-                HelpHandler.ShowHelp(ResourceStrings.StringTable.Get(7834), null);
+                HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(7834), null);
             }
             if (this.dockPanel is CodeSmartSettingsPanel)
             {
-                HelpHandler.ShowHelp(ResourceStrings.StringTable.Get(7856), null);
+                HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(7856), null);
             }
             if (this.dockPanel is SettingsGridPanel)
             {
-                HelpHandler.ShowHelp(ResourceStrings.StringTable.Get(7886), null);
+                HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(7886), null);
             }
         }
         private void ConfirmLicenseClick(object sender, EventArgs e)
@@ -68,7 +68,7 @@ namespace ClientLauncher
         }
         private void UnregisterClick(object sender, EventArgs e)
         {
-            if (Messages.Confirm(this, AppHelper.GetConstant(ResourceStrings.StringTable.Get(7898))))
+            if (Messages.Confirm(this, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7898))))
             {
                 TALNENIX.Management.LicenseManager.Instance.Unregister();
                 this.LicenseTextLabel.Visible = true;
@@ -92,7 +92,7 @@ namespace ClientLauncher
             var recentMenuItem = this.CreateSettingMenuItem(new ConfigurationSetting
             {
                 Type = ConfigurationType.New,
-                Name = ResourceStrings.StringTable.Get(7938)
+                Name = ResourceStrings.StringTable.GetString(7938)
             }, null, true);
 
             List<string> Recently_used_configuration_list = new List<string>();
@@ -164,7 +164,7 @@ namespace ClientLauncher
         private void OnStartConfig(object sender, EventArgs e)
         {
             string fileName = null;
-            if (DialogHelper.OpenFile(ResourceStrings.StringTable.Get(8606), AppHelper.GetConstant("C_CONFIGURATION"), AppHelper.GetConstant("C_CONFIG_EXTENSION"), ref fileName))
+            if (DialogHelper.OpenFile(ResourceStrings.StringTable.GetString(8606), AppHelper.GetConstant("C_CONFIGURATION"), AppHelper.GetConstant("C_CONFIG_EXTENSION"), ref fileName))
             {
                 WorkbenchFactory.StartNewWorkbench(SettingsManager.Instance.LoadConfig(fileName));
             }
@@ -179,7 +179,7 @@ namespace ClientLauncher
         private void OnFileViewerClick(object sender, EventArgs e)
         {
             string fileName = null;
-            if (!DialogHelper.OpenFile(ResourceStrings.StringTable.Get(8898), null, null, ref fileName))
+            if (!DialogHelper.OpenFile(ResourceStrings.StringTable.GetString(8898), null, null, ref fileName))
             {
                 return;
             }
@@ -205,7 +205,7 @@ namespace ClientLauncher
         private void OnDirectoryCompareClick(object sender, EventArgs e)
         {
             string leftFolder = null, rightFolder = null;
-            if (DialogHelper.SelectFolder(ResourceStrings.StringTable.Get(9032), ref leftFolder) && DialogHelper.SelectFolder(ResourceStrings.StringTable.Get(9032), ref rightFolder))
+            if (DialogHelper.SelectFolder(ResourceStrings.StringTable.GetString(9032), ref leftFolder) && DialogHelper.SelectFolder(ResourceStrings.StringTable.GetString(9032), ref rightFolder))
             {
                 FileHelper.CompareDirectories(leftFolder, rightFolder);
             }
@@ -214,7 +214,7 @@ namespace ClientLauncher
         private void OnSplitFileClick(object sender, EventArgs e)
         {
             string fileName = null;
-            if (DialogHelper.OpenFile(ResourceStrings.StringTable.Get(9148), null, null, ref fileName))
+            if (DialogHelper.OpenFile(ResourceStrings.StringTable.GetString(9148), null, null, ref fileName))
             {
                 FileHelper.SplitFile(fileName);
             }
@@ -223,7 +223,7 @@ namespace ClientLauncher
         private void OnJoinFilesClick(object sender, EventArgs e)
         {
             string folder = null;
-            if (DialogHelper.SelectFolder(ResourceStrings.StringTable.Get(9216), ref folder))
+            if (DialogHelper.SelectFolder(ResourceStrings.StringTable.GetString(9216), ref folder))
             {
                 FileHelper.JoinFiles(folder);
             }
@@ -231,7 +231,7 @@ namespace ClientLauncher
 
         private void OnFileTouchClick(object sender, EventArgs e)
         {
-            using (var dialog = new OpenFileDialog { Title = ResourceStrings.StringTable.Get(9356), Multiselect = true })
+            using (var dialog = new OpenFileDialog { Title = ResourceStrings.StringTable.GetString(9356), Multiselect = true })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {

@@ -230,16 +230,16 @@ namespace ClientLauncher
 			InitializeComponent();
 			if (IsSharedMode)
 			{
-				Icon = TALNENIX.Properties.Resources.IMFbCLrCn();
-				notifyIcon.Icon = TALNENIX.Properties.Resources.IMFbCLrCn();
+				Icon = TALNENIX.Properties.Resources.ApplicationIcon();
+				notifyIcon.Icon = TALNENIX.Properties.Resources.ApplicationIcon();
 				StatusLabel.Items[4].Remove();
 			}
-			Text = string.Format(IsSharedMode ? AppHelper.GetConstant(StringTable.AMpaP70mOl(6230)) : AppHelper.GetConstant(StringTable.AMpaP70mOl(6190)), AppHelper.ApplicationName);
+			Text = string.Format(IsSharedMode ? AppHelper.GetConstant(StringTable.GetString(6230)) : AppHelper.GetConstant(StringTable.GetString(6190)), AppHelper.ApplicationName);
 			TitleLabel.Font = new Font(TitleLabel.Font, FontStyle.Bold);
 			SetToolStripItemVisible(ProFeatureEntrySix, !AppHelper.IsPro);
 			SetToolStripItemVisible(LicenseTextLabel, !AppHelper.IsPro);
 			SetToolStripItemVisible(ProFeatureEntrySeven, AppHelper.IsPro);
-			SetToolStripItemText(LicenseTextLabel, AppHelper.IsPro ? string.Concat(LicenseManager.Instance.RegistrationText, StringTable.AMpaP70mOl(6336), LicenseManager.Instance.LicenseEndDate) : AppHelper.GetConstant(StringTable.AMpaP70mOl(6288)));
+			SetToolStripItemText(LicenseTextLabel, AppHelper.IsPro ? string.Concat(LicenseManager.Instance.RegistrationText, StringTable.GetString(6336), LicenseManager.Instance.LicenseEndDate) : AppHelper.GetConstant(StringTable.GetString(6288)));
 			ItemCount = 0;
 			codeSmartHandler = new CodeSmartHandler();
 			hotkeyHandler = new HotkeyHandler((WindowMessageHandler)messageHandler);
@@ -302,7 +302,7 @@ namespace ClientLauncher
 				}
 				ClientFolderWatcher.Path = SettingsManager.Instance.App.ClientScanFolder;
 				ClientFolderWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite;
-				ClientFolderWatcher.Filter = StringTable.AMpaP70mOl(6354);
+				ClientFolderWatcher.Filter = StringTable.GetString(6354);
 				ClientFolderWatcher.IncludeSubdirectories = true;
 				ClientFolderWatcher.Changed += new FileSystemEventHandler(OnClientFolderChanged);
 				ClientFolderWatcher.Created += new FileSystemEventHandler(OnClientFolderChanged);
@@ -321,7 +321,7 @@ namespace ClientLauncher
 			SharedFolderWatcher.Path = SettingsManager.Instance.App.SharedConfigurationFolder;
 			SharedFolderWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite;
 			SharedFolderWatcher.IncludeSubdirectories = false;
-			SharedFolderWatcher.Filter = StringTable.AMpaP70mOl(6368);
+			SharedFolderWatcher.Filter = StringTable.GetString(6368);
 			SharedFolderWatcher.Changed += new FileSystemEventHandler(OnSharedConfigChanged);
 			SharedFolderWatcher.Created += new FileSystemEventHandler(OnSharedConfigChanged);
 			SharedFolderWatcher.Deleted += new FileSystemEventHandler(OnSharedConfigChanged);
@@ -330,11 +330,11 @@ namespace ClientLauncher
 
 		private void OnSharedConfigChanged(object sender, FileSystemEventArgs e)
 		{
-			object lockFile = Path.Combine(SettingsManager.Instance.App.SharedConfigurationFolder, StringTable.AMpaP70mOl(6414));
+			object lockFile = Path.Combine(SettingsManager.Instance.App.SharedConfigurationFolder, StringTable.GetString(6414));
 			IsSyncPending = true;
 			if (!File.Exists((string)lockFile))
 			{
-				notifyIcon.ShowBalloonTip(5000, AppHelper.GetConstant(StringTable.AMpaP70mOl(6448)), AppHelper.GetConstant(StringTable.AMpaP70mOl(6510)), ToolTipIcon.Info);
+				notifyIcon.ShowBalloonTip(5000, AppHelper.GetConstant(StringTable.GetString(6448)), AppHelper.GetConstant(StringTable.GetString(6510)), ToolTipIcon.Info);
 			}
 		}
 

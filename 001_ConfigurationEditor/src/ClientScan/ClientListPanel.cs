@@ -165,7 +165,7 @@ namespace ClientScan
 					if (lvi.SubItems[1].Text.Equals(fileName, StringComparison.CurrentCultureIgnoreCase))
 					{
 						if (showWarnings)
-							Messages.Warning(AppHelper.GetConstant(StringTable.Get(19470), new object[] { fileName }));
+							Messages.Warning(AppHelper.GetConstant(StringTable.GetString(19470), new object[] { fileName }));
 						UpdateListInfo(lvi, fileName, title, info);
 						return;
 					}
@@ -176,7 +176,7 @@ namespace ClientScan
 							.Equals(System.IO.Path.GetFileNameWithoutExtension(fileName).ToUpper()))
 						continue;
 					if (showWarnings)
-						Messages.Warning(AppHelper.GetConstant(StringTable.Get(19518), new object[] { fileName }));
+						Messages.Warning(AppHelper.GetConstant(StringTable.GetString(19518), new object[] { fileName }));
 					return;
 				}
 				var itm = new ListViewItem();
@@ -228,7 +228,7 @@ namespace ClientScan
 		{
 			if (listView.SelectedItems.Count == 1)
 			{
-				if (MessageBox.Show(Resources.ConfirmRemoveItem, AppHelper.GetConstant(StringTable.Get(92)),
+				if (MessageBox.Show(Resources.ConfirmRemoveItem, AppHelper.GetConstant(StringTable.GetString(92)),
 									MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 					return;
 
@@ -245,7 +245,7 @@ namespace ClientScan
 
 			if (listView.SelectedItems.Count <= 1)
 				return;
-			if (MessageBox.Show(Resources.ConfirmRemoveItems, AppHelper.GetConstant(StringTable.Get(92)),
+			if (MessageBox.Show(Resources.ConfirmRemoveItems, AppHelper.GetConstant(StringTable.GetString(92)),
 								MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
 
@@ -321,7 +321,7 @@ namespace ClientScan
 			scanWorker.RunWorkerAsync(fbd.SelectedPath);
 
 			if (string.IsNullOrEmpty(SettingsManager.Instance.App.ClientScanFolder) &&
-				Messages.Confirm(AppHelper.GetConstant(StringTable.Get(19568))))
+				Messages.Confirm(AppHelper.GetConstant(StringTable.GetString(19568))))
 				SettingsManager.Instance.App.ClientScanFolder = fbd.SelectedPath;
 
 			SettingsManager.Instance.App.MruFolder = fbd.SelectedPath;
@@ -333,29 +333,29 @@ namespace ClientScan
 			{
 				var di = new DirectoryInfo(path);
 
-				foreach (FileInfo fi in di.EnumerateFiles(AppHelper.GetConstant(StringTable.Get(19630))))
+				foreach (FileInfo fi in di.EnumerateFiles(AppHelper.GetConstant(StringTable.GetString(19630))))
 				{
 					scanWorker.ReportProgress(1, fi.FullName);
 				}
 
-				foreach (FileInfo fi in di.EnumerateFiles(AppHelper.GetConstant(StringTable.Get(19684))))
+				foreach (FileInfo fi in di.EnumerateFiles(AppHelper.GetConstant(StringTable.GetString(19684))))
 				{
 					if (fi.DirectoryName == null)
 						continue;
-					if (File.Exists(Path.Combine(fi.DirectoryName, AppHelper.GetConstant(StringTable.Get(19732)))))
+					if (File.Exists(Path.Combine(fi.DirectoryName, AppHelper.GetConstant(StringTable.GetString(19732)))))
 						continue;
 					scanWorker.ReportProgress(1, fi.FullName);
 				}
 
                 foreach (FileInfo fi in di.EnumerateFiles
-                             (AppHelper.GetConstant(StringTable.Get(19782))))
+                             (AppHelper.GetConstant(StringTable.GetString(19782))))
                 {
                     scanWorker.ReportProgress(1,
                                        fi.FullName);
                 }
 
                 foreach (FileInfo fi in di.EnumerateFiles
-                             (AppHelper.GetConstant(StringTable.Get(19838))))
+                             (AppHelper.GetConstant(StringTable.GetString(19838))))
                 {
                     scanWorker.ReportProgress(1,
                                        fi.FullName);
@@ -395,7 +395,7 @@ namespace ClientScan
 				return;
 			if (listView.Items.Count != 0 || scanWorker.IsBusy)
 				return;
-			if (!Messages.Confirm(AppHelper.GetConstant(StringTable.Get(19898))))
+			if (!Messages.Confirm(AppHelper.GetConstant(StringTable.GetString(19898))))
 				return;
 
 			AutoLoadClick(sender, e);
@@ -459,7 +459,7 @@ namespace ClientScan
 			listView.ContextMenuStrip = contextMenu;
 			listView.FullRowSelect = true;
 			listView.Location = new Point(0, 29);
-			listView.Name = StringTable.Get(19940);
+			listView.Name = StringTable.GetString(19940);
 			listView.Size = new Size(520, 376);
 			listView.Sorting = SortOrder.Ascending;
 			listView.TabIndex = 0;
@@ -469,41 +469,41 @@ namespace ClientScan
 			// 
 			// nameColumn
 			// 
-			nameColumn.Text = StringTable.Get(19972);
+			nameColumn.Text = StringTable.GetString(19972);
 			nameColumn.Width = 150;
 			// 
 			// locationColumn
 			// 
-			locationColumn.Text = StringTable.Get(19996);
+			locationColumn.Text = StringTable.GetString(19996);
 			locationColumn.Width = 240;
 			// 
 			// versionColumn
 			// 
-			versionColumn.Text = StringTable.Get(20030);
+			versionColumn.Text = StringTable.GetString(20030);
 			versionColumn.Width = 100;
 			// 
 			// contextMenu
 			// 
 			contextMenu.Items.AddRange(new ToolStripItem[] { addMenuItem, editMenuItem, removeMenuItem });
-			contextMenu.Name = StringTable.Get(20062);
+			contextMenu.Name = StringTable.GetString(20062);
 			contextMenu.Size = new Size(153, 92);
 			// 
 			// addMenuItem
 			// 
 			addMenuItem.Image = Resources.AddImage;
-			addMenuItem.Name = StringTable.Get(20088);
+			addMenuItem.Name = StringTable.GetString(20088);
 			addMenuItem.ShortcutKeys = Keys.Insert;
 			addMenuItem.Size = new Size(152, 22);
-			addMenuItem.Text = StringTable.Get(20106);
+			addMenuItem.Text = StringTable.GetString(20106);
 			addMenuItem.Click += AddEditorClick;
 			// 
 			// removeMenuItem
 			// 
 			removeMenuItem.Image = Resources.RemoveImage;
-			removeMenuItem.Name = StringTable.Get(20118);
+			removeMenuItem.Name = StringTable.GetString(20118);
 			removeMenuItem.ShortcutKeys = Keys.Delete;
 			removeMenuItem.Size = new Size(152, 22);
-			removeMenuItem.Text = StringTable.Get(20142);
+			removeMenuItem.Text = StringTable.GetString(20142);
 			removeMenuItem.Click += RemoveEditorClick;
 			// 
 			// toolStrip
@@ -511,49 +511,49 @@ namespace ClientScan
 			toolStrip.GripStyle = ToolStripGripStyle.Hidden;
 			toolStrip.Items.AddRange(new ToolStripItem[] { addButton, editButton, removeButton, scanButton });
 			toolStrip.Location = new Point(0, 0);
-			toolStrip.Name = StringTable.Get(20160);
+			toolStrip.Name = StringTable.GetString(20160);
 			toolStrip.Size = new Size(520, 25);
 			toolStrip.TabIndex = 3;
-			toolStrip.Text = StringTable.Get(20194);
+			toolStrip.Text = StringTable.GetString(20194);
 			// 
 			// addButton
 			// 
 			addButton.Image = Resources.AddImage;
 			addButton.ImageTransparentColor = Color.Transparent;
-			addButton.Name = StringTable.Get(20218);
+			addButton.Name = StringTable.GetString(20218);
 			addButton.Size = new Size(49, 22);
-			addButton.Text = StringTable.Get(20106);
-			addButton.ToolTipText = StringTable.Get(20240);
+			addButton.Text = StringTable.GetString(20106);
+			addButton.ToolTipText = StringTable.GetString(20240);
 			addButton.Click += AddEditorClick;
 			// 
 			// editButton
 			// 
 			editButton.Image = Resources.EditImage;
 			editButton.ImageTransparentColor = Color.Magenta;
-			editButton.Name = StringTable.Get(20264);
+			editButton.Name = StringTable.GetString(20264);
 			editButton.Size = new Size(65, 22);
-			editButton.Text = StringTable.Get(20292);
-			editButton.ToolTipText = StringTable.Get(20310);
+			editButton.Text = StringTable.GetString(20292);
+			editButton.ToolTipText = StringTable.GetString(20310);
 			editButton.Click += EditEditorClick;
 			// 
 			// removeButton
 			// 
 			removeButton.Image = Resources.RemoveImage;
 			removeButton.ImageTransparentColor = Color.Transparent;
-			removeButton.Name = StringTable.Get(20340);
+			removeButton.Name = StringTable.GetString(20340);
 			removeButton.Size = new Size(60, 22);
-			removeButton.Text = StringTable.Get(20142);
-			removeButton.ToolTipText = StringTable.Get(20368);
+			removeButton.Text = StringTable.GetString(20142);
+			removeButton.ToolTipText = StringTable.GetString(20368);
 			removeButton.Click += RemoveEditorClick;
 			// 
 			// scanButton
 			// 
 			scanButton.Image = Resources.ScanImage;
 			scanButton.ImageTransparentColor = Color.Transparent;
-			scanButton.Name = StringTable.Get(20398);
+			scanButton.Name = StringTable.GetString(20398);
 			scanButton.Size = new Size(109, 22);
-			scanButton.Text = StringTable.Get(20422);
-			scanButton.ToolTipText = StringTable.Get(20458);
+			scanButton.Text = StringTable.GetString(20422);
+			scanButton.ToolTipText = StringTable.GetString(20458);
 			scanButton.Click += AutoLoadClick;
 			// 
 			// progressBar
@@ -561,7 +561,7 @@ namespace ClientScan
 			progressBar.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			progressBar.Location = new Point(3, 379);
 			progressBar.MarqueeAnimationSpeed = 50;
-			progressBar.Name = StringTable.Get(20536);
+			progressBar.Name = StringTable.GetString(20536);
 			progressBar.Size = new Size(514, 23);
 			progressBar.Style = ProgressBarStyle.Marquee;
 			progressBar.TabIndex = 4;
@@ -579,7 +579,7 @@ namespace ClientScan
 			waitPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			waitPanel.Controls.Add(waitLabel);
 			waitPanel.Location = new Point(3, 56);
-			waitPanel.Name = StringTable.Get(20570);
+			waitPanel.Name = StringTable.GetString(20570);
 			waitPanel.Size = new Size(514, 317);
 			waitPanel.TabIndex = 5;
 			waitPanel.Visible = false;
@@ -588,17 +588,17 @@ namespace ClientScan
 			// 
 			waitLabel.Anchor = AnchorStyles.None;
 			waitLabel.Location = new Point(133, 144);
-			waitLabel.Name = StringTable.Get(13350);
+			waitLabel.Name = StringTable.GetString(13350);
 			waitLabel.Size = new Size(248, 28);
 			waitLabel.TabIndex = 0;
-			waitLabel.Text = StringTable.Get(20592);
+			waitLabel.Text = StringTable.GetString(20592);
 			// 
 			// editMenuItem
 			// 
 			editMenuItem.Image = Resources.EditImage;
-			editMenuItem.Name = StringTable.Get(20724);
+			editMenuItem.Name = StringTable.GetString(20724);
 			editMenuItem.Size = new Size(152, 22);
-			editMenuItem.Text = StringTable.Get(20292);
+			editMenuItem.Text = StringTable.GetString(20292);
 			editMenuItem.Click += EditEditorClick;
 			// 
 			// ClientListPanel
@@ -609,7 +609,7 @@ namespace ClientScan
 			Controls.Add(progressBar);
 			Controls.Add(toolStrip);
 			Controls.Add(listView);
-			Name = StringTable.Get(20748);
+			Name = StringTable.GetString(20748);
 			Size = new Size(520, 405);
 			Load += ClientListPanelShown;
 			VisibleChanged += ClientListPanelShown;

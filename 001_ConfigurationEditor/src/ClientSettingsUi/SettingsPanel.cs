@@ -146,7 +146,7 @@ namespace ClientSettingsUi
 			if (SettingsManager.Instance.App.AutoCheckUpdates)
 			{
 				DateTime lastCheck = SettingsManager.Instance.LastDateTimeCheckUpdates;
-				autoCheckUpdatesCheckBox.Text = AppHelper.GetConstant(StringTable.AMpaP70mOl(26940), new object[] { lastCheck.ToLongDateString(), lastCheck.ToShortTimeString() });
+				autoCheckUpdatesCheckBox.Text = AppHelper.GetConstant(StringTable.GetString(26940), new object[] { lastCheck.ToLongDateString(), lastCheck.ToShortTimeString() });
 			}
 			editorTextBox.Text = SettingsManager.Instance.App.EditorFileName;
 			compareTextBox.Text = SettingsManager.Instance.App.CompareFileName;
@@ -193,7 +193,7 @@ namespace ClientSettingsUi
 			{
 				if (zupFolder != SettingsManager.Instance.App.ZupFolder)
 				{
-					FileInfo[] files = new DirectoryInfo(zupFolder).GetFiles(StringTable.AMpaP70mOl(26994));
+					FileInfo[] files = new DirectoryInfo(zupFolder).GetFiles(StringTable.GetString(26994));
 					for (int i = 0; i < files.Length; i++)
 					{
 						FileInfo file = files[i];
@@ -214,7 +214,7 @@ namespace ClientSettingsUi
 				return;
 			}
 			folderBrowserDialog.SelectedPath = zupFolderTextBox.Text;
-			folderBrowserDialog.Description = Resources.gixBxJ0ugL();
+			folderBrowserDialog.Description = Resources.ZupFolderDescription();
 			if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
 			{
 				zupFolderTextBox.Text = folderBrowserDialog.SelectedPath;
@@ -281,12 +281,12 @@ namespace ClientSettingsUi
 		{
 			using OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.CheckFileExists = true;
-			openFileDialog.DefaultExt = StringTable.AMpaP70mOl(27008);
+			openFileDialog.DefaultExt = StringTable.GetString(27008);
 			openFileDialog.FileName = editorTextBox.Text;
-			openFileDialog.Filter = StringTable.AMpaP70mOl(27020);
+			openFileDialog.Filter = StringTable.GetString(27020);
 			openFileDialog.FilterIndex = 0;
 			openFileDialog.Multiselect = false;
-			openFileDialog.Title = StringTable.AMpaP70mOl(27124);
+			openFileDialog.Title = StringTable.GetString(27124);
 			if (openFileDialog.ShowDialog(this) == DialogResult.OK)
 			{
 				editorTextBox.Text = openFileDialog.FileName;
@@ -297,22 +297,22 @@ namespace ClientSettingsUi
 		{
 			using OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.CheckFileExists = true;
-			openFileDialog.DefaultExt = StringTable.AMpaP70mOl(27008);
+			openFileDialog.DefaultExt = StringTable.GetString(27008);
 			openFileDialog.FileName = compareTextBox.Text;
-			openFileDialog.Filter = StringTable.AMpaP70mOl(27020);
+			openFileDialog.Filter = StringTable.GetString(27020);
 			openFileDialog.FilterIndex = 0;
 			openFileDialog.Multiselect = false;
-			openFileDialog.Title = StringTable.AMpaP70mOl(27186);
+			openFileDialog.Title = StringTable.GetString(27186);
 			if (openFileDialog.ShowDialog(this) != DialogResult.OK)
 			{
 				return;
 			}
 			compareTextBox.Text = openFileDialog.FileName;
-			if (compareTextBox.Text.Contains(StringTable.AMpaP70mOl(27250)))
+			if (compareTextBox.Text.Contains(StringTable.GetString(27250)))
 			{
 				argumentsComboBox.SelectedIndex = 0;
 			}
-			if (compareTextBox.Text.EndsWith(StringTable.AMpaP70mOl(27266)) || compareTextBox.Text.EndsWith(StringTable.AMpaP70mOl(27294)))
+			if (compareTextBox.Text.EndsWith(StringTable.GetString(27266)) || compareTextBox.Text.EndsWith(StringTable.GetString(27294)))
 			{
 				argumentsComboBox.SelectedIndex = 1;
 			}
@@ -320,87 +320,87 @@ namespace ClientSettingsUi
 
 		private void ShowHelp(string topic)
 		{
-			HelpHandler.ShowHelp(StringTable.AMpaP70mOl(7784), topic);
+			HelpHandler.ShowHelp(StringTable.GetString(7784), topic);
 		}
 
 		private void AuthorTextBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27318));
+			ShowHelp(StringTable.GetString(27318));
 		}
 
 		private void InitialsTextBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27334));
+			ShowHelp(StringTable.GetString(27334));
 		}
 
 		private void CompanyTextBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27354));
+			ShowHelp(StringTable.GetString(27354));
 		}
 
 		private void ZupFolderTextBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27372));
+			ShowHelp(StringTable.GetString(27372));
 		}
 
 		private void IndentLevelNumericUpDown_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(24652));
+			ShowHelp(StringTable.GetString(24652));
 		}
 
 		private void RunAtStartupCheckBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27382));
+			ShowHelp(StringTable.GetString(27382));
 		}
 
 		private void LeftMouseOpenCheckBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27392));
+			ShowHelp(StringTable.GetString(27392));
 		}
 
 		private void CollapsedConfigCheckBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27414));
+			ShowHelp(StringTable.GetString(27414));
 		}
 
 		private void AutoCheckUpdatesCheckBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27436));
+			ShowHelp(StringTable.GetString(27436));
 		}
 
 		private void NewerColorButton_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27472));
+			ShowHelp(StringTable.GetString(27472));
 		}
 
 		private void OlderColorButton_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27486));
+			ShowHelp(StringTable.GetString(27486));
 		}
 
 		private void NotPresentColorButton_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27500));
+			ShowHelp(StringTable.GetString(27500));
 		}
 
 		private void DifferentColorButton_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27524));
+			ShowHelp(StringTable.GetString(27524));
 		}
 
 		private void EditorTextBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27546));
+			ShowHelp(StringTable.GetString(27546));
 		}
 
 		private void CompareTextBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(712));
+			ShowHelp(StringTable.GetString(712));
 		}
 
 		private void ArgumentsComboBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27562));
+			ShowHelp(StringTable.GetString(27562));
 		}
 
 		private void SharedFolderTextBox_ButtonClicked(object sender, EventArgs e)
@@ -414,7 +414,7 @@ namespace ClientSettingsUi
 
 		private void DisableCodeSmartCheckBox_HelpRequested(object sender, HelpEventArgs e)
 		{
-			ShowHelp(StringTable.AMpaP70mOl(27584));
+			ShowHelp(StringTable.GetString(27584));
 		}
 
 		private void DisableCodeSmartCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -530,122 +530,122 @@ namespace ClientSettingsUi
 			this.optionsGroupBox.Controls.Add(this.zupFolderLabel);
 			this.optionsGroupBox.Controls.Add(this.runAtStartupCheckBox);
 			this.optionsGroupBox.Location = new Point(0, 78);
-			this.optionsGroupBox.Name = StringTable.AMpaP70mOl(17430);
+			this.optionsGroupBox.Name = StringTable.GetString(17430);
 			this.optionsGroupBox.Size = new Size(520, 219);
 			this.optionsGroupBox.TabIndex = 9;
 			this.optionsGroupBox.TabStop = false;
-			this.optionsGroupBox.Text = StringTable.AMpaP70mOl(8058);
+			this.optionsGroupBox.Text = StringTable.GetString(8058);
 			this.maxRecentItemsLabel.AutoSize = true;
 			this.maxRecentItemsLabel.Location = new Point(291, 115);
-			this.maxRecentItemsLabel.Name = StringTable.AMpaP70mOl(27620);
+			this.maxRecentItemsLabel.Name = StringTable.GetString(27620);
 			this.maxRecentItemsLabel.Size = new Size(97, 13);
 			this.maxRecentItemsLabel.TabIndex = 13;
-			this.maxRecentItemsLabel.Text = StringTable.AMpaP70mOl(27646);
+			this.maxRecentItemsLabel.Text = StringTable.GetString(27646);
 			this.maxRecentItemsNumericUpDown.Location = new Point(394, 113);
 			this.maxRecentItemsNumericUpDown.Maximum = new decimal(new int[] { 25, 0, 0, 0 });
 			this.maxRecentItemsNumericUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-			this.maxRecentItemsNumericUpDown.Name = StringTable.AMpaP70mOl(27684);
+			this.maxRecentItemsNumericUpDown.Name = StringTable.GetString(27684);
 			this.maxRecentItemsNumericUpDown.Size = new Size(120, 20);
 			this.maxRecentItemsNumericUpDown.TabIndex = 14;
 			this.maxRecentItemsNumericUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
 			this.scanClientFolderCheckBox.AutoSize = true;
 			this.scanClientFolderCheckBox.Location = new Point(139, 39);
-			this.scanClientFolderCheckBox.Name = StringTable.AMpaP70mOl(27712);
+			this.scanClientFolderCheckBox.Name = StringTable.GetString(27712);
 			this.scanClientFolderCheckBox.Size = new Size(161, 17);
 			this.scanClientFolderCheckBox.TabIndex = 3;
-			this.scanClientFolderCheckBox.Text = StringTable.AMpaP70mOl(27758);
+			this.scanClientFolderCheckBox.Text = StringTable.GetString(27758);
 			this.scanClientFolderCheckBox.UseVisualStyleBackColor = true;
 			this.clientScanFolderLabel.AutoSize = true;
 			this.clientScanFolderLabel.Location = new Point(6, 19);
-			this.clientScanFolderLabel.Name = StringTable.AMpaP70mOl(27820);
+			this.clientScanFolderLabel.Name = StringTable.GetString(27820);
 			this.clientScanFolderLabel.Size = new Size(93, 13);
 			this.clientScanFolderLabel.TabIndex = 1;
-			this.clientScanFolderLabel.Text = StringTable.AMpaP70mOl(27852);
+			this.clientScanFolderLabel.Text = StringTable.GetString(27852);
 			this.clientScanFolderTextBox.Location = new Point(139, 15);
-			this.clientScanFolderTextBox.Name = StringTable.AMpaP70mOl(27894);
+			this.clientScanFolderTextBox.Name = StringTable.GetString(27894);
 			this.clientScanFolderTextBox.ReadOnly = false;
 			this.clientScanFolderTextBox.Size = new Size(375, 20);
 			this.clientScanFolderTextBox.TabIndex = 2;
 			this.clientScanFolderTextBox.ButtonClicked += new EventHandler(this.ClientScanFolderTextBox_ButtonClicked);
 			this.useScreenDimensionCheckBox.AutoSize = true;
 			this.useScreenDimensionCheckBox.Location = new Point(346, 158);
-			this.useScreenDimensionCheckBox.Name = StringTable.AMpaP70mOl(27926);
+			this.useScreenDimensionCheckBox.Name = StringTable.GetString(27926);
 			this.useScreenDimensionCheckBox.Size = new Size(158, 17);
 			this.useScreenDimensionCheckBox.TabIndex = 21;
-			this.useScreenDimensionCheckBox.Text = StringTable.AMpaP70mOl(27966);
-			this.toolTip.SetToolTip(this.useScreenDimensionCheckBox, StringTable.AMpaP70mOl(28028));
+			this.useScreenDimensionCheckBox.Text = StringTable.GetString(27966);
+			this.toolTip.SetToolTip(this.useScreenDimensionCheckBox, StringTable.GetString(28028));
 			this.useScreenDimensionCheckBox.UseVisualStyleBackColor = true;
 			this.fileAssociationCheckBox.AutoSize = true;
 			this.fileAssociationCheckBox.Location = new Point(346, 138);
-			this.fileAssociationCheckBox.Name = StringTable.AMpaP70mOl(28292);
+			this.fileAssociationCheckBox.Name = StringTable.GetString(28292);
 			this.fileAssociationCheckBox.Size = new Size(123, 17);
 			this.fileAssociationCheckBox.TabIndex = 20;
-			this.fileAssociationCheckBox.Text = StringTable.AMpaP70mOl(28332);
-			this.toolTip.SetToolTip(this.fileAssociationCheckBox, StringTable.AMpaP70mOl(28380));
+			this.fileAssociationCheckBox.Text = StringTable.GetString(28332);
+			this.toolTip.SetToolTip(this.fileAssociationCheckBox, StringTable.GetString(28380));
 			this.fileAssociationCheckBox.UseVisualStyleBackColor = true;
 			this.fileAssociationCheckBox.CheckedChanged += new EventHandler(this.FileAssociationCheckBox_CheckedChanged);
 			this.disableCodeSmartCheckBox.AutoSize = true;
 			this.disableCodeSmartCheckBox.Location = new Point(346, 178);
-			this.disableCodeSmartCheckBox.Name = StringTable.AMpaP70mOl(28598);
+			this.disableCodeSmartCheckBox.Name = StringTable.GetString(28598);
 			this.disableCodeSmartCheckBox.Size = new Size(116, 17);
 			this.disableCodeSmartCheckBox.TabIndex = 22;
-			this.disableCodeSmartCheckBox.Text = StringTable.AMpaP70mOl(28638);
-			this.toolTip.SetToolTip(this.disableCodeSmartCheckBox, StringTable.AMpaP70mOl(28678));
+			this.disableCodeSmartCheckBox.Text = StringTable.GetString(28638);
+			this.toolTip.SetToolTip(this.disableCodeSmartCheckBox, StringTable.GetString(28678));
 			this.disableCodeSmartCheckBox.UseVisualStyleBackColor = true;
 			this.disableCodeSmartCheckBox.CheckedChanged += new EventHandler(this.DisableCodeSmartCheckBox_CheckedChanged);
 			this.disableCodeSmartCheckBox.HelpRequested += new HelpEventHandler(this.DisableCodeSmartCheckBox_HelpRequested);
 			this.sharedFolderLabel.AutoSize = true;
 			this.sharedFolderLabel.Location = new Point(6, 64);
-			this.sharedFolderLabel.Name = StringTable.AMpaP70mOl(28848);
+			this.sharedFolderLabel.Name = StringTable.GetString(28848);
 			this.sharedFolderLabel.Size = new Size(109, 13);
 			this.sharedFolderLabel.TabIndex = 7;
-			this.sharedFolderLabel.Text = StringTable.AMpaP70mOl(28880);
+			this.sharedFolderLabel.Text = StringTable.GetString(28880);
 			this.sharedFolderTextBox.Location = new Point(139, 60);
-			this.sharedFolderTextBox.Name = StringTable.AMpaP70mOl(28928);
+			this.sharedFolderTextBox.Name = StringTable.GetString(28928);
 			this.sharedFolderTextBox.ReadOnly = false;
 			this.sharedFolderTextBox.Size = new Size(375, 20);
 			this.sharedFolderTextBox.TabIndex = 8;
 			this.sharedFolderTextBox.ButtonClicked += new EventHandler(this.SharedFolderTextBox_ButtonClicked);
 			this.autoCheckUpdatesCheckBox.AutoSize = true;
 			this.autoCheckUpdatesCheckBox.Location = new Point(139, 198);
-			this.autoCheckUpdatesCheckBox.Name = StringTable.AMpaP70mOl(28972);
+			this.autoCheckUpdatesCheckBox.Name = StringTable.GetString(28972);
 			this.autoCheckUpdatesCheckBox.Size = new Size(180, 17);
 			this.autoCheckUpdatesCheckBox.TabIndex = 19;
-			this.autoCheckUpdatesCheckBox.Text = StringTable.AMpaP70mOl(29024);
+			this.autoCheckUpdatesCheckBox.Text = StringTable.GetString(29024);
 			this.autoCheckUpdatesCheckBox.UseVisualStyleBackColor = true;
 			this.autoCheckUpdatesCheckBox.HelpRequested += new HelpEventHandler(this.AutoCheckUpdatesCheckBox_HelpRequested);
 			this.collapsedConfigCheckBox.AutoSize = true;
 			this.collapsedConfigCheckBox.Location = new Point(139, 178);
-			this.collapsedConfigCheckBox.Name = StringTable.AMpaP70mOl(29092);
+			this.collapsedConfigCheckBox.Name = StringTable.GetString(29092);
 			this.collapsedConfigCheckBox.Size = new Size(170, 17);
 			this.collapsedConfigCheckBox.TabIndex = 17;
-			this.collapsedConfigCheckBox.Text = StringTable.AMpaP70mOl(29142);
+			this.collapsedConfigCheckBox.Text = StringTable.GetString(29142);
 			this.collapsedConfigCheckBox.UseVisualStyleBackColor = true;
 			this.collapsedConfigCheckBox.HelpRequested += new HelpEventHandler(this.CollapsedConfigCheckBox_HelpRequested);
 			this.indentLevelLabel.AutoSize = true;
 			this.indentLevelLabel.Location = new Point(6, 115);
-			this.indentLevelLabel.Name = StringTable.AMpaP70mOl(25558);
+			this.indentLevelLabel.Name = StringTable.GetString(25558);
 			this.indentLevelLabel.Size = new Size(66, 13);
 			this.indentLevelLabel.TabIndex = 11;
-			this.indentLevelLabel.Text = StringTable.AMpaP70mOl(29206);
+			this.indentLevelLabel.Text = StringTable.GetString(29206);
 			this.indentLevelNumericUpDown.Location = new Point(139, 113);
 			this.indentLevelNumericUpDown.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
 			this.indentLevelNumericUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-			this.indentLevelNumericUpDown.Name = StringTable.AMpaP70mOl(29236);
+			this.indentLevelNumericUpDown.Name = StringTable.GetString(29236);
 			this.indentLevelNumericUpDown.Size = new Size(120, 20);
 			this.indentLevelNumericUpDown.TabIndex = 12;
 			this.indentLevelNumericUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
 			this.indentLevelNumericUpDown.HelpRequested += new HelpEventHandler(this.IndentLevelNumericUpDown_HelpRequested);
 			this.leftMouseOpenCheckBox.AutoSize = true;
 			this.leftMouseOpenCheckBox.Location = new Point(139, 158);
-			this.leftMouseOpenCheckBox.Name = StringTable.AMpaP70mOl(29264);
+			this.leftMouseOpenCheckBox.Name = StringTable.GetString(29264);
 			this.leftMouseOpenCheckBox.Size = new Size(179, 17);
 			this.leftMouseOpenCheckBox.TabIndex = 16;
-			this.leftMouseOpenCheckBox.Text = StringTable.AMpaP70mOl(29310);
+			this.leftMouseOpenCheckBox.Text = StringTable.GetString(29310);
 			this.leftMouseOpenCheckBox.UseVisualStyleBackColor = true;
 			this.leftMouseOpenCheckBox.HelpRequested += new HelpEventHandler(this.LeftMouseOpenCheckBox_HelpRequested);
 			this.zupFolderTextBox.Location = new Point(139, 86);
-			this.zupFolderTextBox.Name = StringTable.AMpaP70mOl(29378);
+			this.zupFolderTextBox.Name = StringTable.GetString(29378);
 			this.zupFolderTextBox.ReadOnly = false;
 			this.zupFolderTextBox.Size = new Size(375, 20);
 			this.zupFolderTextBox.TabIndex = 10;
@@ -653,16 +653,16 @@ namespace ClientSettingsUi
 			this.zupFolderTextBox.HelpRequested += new HelpEventHandler(this.ZupFolderTextBox_HelpRequested);
 			this.zupFolderLabel.AutoSize = true;
 			this.zupFolderLabel.Location = new Point(6, 88);
-			this.zupFolderLabel.Name = StringTable.AMpaP70mOl(29402);
+			this.zupFolderLabel.Name = StringTable.GetString(29402);
 			this.zupFolderLabel.Size = new Size(58, 13);
 			this.zupFolderLabel.TabIndex = 9;
-			this.zupFolderLabel.Text = StringTable.AMpaP70mOl(29422);
+			this.zupFolderLabel.Text = StringTable.GetString(29422);
 			this.runAtStartupCheckBox.AutoSize = true;
 			this.runAtStartupCheckBox.Location = new Point(139, 138);
-			this.runAtStartupCheckBox.Name = StringTable.AMpaP70mOl(29448);
+			this.runAtStartupCheckBox.Name = StringTable.GetString(29448);
 			this.runAtStartupCheckBox.Size = new Size(98, 17);
 			this.runAtStartupCheckBox.TabIndex = 15;
-			this.runAtStartupCheckBox.Text = StringTable.AMpaP70mOl(29474);
+			this.runAtStartupCheckBox.Text = StringTable.GetString(29474);
 			this.runAtStartupCheckBox.UseVisualStyleBackColor = true;
 			this.runAtStartupCheckBox.CheckedChanged += new EventHandler(this.RunAtStartupCheckBox_CheckedChanged);
 			this.runAtStartupCheckBox.HelpRequested += new HelpEventHandler(this.RunAtStartupCheckBox_HelpRequested);
@@ -672,35 +672,35 @@ namespace ClientSettingsUi
 			this.userGroupBox.Controls.Add(this.initialsTextBox);
 			this.userGroupBox.Controls.Add(this.companyTextBox);
 			this.userGroupBox.Location = new Point(0, 0);
-			this.userGroupBox.Name = StringTable.AMpaP70mOl(17310);
+			this.userGroupBox.Name = StringTable.GetString(17310);
 			this.userGroupBox.Size = new Size(520, 72);
 			this.userGroupBox.TabIndex = 0;
 			this.userGroupBox.TabStop = false;
-			this.userGroupBox.Text = StringTable.AMpaP70mOl(29508);
+			this.userGroupBox.Text = StringTable.GetString(29508);
 			this.companyLabel.AutoSize = true;
 			this.companyLabel.Location = new Point(6, 48);
-			this.companyLabel.Name = StringTable.AMpaP70mOl(29536);
+			this.companyLabel.Name = StringTable.GetString(29536);
 			this.companyLabel.Size = new Size(51, 13);
 			this.companyLabel.TabIndex = 5;
-			this.companyLabel.Text = StringTable.AMpaP70mOl(29564);
+			this.companyLabel.Text = StringTable.GetString(29564);
 			this.authorLabel.AutoSize = true;
 			this.authorLabel.Location = new Point(6, 22);
-			this.authorLabel.Name = StringTable.AMpaP70mOl(29584);
+			this.authorLabel.Name = StringTable.GetString(29584);
 			this.authorLabel.Size = new Size(78, 13);
 			this.authorLabel.TabIndex = 1;
-			this.authorLabel.Text = StringTable.AMpaP70mOl(29610);
+			this.authorLabel.Text = StringTable.GetString(29610);
 			this.authorTextBox.Location = new Point(139, 19);
-			this.authorTextBox.Name = StringTable.AMpaP70mOl(29650);
+			this.authorTextBox.Name = StringTable.GetString(29650);
 			this.authorTextBox.Size = new Size(312, 20);
 			this.authorTextBox.TabIndex = 2;
 			this.authorTextBox.HelpRequested += new HelpEventHandler(this.AuthorTextBox_HelpRequested);
 			this.initialsTextBox.Location = new Point(457, 19);
-			this.initialsTextBox.Name = StringTable.AMpaP70mOl(29680);
+			this.initialsTextBox.Name = StringTable.GetString(29680);
 			this.initialsTextBox.Size = new Size(57, 20);
 			this.initialsTextBox.TabIndex = 4;
 			this.initialsTextBox.HelpRequested += new HelpEventHandler(this.InitialsTextBox_HelpRequested);
 			this.companyTextBox.Location = new Point(139, 45);
-			this.companyTextBox.Name = StringTable.AMpaP70mOl(17278);
+			this.companyTextBox.Name = StringTable.GetString(17278);
 			this.companyTextBox.Size = new Size(375, 20);
 			this.companyTextBox.TabIndex = 6;
 			this.companyTextBox.HelpRequested += new HelpEventHandler(this.CompanyTextBox_HelpRequested);
@@ -709,44 +709,44 @@ namespace ClientSettingsUi
 			this.colorsGroupBox.Controls.Add(this.notPresentColorButton);
 			this.colorsGroupBox.Controls.Add(this.newerColorButton);
 			this.colorsGroupBox.Location = new Point(0, 303);
-			this.colorsGroupBox.Name = StringTable.AMpaP70mOl(17572);
+			this.colorsGroupBox.Name = StringTable.GetString(17572);
 			this.colorsGroupBox.Size = new Size(520, 52);
 			this.colorsGroupBox.TabIndex = 10;
 			this.colorsGroupBox.TabStop = false;
-			this.colorsGroupBox.Text = StringTable.AMpaP70mOl(29714);
+			this.colorsGroupBox.Text = StringTable.GetString(29714);
 			this.differentColorButton.FlatStyle = FlatStyle.Popup;
 			this.differentColorButton.Location = new Point(390, 19);
-			this.differentColorButton.Name = StringTable.AMpaP70mOl(29760);
+			this.differentColorButton.Name = StringTable.GetString(29760);
 			this.differentColorButton.Size = new Size(122, 23);
 			this.differentColorButton.TabIndex = 6;
-			this.differentColorButton.Text = StringTable.AMpaP70mOl(29786);
+			this.differentColorButton.Text = StringTable.GetString(29786);
 			this.differentColorButton.UseVisualStyleBackColor = true;
 			this.differentColorButton.Click += new EventHandler(this.DifferentColorButton_Click);
 			this.differentColorButton.HelpRequested += new HelpEventHandler(this.DifferentColorButton_HelpRequested);
 			this.olderColorButton.FlatStyle = FlatStyle.Popup;
 			this.olderColorButton.Location = new Point(134, 19);
-			this.olderColorButton.Name = StringTable.AMpaP70mOl(29820);
+			this.olderColorButton.Name = StringTable.GetString(29820);
 			this.olderColorButton.Size = new Size(122, 23);
 			this.olderColorButton.TabIndex = 4;
-			this.olderColorButton.Text = StringTable.AMpaP70mOl(29838);
+			this.olderColorButton.Text = StringTable.GetString(29838);
 			this.olderColorButton.UseVisualStyleBackColor = true;
 			this.olderColorButton.Click += new EventHandler(this.OlderColorButton_Click);
 			this.olderColorButton.HelpRequested += new HelpEventHandler(this.OlderColorButton_HelpRequested);
 			this.notPresentColorButton.FlatStyle = FlatStyle.Popup;
 			this.notPresentColorButton.Location = new Point(262, 19);
-			this.notPresentColorButton.Name = StringTable.AMpaP70mOl(29864);
+			this.notPresentColorButton.Name = StringTable.GetString(29864);
 			this.notPresentColorButton.Size = new Size(122, 23);
 			this.notPresentColorButton.TabIndex = 5;
-			this.notPresentColorButton.Text = StringTable.AMpaP70mOl(29892);
+			this.notPresentColorButton.Text = StringTable.GetString(29892);
 			this.notPresentColorButton.UseVisualStyleBackColor = true;
 			this.notPresentColorButton.Click += new EventHandler(this.NotPresentColorButton_Click);
 			this.notPresentColorButton.HelpRequested += new HelpEventHandler(this.NotPresentColorButton_HelpRequested);
 			this.newerColorButton.FlatStyle = FlatStyle.Popup;
 			this.newerColorButton.Location = new Point(6, 19);
-			this.newerColorButton.Name = StringTable.AMpaP70mOl(29930);
+			this.newerColorButton.Name = StringTable.GetString(29930);
 			this.newerColorButton.Size = new Size(122, 23);
 			this.newerColorButton.TabIndex = 3;
-			this.newerColorButton.Text = StringTable.AMpaP70mOl(29948);
+			this.newerColorButton.Text = StringTable.GetString(29948);
 			this.newerColorButton.UseVisualStyleBackColor = true;
 			this.newerColorButton.Click += new EventHandler(this.NewerColorButton_Click);
 			this.newerColorButton.HelpRequested += new HelpEventHandler(this.NewerColorButton_HelpRequested);
@@ -759,62 +759,62 @@ namespace ClientSettingsUi
 			this.toolsGroupBox.Controls.Add(this.compareTextBox);
 			this.toolsGroupBox.Controls.Add(this.argumentsComboBox);
 			this.toolsGroupBox.Location = new Point(0, 361);
-			this.toolsGroupBox.Name = StringTable.AMpaP70mOl(29974);
+			this.toolsGroupBox.Name = StringTable.GetString(29974);
 			this.toolsGroupBox.Size = new Size(520, 130);
 			this.toolsGroupBox.TabIndex = 11;
 			this.toolsGroupBox.TabStop = false;
-			this.toolsGroupBox.Text = StringTable.AMpaP70mOl(29994);
+			this.toolsGroupBox.Text = StringTable.GetString(29994);
 			this.joinSplitLabel.AutoSize = true;
 			this.joinSplitLabel.Location = new Point(6, 101);
-			this.joinSplitLabel.Name = StringTable.AMpaP70mOl(17692);
+			this.joinSplitLabel.Name = StringTable.GetString(17692);
 			this.joinSplitLabel.Size = new Size(108, 13);
 			this.joinSplitLabel.TabIndex = 13;
-			this.joinSplitLabel.Text = StringTable.AMpaP70mOl(30038);
+			this.joinSplitLabel.Text = StringTable.GetString(30038);
 			this.joinSplitComboBox.Items.AddRange(new object[]
 			{
-				StringTable.AMpaP70mOl(30090),
-				StringTable.AMpaP70mOl(30116),
-				StringTable.AMpaP70mOl(30142),
-				StringTable.AMpaP70mOl(30168),
-				StringTable.AMpaP70mOl(30210),
-				StringTable.AMpaP70mOl(30234),
-				StringTable.AMpaP70mOl(30258),
-				StringTable.AMpaP70mOl(30282),
-				StringTable.AMpaP70mOl(30308),
-				StringTable.AMpaP70mOl(30334)
+				StringTable.GetString(30090),
+				StringTable.GetString(30116),
+				StringTable.GetString(30142),
+				StringTable.GetString(30168),
+				StringTable.GetString(30210),
+				StringTable.GetString(30234),
+				StringTable.GetString(30258),
+				StringTable.GetString(30282),
+				StringTable.GetString(30308),
+				StringTable.GetString(30334)
 			});
 			this.joinSplitComboBox.Location = new Point(139, 98);
-			this.joinSplitComboBox.Name = StringTable.AMpaP70mOl(30360);
+			this.joinSplitComboBox.Name = StringTable.GetString(30360);
 			this.joinSplitComboBox.Size = new Size(375, 21);
 			this.joinSplitComboBox.TabIndex = 14;
-			this.toolTip.SetToolTip(this.joinSplitComboBox, StringTable.AMpaP70mOl(30402));
+			this.toolTip.SetToolTip(this.joinSplitComboBox, StringTable.GetString(30402));
 			this.argumentsLabel.AutoSize = true;
 			this.argumentsLabel.Location = new Point(6, 74);
-			this.argumentsLabel.Name = StringTable.AMpaP70mOl(13350);
+			this.argumentsLabel.Name = StringTable.GetString(13350);
 			this.argumentsLabel.Size = new Size(57, 13);
 			this.argumentsLabel.TabIndex = 11;
-			this.argumentsLabel.Text = StringTable.AMpaP70mOl(30702);
+			this.argumentsLabel.Text = StringTable.GetString(30702);
 			this.compareLabel.AutoSize = true;
 			this.compareLabel.Location = new Point(6, 48);
-			this.compareLabel.Name = StringTable.AMpaP70mOl(13484);
+			this.compareLabel.Name = StringTable.GetString(13484);
 			this.compareLabel.Size = new Size(49, 13);
 			this.compareLabel.TabIndex = 9;
-			this.compareLabel.Text = StringTable.AMpaP70mOl(30726);
+			this.compareLabel.Text = StringTable.GetString(30726);
 			this.editorLabel.AutoSize = true;
 			this.editorLabel.Location = new Point(6, 22);
-			this.editorLabel.Name = StringTable.AMpaP70mOl(30746);
+			this.editorLabel.Name = StringTable.GetString(30746);
 			this.editorLabel.Size = new Size(34, 13);
 			this.editorLabel.TabIndex = 7;
-			this.editorLabel.Text = StringTable.AMpaP70mOl(30762);
+			this.editorLabel.Text = StringTable.GetString(30762);
 			this.editorTextBox.Location = new Point(139, 19);
-			this.editorTextBox.Name = StringTable.AMpaP70mOl(30780);
+			this.editorTextBox.Name = StringTable.GetString(30780);
 			this.editorTextBox.ReadOnly = false;
 			this.editorTextBox.Size = new Size(375, 20);
 			this.editorTextBox.TabIndex = 8;
 			this.editorTextBox.ButtonClicked += new EventHandler(this.EditorTextBox_ButtonClicked);
 			this.editorTextBox.HelpRequested += new HelpEventHandler(this.EditorTextBox_HelpRequested);
 			this.compareTextBox.Location = new Point(139, 45);
-			this.compareTextBox.Name = StringTable.AMpaP70mOl(30800);
+			this.compareTextBox.Name = StringTable.GetString(30800);
 			this.compareTextBox.ReadOnly = false;
 			this.compareTextBox.Size = new Size(375, 20);
 			this.compareTextBox.TabIndex = 10;
@@ -822,21 +822,21 @@ namespace ClientSettingsUi
 			this.compareTextBox.HelpRequested += new HelpEventHandler(this.CompareTextBox_HelpRequested);
 			this.argumentsComboBox.Items.AddRange(new object[]
 			{
-				StringTable.AMpaP70mOl(30822),
-				StringTable.AMpaP70mOl(31002)
+				StringTable.GetString(30822),
+				StringTable.GetString(31002)
 			});
 			this.argumentsComboBox.Location = new Point(139, 71);
-			this.argumentsComboBox.Name = StringTable.AMpaP70mOl(31134);
+			this.argumentsComboBox.Name = StringTable.GetString(31134);
 			this.argumentsComboBox.Size = new Size(375, 21);
 			this.argumentsComboBox.TabIndex = 12;
 			this.argumentsComboBox.HelpRequested += new HelpEventHandler(this.ArgumentsComboBox_HelpRequested);
-			this.toolTip.ToolTipTitle = StringTable.AMpaP70mOl(31160);
+			this.toolTip.ToolTipTitle = StringTable.GetString(31160);
 			this.autoStartServiceTierCheckBox.AutoSize = true;
 			this.autoStartServiceTierCheckBox.Location = new Point(346, 39);
-			this.autoStartServiceTierCheckBox.Name = StringTable.AMpaP70mOl(31186);
+			this.autoStartServiceTierCheckBox.Name = StringTable.GetString(31186);
 			this.autoStartServiceTierCheckBox.Size = new Size(133, 17);
 			this.autoStartServiceTierCheckBox.TabIndex = 4;
-			this.autoStartServiceTierCheckBox.Text = StringTable.AMpaP70mOl(31234);
+			this.autoStartServiceTierCheckBox.Text = StringTable.GetString(31234);
 			this.autoStartServiceTierCheckBox.UseVisualStyleBackColor = true;
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
@@ -844,7 +844,7 @@ namespace ClientSettingsUi
 			this.Controls.Add(this.colorsGroupBox);
 			this.Controls.Add(this.optionsGroupBox);
 			this.Controls.Add(this.userGroupBox);
-			this.Name = StringTable.AMpaP70mOl(31284);
+			this.Name = StringTable.GetString(31284);
 			this.Size = new Size(520, 495);
 			this.optionsGroupBox.ResumeLayout(false);
 			this.optionsGroupBox.PerformLayout();

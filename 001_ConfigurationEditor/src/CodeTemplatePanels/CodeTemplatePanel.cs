@@ -113,7 +113,7 @@ namespace CodeTemplatePanels
         {
             using (HotkeyDialog dialog = new HotkeyDialog())
             {
-                dialog.Text = Resources.vnfHbpXyjC();
+                dialog.Text = Resources.NewCodeTemplateTitle();
                 dialog.SetNameText("");
                 dialog.SetValueText("");
                 dialog.SetNotesText("");
@@ -137,7 +137,7 @@ namespace CodeTemplatePanels
             ListViewItem listViewItem = this.templatesListView.SelectedItems[0];
             using (HotkeyDialog dialog = new HotkeyDialog())
             {
-                dialog.Text = Resources.KNgjSLiLXy();
+                dialog.Text = Resources.EditCodeTemplateTitle();
                 dialog.SetNameText(listViewItem.SubItems[0].Text);
                 dialog.Hotkey = new Hotkey(listViewItem.SubItems[4].Text);
                 dialog.SetValueText(listViewItem.SubItems[2].Text);
@@ -162,7 +162,7 @@ namespace CodeTemplatePanels
             if (this.templatesListView.SelectedItems.Count == 1)
             {
                 ListViewItem listViewItem = this.templatesListView.SelectedItems[0];
-                if (Messages.Confirm(Resources.K42j0KQvnF(), listViewItem.Text))
+                if (Messages.Confirm(Resources.ConfirmDeleteCodeTemplate(), listViewItem.Text))
                 {
                     listViewItem.Remove();
                 }
@@ -172,7 +172,7 @@ namespace CodeTemplatePanels
             {
                 return;
             }
-            if (!Messages.Confirm(Resources.SGkjtZbqJm()))
+            if (!Messages.Confirm(Resources.ConfirmDeleteCodeTemplates()))
             {
                 return;
             }
@@ -191,8 +191,8 @@ namespace CodeTemplatePanels
             ListViewItem listViewItem = this.templatesListView.SelectedItems[0];
             using (HotkeyDialog dialog = new HotkeyDialog())
             {
-                dialog.Text = Resources.vnfHbpXyjC();
-                dialog.SetNameText(string.Format(Resources.zfYlDqOZ1(), listViewItem.SubItems[0].Text));
+                dialog.Text = Resources.NewCodeTemplateTitle();
+                dialog.SetNameText(string.Format(Resources.CopyOfFormat(), listViewItem.SubItems[0].Text));
                 dialog.Hotkey = new Hotkey(listViewItem.SubItems[4].Text);
                 dialog.SetValueText(listViewItem.SubItems[2].Text);
                 dialog.SetNotesText(listViewItem.SubItems[3].Text);
@@ -244,37 +244,37 @@ namespace CodeTemplatePanels
                 this.copyButton
             });
             this.toolStrip.Location = new Point(0, 0);
-            this.toolStrip.Name = StringTable.AMpaP70mOl(21670);
+            this.toolStrip.Name = StringTable.GetString(21670);
             this.toolStrip.Size = new Size(520, 25);
             this.toolStrip.TabIndex = 0;
-            this.toolStrip.Text = StringTable.AMpaP70mOl(20194);
-            this.addButton.Image = Resources.JBDVSJMJk();
+            this.toolStrip.Text = StringTable.GetString(20194);
+            this.addButton.Image = Resources.AddImage;
             this.addButton.ImageTransparentColor = Color.Transparent;
-            this.addButton.Name = StringTable.AMpaP70mOl(20812);
+            this.addButton.Name = StringTable.GetString(20812);
             this.addButton.Size = new Size(49, 22);
-            this.addButton.Text = StringTable.AMpaP70mOl(20106);
-            this.addButton.ToolTipText = StringTable.AMpaP70mOl(20834);
+            this.addButton.Text = StringTable.GetString(20106);
+            this.addButton.ToolTipText = StringTable.GetString(20834);
             this.addButton.Click += new EventHandler(this.OnAddClick);
-            this.editButton.Image = Resources.gZtjr3N2T3();
+            this.editButton.Image = Resources.EditImage;
             this.editButton.ImageTransparentColor = Color.Transparent;
-            this.editButton.Name = StringTable.AMpaP70mOl(20264);
+            this.editButton.Name = StringTable.GetString(20264);
             this.editButton.Size = new Size(65, 22);
-            this.editButton.Text = StringTable.AMpaP70mOl(20292);
-            this.editButton.ToolTipText = StringTable.AMpaP70mOl(20854);
+            this.editButton.Text = StringTable.GetString(20292);
+            this.editButton.ToolTipText = StringTable.GetString(20854);
             this.editButton.Click += new EventHandler(this.OnEditClick);
-            this.deleteButton.Image = Resources.kMOjGCTjZa();
+            this.deleteButton.Image = Resources.RemoveImage;
             this.deleteButton.ImageTransparentColor = Color.Transparent;
-            this.deleteButton.Name = StringTable.AMpaP70mOl(20340);
+            this.deleteButton.Name = StringTable.GetString(20340);
             this.deleteButton.Size = new Size(60, 22);
-            this.deleteButton.Text = StringTable.AMpaP70mOl(20142);
-            this.deleteButton.ToolTipText = StringTable.AMpaP70mOl(20880);
+            this.deleteButton.Text = StringTable.GetString(20142);
+            this.deleteButton.ToolTipText = StringTable.GetString(20880);
             this.deleteButton.Click += new EventHandler(this.OnDeleteClick);
-            this.copyButton.Image = Resources.cAGsROlW0();
+            this.copyButton.Image = Resources.CopyImage();
             this.copyButton.ImageTransparentColor = Color.Transparent;
-            this.copyButton.Name = StringTable.AMpaP70mOl(20906);
+            this.copyButton.Name = StringTable.GetString(20906);
             this.copyButton.Size = new Size(55, 22);
-            this.copyButton.Text = StringTable.AMpaP70mOl(20930);
-            this.copyButton.ToolTipText = StringTable.AMpaP70mOl(20944);
+            this.copyButton.Text = StringTable.GetString(20930);
+            this.copyButton.ToolTipText = StringTable.GetString(20944);
             this.copyButton.Click += new EventHandler(this.OnCopyClick);
             this.templatesListView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.templatesListView.Columns.AddRange(new ColumnHeader[]
@@ -285,16 +285,16 @@ namespace CodeTemplatePanels
             this.templatesListView.ContextMenuStrip = this.contextMenu;
             this.templatesListView.FullRowSelect = true;
             this.templatesListView.Location = new Point(0, 28);
-            this.templatesListView.Name = StringTable.AMpaP70mOl(21718);
+            this.templatesListView.Name = StringTable.GetString(21718);
             this.templatesListView.Size = new Size(520, 377);
             this.templatesListView.Sorting = SortOrder.Ascending;
             this.templatesListView.TabIndex = 1;
             this.templatesListView.UseCompatibleStateImageBehavior = false;
             this.templatesListView.View = View.Details;
             this.templatesListView.DoubleClick += new EventHandler(this.OnEditClick);
-            this.nameColumn.Text = StringTable.AMpaP70mOl(21250);
+            this.nameColumn.Text = StringTable.GetString(21250);
             this.nameColumn.Width = 365;
-            this.hotkeyColumn.Text = StringTable.AMpaP70mOl(21764);
+            this.hotkeyColumn.Text = StringTable.GetString(21764);
             this.hotkeyColumn.Width = 125;
             this.contextMenu.Items.AddRange(new ToolStripItem[]
             {
@@ -304,38 +304,38 @@ namespace CodeTemplatePanels
                 this.menuSeparator,
                 this.copyMenuItem
             });
-            this.contextMenu.Name = StringTable.AMpaP70mOl(20062);
+            this.contextMenu.Name = StringTable.GetString(20062);
             this.contextMenu.Size = new Size(157, 98);
-            this.addMenuItem.Image = Resources.JBDVSJMJk();
-            this.addMenuItem.Name = StringTable.AMpaP70mOl(20088);
+            this.addMenuItem.Image = Resources.AddImage;
+            this.addMenuItem.Name = StringTable.GetString(20088);
             this.addMenuItem.ShortcutKeys = Keys.Insert;
             this.addMenuItem.Size = new Size(156, 22);
-            this.addMenuItem.Text = StringTable.AMpaP70mOl(21304);
+            this.addMenuItem.Text = StringTable.GetString(21304);
             this.addMenuItem.Click += new EventHandler(this.OnAddClick);
-            this.editMenuItem.Image = Resources.gZtjr3N2T3();
-            this.editMenuItem.Name = StringTable.AMpaP70mOl(21314);
+            this.editMenuItem.Image = Resources.EditImage;
+            this.editMenuItem.Name = StringTable.GetString(21314);
             this.editMenuItem.Size = new Size(156, 22);
-            this.editMenuItem.Text = StringTable.AMpaP70mOl(21780);
+            this.editMenuItem.Text = StringTable.GetString(21780);
             this.editMenuItem.Click += new EventHandler(this.OnEditClick);
-            this.deleteMenuItem.Image = Resources.kMOjGCTjZa();
-            this.deleteMenuItem.Name = StringTable.AMpaP70mOl(20118);
+            this.deleteMenuItem.Image = Resources.RemoveImage;
+            this.deleteMenuItem.Name = StringTable.GetString(20118);
             this.deleteMenuItem.ShortcutKeys = Keys.Delete;
             this.deleteMenuItem.Size = new Size(156, 22);
-            this.deleteMenuItem.Text = StringTable.AMpaP70mOl(21350);
+            this.deleteMenuItem.Text = StringTable.GetString(21350);
             this.deleteMenuItem.Click += new EventHandler(this.OnDeleteClick);
-            this.menuSeparator.Name = StringTable.AMpaP70mOl(21366);
+            this.menuSeparator.Name = StringTable.GetString(21366);
             this.menuSeparator.Size = new Size(153, 6);
-            this.copyMenuItem.Image = Resources.cAGsROlW0();
-            this.copyMenuItem.Name = StringTable.AMpaP70mOl(21378);
+            this.copyMenuItem.Image = Resources.CopyImage();
+            this.copyMenuItem.Name = StringTable.GetString(21378);
             this.copyMenuItem.ShortcutKeys = Keys.Shift | Keys.Insert;
             this.copyMenuItem.Size = new Size(156, 22);
-            this.copyMenuItem.Text = StringTable.AMpaP70mOl(21398);
+            this.copyMenuItem.Text = StringTable.GetString(21398);
             this.copyMenuItem.Click += new EventHandler(this.OnCopyClick);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.Controls.Add(this.templatesListView);
             base.Controls.Add(this.toolStrip);
-            base.Name = StringTable.AMpaP70mOl(21792);
+            base.Name = StringTable.GetString(21792);
             base.Size = new Size(520, 405);
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();

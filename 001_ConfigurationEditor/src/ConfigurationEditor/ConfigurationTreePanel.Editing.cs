@@ -26,7 +26,7 @@ namespace ConfigurationEditor
 
             ConfigurationSetting setting = new ConfigurationSetting();
             setting.Type = ConfigurationType.Separator;
-            setting.Name = ResourceStrings.StringTable.AMpaP70mOl(21828);
+            setting.Name = ResourceStrings.StringTable.GetString(21828);
             InsertSettingIntoTree(setting, node, false);
             changed = true;
         }
@@ -49,7 +49,7 @@ namespace ConfigurationEditor
 
                 using (InputDialog inputDialog = new InputDialog())
                 {
-                    inputDialog.Text = Resources.ERfj4h8oBR();
+                    inputDialog.Text = Resources.EditFolderTitle();
                     inputDialog.InputText = setting.Name;
 
                     if (inputDialog.ShowDialog() == DialogResult.OK && !sharedOnly)
@@ -65,8 +65,8 @@ namespace ConfigurationEditor
                 using (ClientSettingsForm clientForm = new ClientSettingsForm())
                 {
                     clientForm.Text = sharedOnly
-                        ? AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(21852))
-                        : AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(13038));
+                        ? AppHelper.GetConstant(ResourceStrings.StringTable.GetString(21852))
+                        : AppHelper.GetConstant(ResourceStrings.StringTable.GetString(13038));
                     clientForm.PopulateClientCombos(SettingsManager.Instance.Config.ClientSettingsList);
 
                     clientForm.ItemName = setting.Name;
@@ -161,8 +161,8 @@ namespace ConfigurationEditor
                 using (HotkeyConfigForm hotkeyForm = new HotkeyConfigForm())
                 {
                     hotkeyForm.Text = sharedOnly
-                        ? AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(21900))
-                        : AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(13086));
+                        ? AppHelper.GetConstant(ResourceStrings.StringTable.GetString(21900))
+                        : AppHelper.GetConstant(ResourceStrings.StringTable.GetString(13086));
                     hotkeyForm.ItemName = setting.Name;
                     hotkeyForm.CommandLine = setting.CommandLine;
                     hotkeyForm.Arguments = setting.Arguments;
@@ -189,7 +189,7 @@ namespace ConfigurationEditor
         private void ApplyToMatchingFiles(string oldName, string newName)
         {
             FileInfo[] files = new DirectoryInfo(SettingsManager.Instance.App.ZupFolder).GetFiles(
-                string.Concat(ResourceStrings.StringTable.AMpaP70mOl(13132), oldName, ResourceStrings.StringTable.AMpaP70mOl(13160)));
+                string.Concat(ResourceStrings.StringTable.GetString(13132), oldName, ResourceStrings.StringTable.GetString(13160)));
 
             foreach (FileInfo file in files)
             {
@@ -214,11 +214,11 @@ namespace ConfigurationEditor
 
             bool confirmed = false;
             if (node.ImageIndex == 0)
-                confirmed = Messages.Confirm(AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(21946)), node.Text);
+                confirmed = Messages.Confirm(AppHelper.GetConstant(ResourceStrings.StringTable.GetString(21946)), node.Text);
             else if (node.ImageIndex == 1 || node.ImageIndex == 2 || node.ImageIndex == 3)
-                confirmed = Messages.Confirm(AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(21990)), node.Text);
+                confirmed = Messages.Confirm(AppHelper.GetConstant(ResourceStrings.StringTable.GetString(21990)), node.Text);
             else if (node.ImageIndex == 4)
-                confirmed = Messages.Confirm(AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(22030)), node.Text);
+                confirmed = Messages.Confirm(AppHelper.GetConstant(ResourceStrings.StringTable.GetString(22030)), node.Text);
 
             if (!confirmed)
                 return;

@@ -79,9 +79,9 @@ namespace ConfigurationEditor
             else
             {
                 collapsed = true;
-                infoText.Image = Resources.JFr6bCNk2();
-                infoText.Text = Resources.pREQpiMSL();
-                infoText.ToolTipText = Resources.sPjq6CGcs();
+                infoText.Image = Resources.ExpandImage;
+                infoText.Text = Resources.ExpandText;
+                infoText.ToolTipText = Resources.ExpandToolTip;
             }
 
             proLabel.Visible = AppHelper.IsPro;

@@ -35,7 +35,7 @@ namespace ConnectionSettings
         private void BrowseFile(object sender, EventArgs e)
         {
             string path = fallbackBox.Text;
-            if (DialogHelper.OpenFile(AppHelper.GetConstant(StringTable.AMpaP70mOl(14760)), AppHelper.GetConstant(StringTable.AMpaP70mOl(14798)), AppHelper.GetConstant(StringTable.AMpaP70mOl(14844)), ref path))
+            if (DialogHelper.OpenFile(AppHelper.GetConstant(StringTable.GetString(14760)), AppHelper.GetConstant(StringTable.GetString(14798)), AppHelper.GetConstant(StringTable.GetString(14844)), ref path))
             {
                 fallbackBox.Text = path;
             }
@@ -50,7 +50,7 @@ namespace ConnectionSettings
             }
             if (e.Cancel)
             {
-                Messages.Warning(Resources.mrAuK93nWJ(), fallbackBox.Text);
+                Messages.Warning(Resources.FileDoesNotExist(), fallbackBox.Text);
                 return;
             }
             UpdateControlStates();
@@ -83,7 +83,7 @@ namespace ConnectionSettings
         {
             if (!isEnabled.Checked)
             {
-                Messages.Warning(Resources.BifBPlZg5m());
+                Messages.Warning(Resources.CompanyListNeedsSqlServer());
                 return;
             }
             string company = companyTextBox.Text;
@@ -111,7 +111,7 @@ namespace ConnectionSettings
         private void BrowseSecondaryFile(object sender, EventArgs e)
         {
             string path = keyTextBox.Text;
-            if (DialogHelper.OpenFile(AppHelper.GetConstant(StringTable.AMpaP70mOl(14884)), AppHelper.GetConstant(StringTable.AMpaP70mOl(14916)), AppHelper.GetConstant(StringTable.AMpaP70mOl(14956)), ref path))
+            if (DialogHelper.OpenFile(AppHelper.GetConstant(StringTable.GetString(14884)), AppHelper.GetConstant(StringTable.GetString(14916)), AppHelper.GetConstant(StringTable.GetString(14956)), ref path))
             {
                 keyTextBox.Text = path;
             }
@@ -124,13 +124,13 @@ namespace ConnectionSettings
 
         private void ShowHelpTopic(object sender, HelpEventArgs e)
         {
-            HelpHandler.ShowHelp(StringTable.AMpaP70mOl(14990), null);
+            HelpHandler.ShowHelp(StringTable.GetString(14990), null);
         }
 
         private void BrowseFolder(object sender, EventArgs e)
         {
             string folder = HifiH3kiIF.Text;
-            if (DialogHelper.SelectFolder(AppHelper.GetConstant(StringTable.AMpaP70mOl(15016)), ref folder))
+            if (DialogHelper.SelectFolder(AppHelper.GetConstant(StringTable.GetString(15016)), ref folder))
             {
                 HifiH3kiIF.Text = folder;
             }
@@ -153,7 +153,7 @@ namespace ConnectionSettings
             }
             if (e.Cancel)
             {
-                Messages.Warning(AppHelper.GetConstant(StringTable.AMpaP70mOl(14716), portTextBox.Text));
+                Messages.Warning(AppHelper.GetConstant(StringTable.GetString(14716), portTextBox.Text));
                 return;
             }
             UpdateControlStates();
@@ -176,7 +176,7 @@ namespace ConnectionSettings
             }
             if (e.Cancel)
             {
-                Messages.Warning(AppHelper.GetConstant(StringTable.AMpaP70mOl(14716), aliasField.Text));
+                Messages.Warning(AppHelper.GetConstant(StringTable.GetString(14716), aliasField.Text));
                 return;
             }
             UpdateControlStates();

@@ -38,7 +38,7 @@ namespace InputPrompt
 
 		private void OnHelpRequested(object sender, HelpEventArgs e)
 		{
-			HelpHandler.ShowHelp(ResourceStrings.StringTable.AMpaP70mOl(2320), null);
+			HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(2320), null);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -60,31 +60,31 @@ namespace InputPrompt
 			SuspendLayout();
 			inputTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			inputTextBox.Location = new Point(123, 12);
-			inputTextBox.Name = ResourceStrings.StringTable.AMpaP70mOl(18438);
+			inputTextBox.Name = ResourceStrings.StringTable.GetString(18438);
 			inputTextBox.Size = new Size(172, 20);
 			inputTextBox.TabIndex = 1;
 			inputTextBox.TextChanged += new EventHandler(OnInputTextChanged);
 			promptLabel.AutoSize = true;
 			promptLabel.Location = new Point(10, 15);
-			promptLabel.Name = ResourceStrings.StringTable.AMpaP70mOl(18478);
+			promptLabel.Name = ResourceStrings.StringTable.GetString(18478);
 			promptLabel.Size = new Size(107, 13);
 			promptLabel.TabIndex = 0;
-			promptLabel.Text = ResourceStrings.StringTable.AMpaP70mOl(18514);
+			promptLabel.Text = ResourceStrings.StringTable.GetString(18514);
 			okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			okButton.DialogResult = DialogResult.OK;
 			okButton.Location = new Point(139, 38);
-			okButton.Name = ResourceStrings.StringTable.AMpaP70mOl(13572);
+			okButton.Name = ResourceStrings.StringTable.GetString(13572);
 			okButton.Size = new Size(75, 23);
 			okButton.TabIndex = 2;
-			okButton.Text = ResourceStrings.StringTable.AMpaP70mOl(13592);
+			okButton.Text = ResourceStrings.StringTable.GetString(13592);
 			okButton.UseVisualStyleBackColor = true;
 			cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			cancelButton.DialogResult = DialogResult.Cancel;
 			cancelButton.Location = new Point(220, 38);
-			cancelButton.Name = ResourceStrings.StringTable.AMpaP70mOl(13528);
+			cancelButton.Name = ResourceStrings.StringTable.GetString(13528);
 			cancelButton.Size = new Size(75, 23);
 			cancelButton.TabIndex = 3;
-			cancelButton.Text = ResourceStrings.StringTable.AMpaP70mOl(13556);
+			cancelButton.Text = ResourceStrings.StringTable.GetString(13556);
 			cancelButton.UseVisualStyleBackColor = true;
 			AcceptButton = okButton;
 			AutoScaleDimensions = new SizeF(6f, 13f);
@@ -96,13 +96,13 @@ namespace InputPrompt
 			Controls.Add(promptLabel);
 			Controls.Add(inputTextBox);
 			FormBorderStyle = FormBorderStyle.FixedSingle;
-			Icon = (Icon)resources.GetObject(ResourceStrings.StringTable.AMpaP70mOl(12782));
+			Icon = (Icon)resources.GetObject(ResourceStrings.StringTable.GetString(12782));
 			MaximizeBox = false;
 			MinimizeBox = false;
-			Name = ResourceStrings.StringTable.AMpaP70mOl(18558);
+			Name = ResourceStrings.StringTable.GetString(18558);
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterScreen;
-			Text = ResourceStrings.StringTable.AMpaP70mOl(18592);
+			Text = ResourceStrings.StringTable.GetString(18592);
 			HelpRequested += new HelpEventHandler(OnHelpRequested);
 			ResumeLayout(false);
 			PerformLayout();

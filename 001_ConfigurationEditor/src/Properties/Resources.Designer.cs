@@ -92,44 +92,44 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to The company list can only be read from a SQL Server database. Select the SQL Server option first..
         /// </summary>
-        internal static string BifBPlZg5m() {
-            return ResourceManager.GetString("BifBPlZg5m", resourceCulture);
+        internal static string CompanyListNeedsSqlServer() {
+            return ResourceManager.GetString("CompanyListNeedsSqlServer", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Do you really want to delete the selected CodeSmart entries?.
         /// </summary>
-        internal static string BlCjKk9qiO() {
-            return ResourceManager.GetString("BlCjKk9qiO", resourceCulture);
+        internal static string ConfirmDeleteCodeSmartEntries() {
+            return ResourceManager.GetString("ConfirmDeleteCodeSmartEntries", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Edit CodeSmart Entry.
         /// </summary>
-        internal static string BQFjDaH3nj() {
-            return ResourceManager.GetString("BQFjDaH3nj", resourceCulture);
+        internal static string EditCodeSmartEntryTitle() {
+            return ResourceManager.GetString("EditCodeSmartEntryTitle", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Unknown.
         /// </summary>
-        internal static string BxIfVJa3uN() {
-            return ResourceManager.GetString("BxIfVJa3uN", resourceCulture);
+        internal static string UnknownVersion() {
+            return ResourceManager.GetString("UnknownVersion", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static global::System.Drawing.Bitmap cAGsROlW0() {
-            object obj = ResourceManager.GetObject("cAGsROlW0", resourceCulture);
+        internal static global::System.Drawing.Bitmap CopyImage() {
+            object obj = ResourceManager.GetObject("CopyImage", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
         
         /// <summary>
         ///   Looks up a localized string similar to CodeTemplate.
         /// </summary>
-        internal static string CaiXLSxDpr() {
-            return ResourceManager.GetString("CaiXLSxDpr", resourceCulture);
+        internal static string CodeTemplateElement() {
+            return ResourceManager.GetString("CodeTemplateElement", resourceCulture);
         }
         
         /// <summary>
@@ -150,15 +150,15 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Arguments.
         /// </summary>
-        internal static string Cm6uRR6wNZ() {
-            return ResourceManager.GetString("Cm6uRR6wNZ", resourceCulture);
+        internal static string ArgumentsElement() {
+            return ResourceManager.GetString("ArgumentsElement", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to TALNENIX Settings Packages (*.tpk)|*.tpk|All Files (*.*)|*.*.
         /// </summary>
-        internal static string cmeXkXXMws() {
-            return ResourceManager.GetString("cmeXkXXMws", resourceCulture);
+        internal static string SettingsPackageFilter() {
+            return ResourceManager.GetString("SettingsPackageFilter", resourceCulture);
         }
         
         /// <summary>
@@ -272,8 +272,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to CommandLine.
         /// </summary>
-        internal static string cvkXuSEFae() {
-            return ResourceManager.GetString("cvkXuSEFae", resourceCulture);
+        internal static string CommandLineElement() {
+            return ResourceManager.GetString("CommandLineElement", resourceCulture);
         }
         
         /// <summary>
@@ -332,8 +332,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Edit Folder.
         /// </summary>
-        internal static string ERfj4h8oBR() {
-            return ResourceManager.GetString("ERfj4h8oBR", resourceCulture);
+        internal static string EditFolderTitle() {
+            return ResourceManager.GetString("EditFolderTitle", resourceCulture);
         }
         
         /// <summary>
@@ -424,8 +424,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Select the folder for the client settings (.zup) files..
         /// </summary>
-        internal static string gixBxJ0ugL() {
-            return ResourceManager.GetString("gixBxJ0ugL", resourceCulture);
+        internal static string ZupFolderDescription() {
+            return ResourceManager.GetString("ZupFolderDescription", resourceCulture);
         }
         
         /// <summary>
@@ -433,14 +433,6 @@ namespace TALNENIX.Properties {
         /// </summary>
         internal static string GroupDialogTitle() {
             return ResourceManager.GetString("GroupDialogTitle", resourceCulture);
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static global::System.Drawing.Bitmap gZtjr3N2T3() {
-            object obj = ResourceManager.GetObject("gZtjr3N2T3", resourceCulture);
-            return ((global::System.Drawing.Bitmap)(obj));
         }
         
         /// <summary>
@@ -456,8 +448,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Icon.
         /// </summary>
-        internal static global::System.Drawing.Icon IMFbCLrCn() {
-            object obj = ResourceManager.GetObject("IMFbCLrCn", resourceCulture);
+        internal static global::System.Drawing.Icon ApplicationIcon() {
+            object obj = ResourceManager.GetObject("ApplicationIcon", resourceCulture);
             return ((global::System.Drawing.Icon)(obj));
         }
         
@@ -472,8 +464,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Import Settings.
         /// </summary>
-        internal static string in2XmsYIZg() {
-            return ResourceManager.GetString("in2XmsYIZg", resourceCulture);
+        internal static string ImportSettingsTitle() {
+            return ResourceManager.GetString("ImportSettingsTitle", resourceCulture);
         }
         
         /// <summary>
@@ -497,22 +489,6 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static global::System.Drawing.Bitmap JBDVSJMJk() {
-            object obj = ResourceManager.GetObject("JBDVSJMJk", resourceCulture);
-            return ((global::System.Drawing.Bitmap)(obj));
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static global::System.Drawing.Bitmap JFr6bCNk2() {
-            object obj = ResourceManager.GetObject("JFr6bCNk2", resourceCulture);
-            return ((global::System.Drawing.Bitmap)(obj));
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
         internal static global::System.Drawing.Bitmap JoinFilesIcon() {
             object obj = ResourceManager.GetObject("JoinFilesIcon", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
@@ -521,37 +497,29 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Do you really want to delete the code template '{0}'?.
         /// </summary>
-        internal static string K42j0KQvnF() {
-            return ResourceManager.GetString("K42j0KQvnF", resourceCulture);
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static global::System.Drawing.Bitmap kMOjGCTjZa() {
-            object obj = ResourceManager.GetObject("kMOjGCTjZa", resourceCulture);
-            return ((global::System.Drawing.Bitmap)(obj));
+        internal static string ConfirmDeleteCodeTemplate() {
+            return ResourceManager.GetString("ConfirmDeleteCodeTemplate", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Edit Code Template.
         /// </summary>
-        internal static string KNgjSLiLXy() {
-            return ResourceManager.GetString("KNgjSLiLXy", resourceCulture);
+        internal static string EditCodeTemplateTitle() {
+            return ResourceManager.GetString("EditCodeTemplateTitle", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Do you really want to delete the CodeSmart entry '{0}'?.
         /// </summary>
-        internal static string KWujgpQMMa() {
-            return ResourceManager.GetString("KWujgpQMMa", resourceCulture);
+        internal static string ConfirmDeleteCodeSmartEntry() {
+            return ResourceManager.GetString("ConfirmDeleteCodeSmartEntry", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Configuration.
         /// </summary>
-        internal static string kYwXahKvqm() {
-            return ResourceManager.GetString("kYwXahKvqm", resourceCulture);
+        internal static string ConfigurationElement() {
+            return ResourceManager.GetString("ConfigurationElement", resourceCulture);
         }
         
         /// <summary>
@@ -582,8 +550,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to SubConfiguration.
         /// </summary>
-        internal static string M1TXRyNTe2() {
-            return ResourceManager.GetString("M1TXRyNTe2", resourceCulture);
+        internal static string SubConfigurationElement() {
+            return ResourceManager.GetString("SubConfigurationElement", resourceCulture);
         }
         
         /// <summary>
@@ -629,22 +597,22 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to The file '{0}' does not exist..
         /// </summary>
-        internal static string mrAuK93nWJ() {
-            return ResourceManager.GetString("mrAuK93nWJ", resourceCulture);
+        internal static string FileDoesNotExist() {
+            return ResourceManager.GetString("FileDoesNotExist", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Imported Settings.
         /// </summary>
-        internal static string muxXgOKK8W() {
-            return ResourceManager.GetString("muxXgOKK8W", resourceCulture);
+        internal static string ImportedSettingsFolder() {
+            return ResourceManager.GetString("ImportedSettingsFolder", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to New CodeSmart Entry.
         /// </summary>
-        internal static string Mw5H13FflW() {
-            return ResourceManager.GetString("Mw5H13FflW", resourceCulture);
+        internal static string NewCodeSmartEntryTitle() {
+            return ResourceManager.GetString("NewCodeSmartEntryTitle", resourceCulture);
         }
         
         /// <summary>
@@ -701,8 +669,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Code.
         /// </summary>
-        internal static string oq5XcJNvkW() {
-            return ResourceManager.GetString("oq5XcJNvkW", resourceCulture);
+        internal static string CodeElement() {
+            return ResourceManager.GetString("CodeElement", resourceCulture);
         }
         
         /// <summary>
@@ -712,13 +680,6 @@ namespace TALNENIX.Properties {
             get {
                 return ResourceManager.GetString("OverwriteConfirmation", resourceCulture);
             }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Expand All.
-        /// </summary>
-        internal static string pREQpiMSL() {
-            return ResourceManager.GetString("pREQpiMSL", resourceCulture);
         }
         
         /// <summary>
@@ -732,8 +693,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to ApplicationSettings.
         /// </summary>
-        internal static string rB4uly02FR() {
-            return ResourceManager.GetString("rB4uly02FR", resourceCulture);
+        internal static string ApplicationSettingsElement() {
+            return ResourceManager.GetString("ApplicationSettingsElement", resourceCulture);
         }
         
         /// <summary>
@@ -769,15 +730,15 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Hotkey.
         /// </summary>
-        internal static string RPuXKHvsrg() {
-            return ResourceManager.GetString("RPuXKHvsrg", resourceCulture);
+        internal static string HotkeyElement() {
+            return ResourceManager.GetString("HotkeyElement", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to ConfigurationSetting.
         /// </summary>
-        internal static string rQdXiigPBO() {
-            return ResourceManager.GetString("rQdXiigPBO", resourceCulture);
+        internal static string ConfigurationSettingElement() {
+            return ResourceManager.GetString("ConfigurationSettingElement", resourceCulture);
         }
         
         /// <summary>
@@ -821,8 +782,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Do you really want to delete the selected code templates?.
         /// </summary>
-        internal static string SGkjtZbqJm() {
-            return ResourceManager.GetString("SGkjtZbqJm", resourceCulture);
+        internal static string ConfirmDeleteCodeTemplates() {
+            return ResourceManager.GetString("ConfirmDeleteCodeTemplates", resourceCulture);
         }
         
         /// <summary>
@@ -831,13 +792,6 @@ namespace TALNENIX.Properties {
         internal static global::System.Drawing.Bitmap SocialIcon() {
             object obj = ResourceManager.GetObject("SocialIcon", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Expand all folders.
-        /// </summary>
-        internal static string sPjq6CGcs() {
-            return ResourceManager.GetString("sPjq6CGcs", resourceCulture);
         }
         
         /// <summary>
@@ -868,15 +822,15 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to Name.
         /// </summary>
-        internal static string U0bXouHcf3() {
-            return ResourceManager.GetString("U0bXouHcf3", resourceCulture);
+        internal static string NameElement() {
+            return ResourceManager.GetString("NameElement", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to New Code Template.
         /// </summary>
-        internal static string vnfHbpXyjC() {
-            return ResourceManager.GetString("vnfHbpXyjC", resourceCulture);
+        internal static string NewCodeTemplateTitle() {
+            return ResourceManager.GetString("NewCodeTemplateTitle", resourceCulture);
         }
         
         /// <summary>
@@ -920,22 +874,22 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to TALNENIX.Unpacker.exe.
         /// </summary>
-        internal static string xYiXGCqL91() {
-            return ResourceManager.GetString("xYiXGCqL91", resourceCulture);
+        internal static string UnpackerFileName() {
+            return ResourceManager.GetString("UnpackerFileName", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Copy of {0}.
         /// </summary>
-        internal static string zfYlDqOZ1() {
-            return ResourceManager.GetString("zfYlDqOZ1", resourceCulture);
+        internal static string CopyOfFormat() {
+            return ResourceManager.GetString("CopyOfFormat", resourceCulture);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to tpk.
         /// </summary>
-        internal static string ztPXE2i8xP() {
-            return ResourceManager.GetString("ztPXE2i8xP", resourceCulture);
+        internal static string SettingsPackageExtension() {
+            return ResourceManager.GetString("SettingsPackageExtension", resourceCulture);
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace ResourceStrings
 {
     /// <summary>
-    /// The program's strings by number; GetString, Get and AMpaP70mOl are three names of one lookup
+    /// The program's strings by number
     /// </summary>
     public static class StringTable
     {
@@ -455,16 +455,6 @@ namespace ResourceStrings
         {
             string text;
             return texts.TryGetValue(id, out text) ? text : string.Empty;
-        }
-
-        public static string Get(int id)
-        {
-            return GetString(id);
-        }
-
-        public static string AMpaP70mOl(int id)
-        {
-            return GetString(id);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace SplashScreen
 		{
 			this.InitializeComponent();
 			applicationNameLabel.Text = AppHelper.ApplicationName;
-			versionLabel.Text = string.Format(AppHelper.GetConstant(StringTable.Get(19348)), VersionHelper.VersionNumber, VersionHelper.BuildDate);
+			versionLabel.Text = string.Format(AppHelper.GetConstant(StringTable.GetString(19348)), VersionHelper.VersionNumber, VersionHelper.BuildDate);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -35,14 +35,14 @@ namespace SplashScreen
 			this.versionLabel.Name = "label1";
 			this.versionLabel.Size = new Size(514, 23);
 			this.versionLabel.TabIndex = 1;
-			this.versionLabel.Text = StringTable.Get(13350);
+			this.versionLabel.Text = StringTable.GetString(13350);
 			this.versionLabel.TextAlign = ContentAlignment.MiddleCenter;
 			this.applicationNameLabel.Font = new Font("URW Bookman L", 36f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.applicationNameLabel.Location = new Point(-1, 278);
 			this.applicationNameLabel.Name = "lblApplicationName";
 			this.applicationNameLabel.Size = new Size(521, 56);
 			this.applicationNameLabel.TabIndex = 3;
-			this.applicationNameLabel.Text = StringTable.Get(13350);
+			this.applicationNameLabel.Text = StringTable.GetString(13350);
 			this.applicationNameLabel.TextAlign = ContentAlignment.MiddleCenter;
 			base.AutoScaleDimensions = new SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;

@@ -50,7 +50,7 @@ namespace TagSettings
             {
                 return;
             }
-            if (MessageBox.Show(Resources.DoYouReallyDelete, AppHelper.GetConstant(ResourceStrings.StringTable.AMpaP70mOl(92)), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(Resources.DoYouReallyDelete, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(92)), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 tagsBindingSource.RemoveCurrent();
             }
@@ -97,7 +97,7 @@ namespace TagSettings
             tagsGrid.GridColor = SystemColors.Control;
             tagsGrid.Location = new Point(0, 28);
             tagsGrid.MultiSelect = false;
-            tagsGrid.Name = ResourceStrings.StringTable.AMpaP70mOl(31316);
+            tagsGrid.Name = ResourceStrings.StringTable.GetString(31316);
             tagsGrid.RowHeadersVisible = false;
             tagsGrid.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             tagsGrid.Size = new Size(517, 374);
@@ -105,71 +105,71 @@ namespace TagSettings
             // 
             // firstColumn
             // 
-            firstColumn.DataPropertyName = ResourceStrings.StringTable.AMpaP70mOl(21250);
-            firstColumn.HeaderText = ResourceStrings.StringTable.AMpaP70mOl(21250);
-            firstColumn.Name = ResourceStrings.StringTable.AMpaP70mOl(31350);
+            firstColumn.DataPropertyName = ResourceStrings.StringTable.GetString(21250);
+            firstColumn.HeaderText = ResourceStrings.StringTable.GetString(21250);
+            firstColumn.Name = ResourceStrings.StringTable.GetString(31350);
             firstColumn.Width = 150;
             // 
             // secondColumn
             // 
             secondColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            secondColumn.DataPropertyName = ResourceStrings.StringTable.AMpaP70mOl(31374);
-            secondColumn.HeaderText = ResourceStrings.StringTable.AMpaP70mOl(31374);
-            secondColumn.Name = ResourceStrings.StringTable.AMpaP70mOl(31388);
+            secondColumn.DataPropertyName = ResourceStrings.StringTable.GetString(31374);
+            secondColumn.HeaderText = ResourceStrings.StringTable.GetString(31374);
+            secondColumn.Name = ResourceStrings.StringTable.GetString(31388);
             // 
             // toolStrip
             // 
             toolStrip.Items.AddRange(new ToolStripItem[]{addButton, removeButton}
                 );
             toolStrip.Location = new Point(0, 0);
-            toolStrip.Name = ResourceStrings.StringTable.AMpaP70mOl(20194);
+            toolStrip.Name = ResourceStrings.StringTable.GetString(20194);
             toolStrip.Size = new Size(520, 25);
             toolStrip.TabIndex = 2;
-            toolStrip.Text = ResourceStrings.StringTable.AMpaP70mOl(20194);
+            toolStrip.Text = ResourceStrings.StringTable.GetString(20194);
             // 
             // addButton
             // 
             addButton.Image = Resources.Add;
             addButton.ImageTransparentColor = Color.White;
-            addButton.Name = ResourceStrings.StringTable.AMpaP70mOl(31414);
+            addButton.Name = ResourceStrings.StringTable.GetString(31414);
             addButton.Size = new Size(49, 22);
-            addButton.Text = ResourceStrings.StringTable.AMpaP70mOl(20106);
-            addButton.ToolTipText = ResourceStrings.StringTable.AMpaP70mOl(20834);
+            addButton.Text = ResourceStrings.StringTable.GetString(20106);
+            addButton.ToolTipText = ResourceStrings.StringTable.GetString(20834);
             addButton.Click += AddItem_Click;
             // 
             // removeButton
             // 
             removeButton.Image = Resources.Remove;
             removeButton.ImageTransparentColor = Color.White;
-            removeButton.Name = ResourceStrings.StringTable.AMpaP70mOl(31432);
+            removeButton.Name = ResourceStrings.StringTable.GetString(31432);
             removeButton.Size = new Size(60, 22);
-            removeButton.Text = ResourceStrings.StringTable.AMpaP70mOl(20142);
-            removeButton.ToolTipText = ResourceStrings.StringTable.AMpaP70mOl(20880);
+            removeButton.Text = ResourceStrings.StringTable.GetString(20142);
+            removeButton.ToolTipText = ResourceStrings.StringTable.GetString(20880);
             removeButton.Click += RemoveItem_Click;
             // 
             // contextMenu
             // 
             contextMenu.Items.AddRange(new ToolStripItem[]{addMenuItem, removeMenuItem}
                 );
-            contextMenu.Name = ResourceStrings.StringTable.AMpaP70mOl(20062);
+            contextMenu.Name = ResourceStrings.StringTable.GetString(20062);
             contextMenu.Size = new Size(153, 70);
             // 
             // addMenuItem
             // 
             addMenuItem.Image = Resources.Add;
-            addMenuItem.Name = ResourceStrings.StringTable.AMpaP70mOl(20088);
+            addMenuItem.Name = ResourceStrings.StringTable.GetString(20088);
             addMenuItem.ShortcutKeys = Keys.Insert;
             addMenuItem.Size = new Size(152, 22);
-            addMenuItem.Text = ResourceStrings.StringTable.AMpaP70mOl(21304);
+            addMenuItem.Text = ResourceStrings.StringTable.GetString(21304);
             addMenuItem.Click += AddItem_Click;
             // 
             // removeMenuItem
             // 
             removeMenuItem.Image = Resources.Remove;
-            removeMenuItem.Name = ResourceStrings.StringTable.AMpaP70mOl(20118);
+            removeMenuItem.Name = ResourceStrings.StringTable.GetString(20118);
             removeMenuItem.ShortcutKeys = Keys.Delete;
             removeMenuItem.Size = new Size(152, 22);
-            removeMenuItem.Text = ResourceStrings.StringTable.AMpaP70mOl(21350);
+            removeMenuItem.Text = ResourceStrings.StringTable.GetString(21350);
             removeMenuItem.Click += RemoveItem_Click;
             // 
             // SettingsGridPanel
@@ -178,7 +178,7 @@ namespace TagSettings
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(toolStrip);
             Controls.Add(tagsGrid);
-            Name = ResourceStrings.StringTable.AMpaP70mOl(31456);
+            Name = ResourceStrings.StringTable.GetString(31456);
             Size = new Size(520, 405);
             ((ISupportInitialize)tagsGrid).EndInit();
             ((ISupportInitialize)tagsBindingSource).EndInit();

@@ -100,7 +100,7 @@ namespace CodeSmart.Ui
 			InputDialog inputDialog = new InputDialog();
 			try
 			{
-				inputDialog.Text = Resources.Mw5H13FflW();
+				inputDialog.Text = Resources.NewCodeSmartEntryTitle();
 				inputDialog.FeskCPacyk("");
 				inputDialog.SetValue("");
 				inputDialog.SetBody("");
@@ -132,7 +132,7 @@ namespace CodeSmart.Ui
 			InputDialog inputDialog = new InputDialog();
 			try
 			{
-				inputDialog.Text = Resources.BQFjDaH3nj();
+				inputDialog.Text = Resources.EditCodeSmartEntryTitle();
 				inputDialog.FeskCPacyk(selectedItem.SubItems[0].Text);
 				inputDialog.SetValue(selectedItem.SubItems[1].Text);
 				inputDialog.SetBody(selectedItem.SubItems[2].Text);
@@ -156,7 +156,7 @@ namespace CodeSmart.Ui
 			if (this.settingsListView.SelectedItems.Count == 1)
 			{
 				ListViewItem listViewItem = this.settingsListView.SelectedItems[0];
-				if (Messages.Confirm(Resources.KWujgpQMMa(), listViewItem.Text))
+				if (Messages.Confirm(Resources.ConfirmDeleteCodeSmartEntry(), listViewItem.Text))
 				{
 					listViewItem.Remove();
 				}
@@ -166,7 +166,7 @@ namespace CodeSmart.Ui
 			{
 				return;
 			}
-			if (!Messages.Confirm(Resources.BlCjKk9qiO()))
+			if (!Messages.Confirm(Resources.ConfirmDeleteCodeSmartEntries()))
 			{
 				return;
 			}
@@ -186,7 +186,7 @@ namespace CodeSmart.Ui
 			InputDialog inputDialog = new InputDialog();
 			try
 			{
-				inputDialog.Text = Resources.BQFjDaH3nj();
+				inputDialog.Text = Resources.EditCodeSmartEntryTitle();
 				inputDialog.FeskCPacyk(selectedItem.SubItems[0].Text);
 				inputDialog.SetValue(selectedItem.SubItems[1].Text);
 				inputDialog.SetBody(selectedItem.SubItems[2].Text);
@@ -250,53 +250,53 @@ namespace CodeSmart.Ui
 				this.copyButton
 			});
 			this.toolStrip.Location = new Point(0, 0);
-			this.toolStrip.Name = StringTable.AMpaP70mOl(20772);
+			this.toolStrip.Name = StringTable.GetString(20772);
 			this.toolStrip.Size = new Size(520, 25);
 			this.toolStrip.TabIndex = 0;
-			this.toolStrip.Text = StringTable.AMpaP70mOl(20194);
-			this.addButton.Image = Resources.JBDVSJMJk();
+			this.toolStrip.Text = StringTable.GetString(20194);
+			this.addButton.Image = Resources.AddImage;
 			this.addButton.ImageTransparentColor = Color.Transparent;
-			this.addButton.Name = StringTable.AMpaP70mOl(20812);
+			this.addButton.Name = StringTable.GetString(20812);
 			this.addButton.Size = new Size(49, 22);
-			this.addButton.Text = StringTable.AMpaP70mOl(20106);
-			this.addButton.ToolTipText = StringTable.AMpaP70mOl(20834);
+			this.addButton.Text = StringTable.GetString(20106);
+			this.addButton.ToolTipText = StringTable.GetString(20834);
 			this.addButton.Click += new EventHandler(this.AddSetting);
-			this.editButton.Image = Resources.gZtjr3N2T3();
+			this.editButton.Image = Resources.EditImage;
 			this.editButton.ImageTransparentColor = Color.Transparent;
-			this.editButton.Name = StringTable.AMpaP70mOl(20264);
+			this.editButton.Name = StringTable.GetString(20264);
 			this.editButton.Size = new Size(65, 22);
-			this.editButton.Text = StringTable.AMpaP70mOl(20292);
-			this.editButton.ToolTipText = StringTable.AMpaP70mOl(20854);
+			this.editButton.Text = StringTable.GetString(20292);
+			this.editButton.ToolTipText = StringTable.GetString(20854);
 			this.editButton.Click += new EventHandler(this.EditSetting);
-			this.deleteButton.Image = Resources.kMOjGCTjZa();
+			this.deleteButton.Image = Resources.RemoveImage;
 			this.deleteButton.ImageTransparentColor = Color.Transparent;
-			this.deleteButton.Name = StringTable.AMpaP70mOl(20340);
+			this.deleteButton.Name = StringTable.GetString(20340);
 			this.deleteButton.Size = new Size(60, 22);
-			this.deleteButton.Text = StringTable.AMpaP70mOl(20142);
-			this.deleteButton.ToolTipText = StringTable.AMpaP70mOl(20880);
+			this.deleteButton.Text = StringTable.GetString(20142);
+			this.deleteButton.ToolTipText = StringTable.GetString(20880);
 			this.deleteButton.Click += new EventHandler(this.DeleteSetting);
-			this.copyButton.Image = Resources.cAGsROlW0();
+			this.copyButton.Image = Resources.CopyImage();
 			this.copyButton.ImageTransparentColor = Color.Transparent;
-			this.copyButton.Name = StringTable.AMpaP70mOl(20906);
+			this.copyButton.Name = StringTable.GetString(20906);
 			this.copyButton.Size = new Size(55, 22);
-			this.copyButton.Text = StringTable.AMpaP70mOl(20930);
-			this.copyButton.ToolTipText = StringTable.AMpaP70mOl(20944);
+			this.copyButton.Text = StringTable.GetString(20930);
+			this.copyButton.ToolTipText = StringTable.GetString(20944);
 			this.copyButton.Click += new EventHandler(this.DuplicateSetting);
 			this.ctrlSpaceCheckBox.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.ctrlSpaceCheckBox.AutoSize = true;
 			this.ctrlSpaceCheckBox.Location = new Point(0, 388);
-			this.ctrlSpaceCheckBox.Name = StringTable.AMpaP70mOl(21010);
+			this.ctrlSpaceCheckBox.Name = StringTable.GetString(21010);
 			this.ctrlSpaceCheckBox.Size = new Size(203, 17);
 			this.ctrlSpaceCheckBox.TabIndex = 1;
-			this.ctrlSpaceCheckBox.Text = StringTable.AMpaP70mOl(21048);
+			this.ctrlSpaceCheckBox.Text = StringTable.GetString(21048);
 			this.ctrlSpaceCheckBox.UseVisualStyleBackColor = true;
 			this.dotCheckBox.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.dotCheckBox.AutoSize = true;
 			this.dotCheckBox.Location = new Point(0, 365);
-			this.dotCheckBox.Name = StringTable.AMpaP70mOl(21124);
+			this.dotCheckBox.Name = StringTable.GetString(21124);
 			this.dotCheckBox.Size = new Size(168, 17);
 			this.dotCheckBox.TabIndex = 2;
-			this.dotCheckBox.Text = StringTable.AMpaP70mOl(21150);
+			this.dotCheckBox.Text = StringTable.GetString(21150);
 			this.dotCheckBox.UseVisualStyleBackColor = true;
 			this.settingsListView.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
 			this.settingsListView.Columns.AddRange(new ColumnHeader[]
@@ -307,7 +307,7 @@ namespace CodeSmart.Ui
 			this.settingsListView.ContextMenuStrip = this.contextMenu;
 			this.settingsListView.FullRowSelect = true;
 			this.settingsListView.Location = new Point(0, 28);
-			this.settingsListView.Name = StringTable.AMpaP70mOl(21212);
+			this.settingsListView.Name = StringTable.GetString(21212);
 			this.settingsListView.Size = new Size(517, 331);
 			this.settingsListView.SmallImageList = this.imageList;
 			this.settingsListView.Sorting = SortOrder.Ascending;
@@ -315,9 +315,9 @@ namespace CodeSmart.Ui
 			this.settingsListView.UseCompatibleStateImageBehavior = false;
 			this.settingsListView.View = View.Details;
 			this.settingsListView.DoubleClick += new EventHandler(this.EditSetting);
-			this.nameColumnHeader.Text = StringTable.AMpaP70mOl(21250);
+			this.nameColumnHeader.Text = StringTable.GetString(21250);
 			this.nameColumnHeader.Width = 175;
-			this.toolTipColumnHeader.Text = StringTable.AMpaP70mOl(21262);
+			this.toolTipColumnHeader.Text = StringTable.GetString(21262);
 			this.toolTipColumnHeader.Width = 315;
 			this.contextMenu.Items.AddRange(new ToolStripItem[]
 			{
@@ -327,49 +327,49 @@ namespace CodeSmart.Ui
 				this.menuSeparator,
 				this.copyMenuItem
 			});
-			this.contextMenu.Name = StringTable.AMpaP70mOl(20062);
+			this.contextMenu.Name = StringTable.GetString(20062);
 			this.contextMenu.Size = new Size(157, 98);
-			this.addMenuItem.Image = Resources.JBDVSJMJk();
-			this.addMenuItem.Name = StringTable.AMpaP70mOl(20088);
+			this.addMenuItem.Image = Resources.AddImage;
+			this.addMenuItem.Name = StringTable.GetString(20088);
 			this.addMenuItem.ShortcutKeys = Keys.Insert;
 			this.addMenuItem.Size = new Size(156, 22);
-			this.addMenuItem.Text = StringTable.AMpaP70mOl(21304);
+			this.addMenuItem.Text = StringTable.GetString(21304);
 			this.addMenuItem.Click += new EventHandler(this.AddSetting);
-			this.editMenuItem.Image = Resources.gZtjr3N2T3();
-			this.editMenuItem.Name = StringTable.AMpaP70mOl(21314);
+			this.editMenuItem.Image = Resources.EditImage;
+			this.editMenuItem.Name = StringTable.GetString(21314);
 			this.editMenuItem.Size = new Size(156, 22);
-			this.editMenuItem.Text = StringTable.AMpaP70mOl(21334);
+			this.editMenuItem.Text = StringTable.GetString(21334);
 			this.editMenuItem.Click += new EventHandler(this.EditSetting);
-			this.deleteMenuItem.Image = Resources.kMOjGCTjZa();
-			this.deleteMenuItem.Name = StringTable.AMpaP70mOl(20118);
+			this.deleteMenuItem.Image = Resources.RemoveImage;
+			this.deleteMenuItem.Name = StringTable.GetString(20118);
 			this.deleteMenuItem.ShortcutKeys = Keys.Delete;
 			this.deleteMenuItem.Size = new Size(156, 22);
-			this.deleteMenuItem.Text = StringTable.AMpaP70mOl(21350);
+			this.deleteMenuItem.Text = StringTable.GetString(21350);
 			this.deleteMenuItem.Click += new EventHandler(this.DeleteSetting);
-			this.menuSeparator.Name = StringTable.AMpaP70mOl(21366);
+			this.menuSeparator.Name = StringTable.GetString(21366);
 			this.menuSeparator.Size = new Size(153, 6);
-			this.copyMenuItem.Image = Resources.cAGsROlW0();
-			this.copyMenuItem.Name = StringTable.AMpaP70mOl(21378);
+			this.copyMenuItem.Image = Resources.CopyImage();
+			this.copyMenuItem.Name = StringTable.GetString(21378);
 			this.copyMenuItem.ShortcutKeys = (Keys.Shift | Keys.Insert);
 			this.copyMenuItem.Size = new Size(156, 22);
-			this.copyMenuItem.Text = StringTable.AMpaP70mOl(21398);
+			this.copyMenuItem.Text = StringTable.GetString(21398);
 			this.copyMenuItem.Click += new EventHandler(this.DuplicateSetting);
-			this.imageList.ImageStream = (ImageListStreamer)componentResourceManager.GetObject(StringTable.AMpaP70mOl(21410));
+			this.imageList.ImageStream = (ImageListStreamer)componentResourceManager.GetObject(StringTable.GetString(21410));
 			this.imageList.TransparentColor = Color.Transparent;
-			this.imageList.Images.SetKeyName(0, StringTable.AMpaP70mOl(21474));
-			this.imageList.Images.SetKeyName(1, StringTable.AMpaP70mOl(21500));
-			this.imageList.Images.SetKeyName(2, StringTable.AMpaP70mOl(21528));
-			this.imageList.Images.SetKeyName(3, StringTable.AMpaP70mOl(21548));
-			this.imageList.Images.SetKeyName(4, StringTable.AMpaP70mOl(21574));
-			this.imageList.Images.SetKeyName(5, StringTable.AMpaP70mOl(21598));
-			this.imageList.Images.SetKeyName(6, StringTable.AMpaP70mOl(21620));
+			this.imageList.Images.SetKeyName(0, StringTable.GetString(21474));
+			this.imageList.Images.SetKeyName(1, StringTable.GetString(21500));
+			this.imageList.Images.SetKeyName(2, StringTable.GetString(21528));
+			this.imageList.Images.SetKeyName(3, StringTable.GetString(21548));
+			this.imageList.Images.SetKeyName(4, StringTable.GetString(21574));
+			this.imageList.Images.SetKeyName(5, StringTable.GetString(21598));
+			this.imageList.Images.SetKeyName(6, StringTable.GetString(21620));
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.Controls.Add(this.settingsListView);
 			this.Controls.Add(this.dotCheckBox);
 			this.Controls.Add(this.ctrlSpaceCheckBox);
 			this.Controls.Add(this.toolStrip);
-			this.Name = StringTable.AMpaP70mOl(21642);
+			this.Name = StringTable.GetString(21642);
 			this.Size = new Size(520, 405);
 			this.toolStrip.ResumeLayout(false);
 			this.toolStrip.PerformLayout();
