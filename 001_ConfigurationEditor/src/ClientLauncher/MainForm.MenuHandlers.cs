@@ -185,10 +185,10 @@ namespace ClientLauncher
             }
             switch (Path.GetExtension(fileName).ToLowerInvariant())
             {
-                case Constants.VB6ObjectConfigFileExtension:
+                case Constants.ObjectFileExtension:
                     FormFactory.CreateObjectFileForm(fileName).Show();
                     break;
-                case Constants.VB6LicenseConfigFileExtension:
+                case Constants.LicenseFileExtension:
                     FormFactory.CreateLicenseFileForm(fileName).Show();
                     break;
                 default:

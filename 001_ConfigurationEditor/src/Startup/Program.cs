@@ -44,15 +44,15 @@ namespace Startup
 							break;
 						case ExecutionType.File:
 							string fileName = ((string[])o)[0].Substring(6).Trim('"');
-							if (Path.GetExtension(fileName).Equals(Constants.VB6ConfigFileExtension, StringComparison.CurrentCultureIgnoreCase))
+							if (Path.GetExtension(fileName).Equals(Constants.BackupFileExtension, StringComparison.CurrentCultureIgnoreCase))
 							{
 								Application.Run(FormFactory.CreateFileForm(fileName, null));
 							}
-							else if (Path.GetExtension(fileName).Equals(Constants.VB6ObjectConfigFileExtension, StringComparison.CurrentCultureIgnoreCase))
+							else if (Path.GetExtension(fileName).Equals(Constants.ObjectFileExtension, StringComparison.CurrentCultureIgnoreCase))
 							{
 								Application.Run(FormFactory.CreateObjectFileForm(fileName));
 							}
-							else if (Path.GetExtension(fileName).Equals(Constants.VB6LicenseConfigFileExtension, StringComparison.CurrentCultureIgnoreCase))
+							else if (Path.GetExtension(fileName).Equals(Constants.LicenseFileExtension, StringComparison.CurrentCultureIgnoreCase))
 							{
 								Application.Run(FormFactory.CreateLicenseFileForm(fileName));
 							}

@@ -12,8 +12,8 @@ namespace TALNENIX.Management
         {
             { Constants.Strings.Application_Caption, "TALNENIX" },
             { Constants.Strings.Message_Application_Already_Running, "{0} is already running." },
-            { Constants.InputFilterFileFilter, "Programs (*.exe)|*.exe|All Files (*.*)|*.*" },
-            { Constants.InputFilterHelpFile, "ProgramEntry" },
+            { Constants.ProgramFileFilter, "Programs (*.exe)|*.exe|All Files (*.*)|*.*" },
+            { Constants.ProgramEntryHelpPage, "ProgramEntry" },
             { "Folder_Zup", "Zup" },
             { "Constant_JoinSplitFileName", "{0} {1}.txt" },
             { "C_CONFIG_EXTENSION", "cgsi" },

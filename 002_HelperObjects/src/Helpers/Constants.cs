@@ -2,11 +2,11 @@ namespace TALNENIX.Management
 {
     public static class Constants
     {
-        public const string VB6ConfigFileExtension = ".fbk";
-        public const string VB6ObjectConfigFileExtension = ".fob";
-        public const string VB6LicenseConfigFileExtension = ".flf";
-        public const string InputFilterFileFilter = "Filter_Programs";
-        public const string InputFilterHelpFile = "Help_ProgramEntry";
+        public const string BackupFileExtension = ".fbk";
+        public const string ObjectFileExtension = ".fob";
+        public const string LicenseFileExtension = ".flf";
+        public const string ProgramFileFilter = "Filter_Programs";
+        public const string ProgramEntryHelpPage = "Help_ProgramEntry";
 
         public static class Strings
         {

@@ -11,7 +11,7 @@ namespace TALNENIX.Management
         const string ClassesKey = @"Software\Classes\";
         const string ProgId = "TALNENIX.File";
 
-        static readonly string[] FileExtensions = { Constants.VB6ConfigFileExtension, Constants.VB6ObjectConfigFileExtension, Constants.VB6LicenseConfigFileExtension };
+        static readonly string[] FileExtensions = { Constants.BackupFileExtension, Constants.ObjectFileExtension, Constants.LicenseFileExtension };
 
         static string ConfigExtension
         {

@@ -77,7 +77,7 @@ namespace ShortcutSettings.Forms
                 CheckFileExists = true,
                 CheckPathExists = true,
                 DefaultExt = AppHelper.GetConstant("cgsi"),
-                Filter = AppHelper.GetConstant(Constants.InputFilterFileFilter),
+                Filter = AppHelper.GetConstant(Constants.ProgramFileFilter),
                 FileName = this.fileTextBox.Text,
             })
             {
@@ -89,7 +89,7 @@ namespace ShortcutSettings.Forms
             }
         }
 
-        private void HotkeyConfigFormHelpRequested(object sender, HelpEventArgs e) => HelpHandler.ShowHelp(Constants.InputFilterHelpFile, null);
+        private void HotkeyConfigFormHelpRequested(object sender, HelpEventArgs e) => HelpHandler.ShowHelp(Constants.ProgramEntryHelpPage, null);
 
         private void InitializeComponent()
         {
