@@ -197,29 +197,29 @@ namespace TALNENIX.Management
 
         public void LoadSettings(string ConfigFolder)
         {
-            object cfg = new ConfigurationSettings();
-            TALNENIXFunctions.LoadXmlConfiguration(ref cfg, Resources.FilenameConfigurationSettings);
-            config = (ConfigurationSettings)cfg;
+            object loadedConfig = new ConfigurationSettings();
+            TALNENIXFunctions.LoadXmlConfiguration(ref loadedConfig, Resources.FilenameConfigurationSettings);
+            config = (ConfigurationSettings)loadedConfig;
 
-            object cfg2 = new TALNENIXSettings();
-            TALNENIXFunctions.LoadXmlConfiguration(ref cfg2, Resources.FilenameApplicationSettings);
-            app = (TALNENIXSettings)cfg2;
+            object loadedApp = new TALNENIXSettings();
+            TALNENIXFunctions.LoadXmlConfiguration(ref loadedApp, Resources.FilenameApplicationSettings);
+            app = (TALNENIXSettings)loadedApp;
 
-            object cfg3 = new CodeSmartSettings();
-            TALNENIXFunctions.LoadXmlConfiguration(ref cfg3, Resources.FilenameCodeSmartSettings);
-            codesmart = (CodeSmartSettings)cfg3;
+            object loadedCodeSmart = new CodeSmartSettings();
+            TALNENIXFunctions.LoadXmlConfiguration(ref loadedCodeSmart, Resources.FilenameCodeSmartSettings);
+            codesmart = (CodeSmartSettings)loadedCodeSmart;
 
-            object cfg4 = new CodeTemplateSettings();
-            TALNENIXFunctions.LoadXmlConfiguration(ref cfg4, Resources.FilenameCodeTemplateSettings);
-            codetemplates = (CodeTemplateSettings)cfg4;
+            object loadedCodeTemplates = new CodeTemplateSettings();
+            TALNENIXFunctions.LoadXmlConfiguration(ref loadedCodeTemplates, Resources.FilenameCodeTemplateSettings);
+            codetemplates = (CodeTemplateSettings)loadedCodeTemplates;
 
-            object cfg5 = new HotkeySettings();
-            TALNENIXFunctions.LoadXmlConfiguration(ref cfg5, FilenameHotkeySettings);
-            hotkeySettings = (HotkeySettings)cfg5;
+            object loadedHotkeys = new HotkeySettings();
+            TALNENIXFunctions.LoadXmlConfiguration(ref loadedHotkeys, FilenameHotkeySettings);
+            hotkeySettings = (HotkeySettings)loadedHotkeys;
 
-            object cfg6 = new RecentlyUsedConfigurations();
-            TALNENIXFunctions.LoadXmlConfiguration(ref cfg6, FilenameRecentlyUsed);
-            recentlyUsed = (RecentlyUsedConfigurations)cfg6;
+            object loadedRecentlyUsed = new RecentlyUsedConfigurations();
+            TALNENIXFunctions.LoadXmlConfiguration(ref loadedRecentlyUsed, FilenameRecentlyUsed);
+            recentlyUsed = (RecentlyUsedConfigurations)loadedRecentlyUsed;
 
             sharedConfig = new ConfigurationSettings();
             if (!string.IsNullOrEmpty(app.SharedConfigurationFolder) && File.Exists(SharedConfigurationFilename))
