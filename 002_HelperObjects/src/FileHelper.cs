@@ -225,46 +225,46 @@ namespace TALNENIX.Management
         {
             if (fob != null)
             {
-                MemoryStream licence = new MemoryStream ();
+                MemoryStream text = new MemoryStream ();
                 for (int i = 0; i < fob.Length; i += 161)
                 {
                     if ((fob[i] == 26 && fob[i + 1] == 26) || (fob[i] == 26 && fob[i + 1] == 1))
                         break;
-                    licence.Write (fob, i, 79);
-                    licence.Write (fob, i + 81, 80);
+                    text.Write (fob, i, 79);
+                    text.Write (fob, i + 81, 80);
                 }
 
-                return ByteArrayToString (licence.ToArray ());
+                return ByteArrayToString (text.ToArray ());
             }
             return "";
         }
 
-        public static string ToBackupText (byte[] fob)
+        public static string ToBackupText (byte[] backup)
         {
-            if (fob != null)
+            if (backup != null)
             {
-                MemoryStream licence = new MemoryStream ();
+                MemoryStream text = new MemoryStream ();
                 int offset = 1;
-                for (int i = 0; i < fob.Length; i += offset)
+                for (int i = 0; i < backup.Length; i += offset)
                 {
-                    if ((fob[i] == 26 && fob[i + 1] == 26) || (fob[i] == 26 && fob[i + 1] == 1))
+                    if ((backup[i] == 26 && backup[i + 1] == 26) || (backup[i] == 26 && backup[i + 1] == 1))
                         break;
 
-                    if( fob[i + 52] == 13 && fob[i + 53] == 10 )
+                    if( backup[i + 52] == 13 && backup[i + 53] == 10 )
                     {
-                        licence.Write (fob, i, 52);
-                        licence.Write (fob, i + 54, 54);
+                        text.Write (backup, i, 52);
+                        text.Write (backup, i + 54, 54);
                         offset = 108;
                     }
                     else
                     {
-                        licence.Write (fob, i, 79);
-                        licence.Write (fob, i + 81, 80);
+                        text.Write (backup, i, 79);
+                        text.Write (backup, i + 81, 80);
                         offset = 161;
                     }
                 }
 
-                return ByteArrayToString (licence.ToArray ());
+                return ByteArrayToString (text.ToArray ());
             }
             return "";
         }
