@@ -211,7 +211,7 @@ namespace TALNENIX.Management
 
                                 //Refresh the process info and retry to get the handle
                                 runningProcess.Refresh();
-                                winHandle = WinAPI.GetWindow(runningProcess.MainWindowHandle, 6);
+                                winHandle = WinAPI.GetWindow(runningProcess.MainWindowHandle, (int)UnmanagedConstants.GetWindow_Cmd.GW_ENABLEDPOPUP);
                             }
                             //Wait until we get notification if the process has exited
                             runningProcess.EnableRaisingEvents = true;
