@@ -238,16 +238,14 @@ namespace TALNENIX.Management
 
         private void process_Exited(object sender, EventArgs e)
         {
-            Process process = (Process)sender;
-            RemoveProcess(process);
+            RemoveProcess((Process)sender);
         }
 
         private IWin32Window FocusWindow
         {
             get
             {
-                IntPtr handle = WinAPI.GetForegroundWindow();
-                return new UnmanagedWindow(handle);
+                return new UnmanagedWindow(WinAPI.GetForegroundWindow());
             }
         }
 

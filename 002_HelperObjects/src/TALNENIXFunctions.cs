@@ -843,8 +843,7 @@ namespace TALNENIX.Management
         {
             IntPtr intProcessID = new IntPtr();
             WinAPI.GetWindowThreadProcessId(hWnd, ref intProcessID);
-            int processID = intProcessID.ToInt32();
-            return processID;
+            return intProcessID.ToInt32();
         }
 
         /// <summary>
