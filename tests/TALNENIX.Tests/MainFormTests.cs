@@ -117,8 +117,8 @@ namespace TALNENIX.Tests
             {
                 if (!(form is MainForm) || Field<object>(form, "dockPanel") == null)
                     return;
-                menu = Field<ContextMenuStrip>(form, "BackupCache").Items.Cast<ToolStripItem>().ToArray();
-                pages = Field<ListView>(form, "StatusLabel").Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+                menu = Field<ContextMenuStrip>(form, "TrayMenu").Items.Cast<ToolStripItem>().ToArray();
+                pages = Field<ListView>(form, "PageListView").Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
                 page = Field<Panel>(form, "ContentPanel").Controls.Cast<Control>().Single(control => control.Visible);
                 form.Dispose();
             }, arg == "" ? new string[0] : new[] { arg });
@@ -158,10 +158,10 @@ namespace TALNENIX.Tests
                     {
                         wndProc.Invoke(messageHandler, new object[] { Message.Create(messageHandler.Handle, 0x312, (IntPtr)id, IntPtr.Zero) });
                         if (id == 1017)
-                            hotkeysActive.Add(Field<ToolStripMenuItem>(form, "MenuEntryTwo").Checked);
+                            hotkeysActive.Add(Field<ToolStripMenuItem>(form, "HotkeysActiveMenuItem").Checked);
                     }
                     windowShown = form.Visible;
-                    menuShown = Field<ContextMenuStrip>(form, "BackupCache").Visible;
+                    menuShown = Field<ContextMenuStrip>(form, "TrayMenu").Visible;
                     form.Dispose();
                 });
             });
@@ -193,7 +193,7 @@ namespace TALNENIX.Tests
                 if (!(form is MainForm) || Field<object>(form, "dockPanel") == null || clicked)
                     return;
                 clicked = true;
-                ToolStripItem entry = ((ToolStripMenuItem)Field<ContextMenuStrip>(form, "BackupCache").Items[0]).DropDownItems[2];
+                ToolStripItem entry = ((ToolStripMenuItem)Field<ContextMenuStrip>(form, "TrayMenu").Items[0]).DropDownItems[2];
                 form.BeginInvoke((Action)delegate
                 {
                     try
@@ -252,7 +252,7 @@ namespace TALNENIX.Tests
                     return;
                 locked = File.Exists(lockFile);
                 title = form.Text;
-                pages = Field<ListView>(form, "StatusLabel").Items.Count;
+                pages = Field<ListView>(form, "PageListView").Items.Count;
                 form.Dispose();
             }, "/shared");
 
@@ -273,7 +273,7 @@ namespace TALNENIX.Tests
             {
                 if (!(form is MainForm) || Field<object>(form, "dockPanel") == null)
                     return;
-                ListView pages = Field<ListView>(form, "StatusLabel");
+                ListView pages = Field<ListView>(form, "PageListView");
                 grey = pages.Items.Cast<ListViewItem>().Where(item => item.ForeColor == System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.ControlDark)).Select(item => item.Text).ToArray();
                 pages.Items[5].Selected = true;
                 page = Field<object>(form, "dockPanel");
@@ -381,7 +381,7 @@ namespace TALNENIX.Tests
                 {
                     if (!(form is MainForm) || Field<object>(form, "dockPanel") == null)
                         return;
-                    submenu = ((ToolStripMenuItem)Field<ContextMenuStrip>(form, "BackupCache").Items[0]).DropDownItems.Cast<ToolStripItem>().ToArray();
+                    submenu = ((ToolStripMenuItem)Field<ContextMenuStrip>(form, "TrayMenu").Items[0]).DropDownItems.Cast<ToolStripItem>().ToArray();
                     form.Dispose();
                 });
             }

@@ -181,7 +181,7 @@ namespace TALNENIX.Tests
             SettingsManager.Instance.Config.ConfigurationSettingList[0].Name = "Local entry";
             string[] menu = null;
 
-            Start("OnSelectDropboxFolder", folder, form => menu = ((ContextMenuStrip)Field(form, "BackupCache")).Items.Cast<ToolStripItem>().Select(item => item.Text).ToArray());
+            Start("OnSelectDropboxFolder", folder, form => menu = ((ContextMenuStrip)Field(form, "TrayMenu")).Items.Cast<ToolStripItem>().Select(item => item.Text).ToArray());
 
             Assert.Equal(new[] { "Dropbox entry", "" }, menu.Take(2));
             Assert.True(File.Exists(SettingsManager.Instance.DbxFileName + ".bak"));

@@ -119,12 +119,12 @@ namespace ClientLauncher
 		{
 			try
 			{
-				((ToolStrip)BackupCache).Items.Insert(ItemCount, node);
+				((ToolStrip)TrayMenu).Items.Insert(ItemCount, node);
 			}
 			catch (Exception)
 			{
-				var del = new Action(() => { ((ToolStrip)BackupCache).Items.Insert(ItemCount, node); });
-				((Control)BackupCache).Invoke(del);
+				var del = new Action(() => { ((ToolStrip)TrayMenu).Items.Insert(ItemCount, node); });
+				((Control)TrayMenu).Invoke(del);
 			}
 		}
 

@@ -52,14 +52,14 @@ namespace ClientLauncher
 
         private void OnMenuMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            IsInitialized = e.Button == System.Windows.Forms.MouseButtons.Right;
-            if (IsInitialized && Type.GetType("Mono.Runtime") != null) // Mono's menus raise no Click for the right button
+            IsRightClick = e.Button == System.Windows.Forms.MouseButtons.Right;
+            if (IsRightClick && Type.GetType("Mono.Runtime") != null) // Mono's menus raise no Click for the right button
                 ((System.Windows.Forms.ToolStripItem)sender).PerformClick();
         }
 
         private void OnTarget1Clicked(object sender, EventArgs e)
         {
-            if (IsInitialized)
+            if (IsRightClick)
                 AddConfigurationMenuItem(sender);
             else
                 ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.ClassicClient);
@@ -67,7 +67,7 @@ namespace ClientLauncher
 
         private void OnTarget2Clicked(object sender, EventArgs e)
         {
-            if (!IsInitialized)
+            if (!IsRightClick)
                 ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.MarketingClient);
             else
                 AddConfigurationMenuItem(sender);
@@ -75,7 +75,7 @@ namespace ClientLauncher
 
         private void OnTarget4Clicked(object sender, EventArgs e)
         {
-            if (IsInitialized)
+            if (IsRightClick)
                 AddConfigurationMenuItem(sender);
             else
                 ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.DataGateway);
@@ -153,7 +153,7 @@ namespace ClientLauncher
             }
             catch (Exception)
             {
-                BackupCache.Invoke(new Action(() => childOf.DropDownItems.Add(node)));
+                TrayMenu.Invoke(new Action(() => childOf.DropDownItems.Add(node)));
             }
         }
 
@@ -170,10 +170,10 @@ namespace ClientLauncher
             ApplyHotkeySettings(true);
 
             // Event Handler
-            MenuEntryFortyFour.Click += OnDonateClick;
+            TrayDonateMenuItem.Click += OnDonateClick;
 
             RebuildMenu(true);
-            StartWorker(MenuEntrySixteen);
+            StartWorker(AutoCheckUpdatesWorker);
             UpdateHookState();
         }
 
@@ -186,7 +186,7 @@ namespace ClientLauncher
         // Properties
         public bool Tracking
         {
-            get => MenuEntryTwo.Checked;
+            get => HotkeysActiveMenuItem.Checked;
             set
             {
                 ApplyHotkeySettings(value);

@@ -11,7 +11,7 @@ namespace ClientLauncher
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
-            SavedLayout = new Container();
+            components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
             ListViewGroup listViewGroup1 = new ListViewGroup(ResourceStrings.StringTable.GetString(7968), HorizontalAlignment.Left);
             ListViewGroup listViewGroup2 = new ListViewGroup(ResourceStrings.StringTable.GetString(7986), HorizontalAlignment.Left);
@@ -25,115 +25,115 @@ namespace ClientLauncher
             ListViewItem listViewItem6 = new ListViewItem(ResourceStrings.StringTable.GetString(8246), 4);
             ListViewItem listViewItem7 = new ListViewItem(ResourceStrings.StringTable.GetString(8276), 5);
             ListViewItem listViewItem8 = new ListViewItem(ResourceStrings.StringTable.GetString(8298), 6);
-            notifyIcon = new NotifyIcon(SavedLayout);
-            BackupCache = new ContextMenuStrip(SavedLayout);
-            TitleLabel = new ToolStripMenuItem();
+            notifyIcon = new NotifyIcon(components);
+            TrayMenu = new ContextMenuStrip(components);
+            TrayActivateMenuItem = new ToolStripMenuItem();
             ProFeatureEntrySix = new ToolStripMenuItem();
             ProFeatureEntryOne = new ToolStripMenuItem();
-            MenuEntryFiftyEight = new ToolStripMenuItem();
-            MenuEntryOne = new ToolStripSeparator();
-            MenuEntryTwo = new ToolStripMenuItem();
-            MenuEntryTwentyOne = new ToolStripMenuItem();
-            MenuEntryThirtyOne = new ToolStripMenuItem();
-            MenuEntryThirtyTwo = new ToolStripMenuItem();
-            MenuEntryThirtyThree = new ToolStripMenuItem();
-            MenuEntryFortyTwo = new ToolStripMenuItem();
-            MenuEntryThirtyFive = new ToolStripSeparator();
-            MenuEntryThirtyNine = new ToolStripMenuItem();
-            MenuEntryForty = new ToolStripMenuItem();
-            MenuEntryFortyOne = new ToolStripSeparator();
-            MenuEntryThirtyFour = new ToolStripMenuItem();
+            TrayStartConfigurationMenuItem = new ToolStripMenuItem();
+            TrayHotkeysSeparator = new ToolStripSeparator();
+            HotkeysActiveMenuItem = new ToolStripMenuItem();
+            TrayAboutMenuItem = new ToolStripMenuItem();
+            TrayFileToolsMenuItem = new ToolStripMenuItem();
+            TrayFileViewerMenuItem = new ToolStripMenuItem();
+            TrayCompareFilesMenuItem = new ToolStripMenuItem();
+            TrayCompareDirectoriesMenuItem = new ToolStripMenuItem();
+            TraySplitFileSeparator = new ToolStripSeparator();
+            TraySplitFileMenuItem = new ToolStripMenuItem();
+            TrayJoinFilesMenuItem = new ToolStripMenuItem();
+            TrayTouchFilesSeparator = new ToolStripSeparator();
+            TrayTouchFilesMenuItem = new ToolStripMenuItem();
             ProFeatureEntryTwo = new ToolStripSeparator();
             ProFeatureEntryThree = new ToolStripMenuItem();
             ContextMenuSeparator = new ToolStripSeparator();
-            MenuEntryTwentyThree = new ToolStripMenuItem();
-            MenuEntryTwentyFour = new ToolStripMenuItem();
-            MenuEntryTwentyFive = new ToolStripMenuItem();
-            MenuEntryFortyThree = new ToolStripMenuItem();
-            MenuEntryTwentySix = new ToolStripMenuItem();
-            MenuEntryFortyFour = new ToolStripMenuItem();
-            MenuEntryThree = new ToolStripSeparator();
-            ThemeState = new ToolStripMenuItem();
-            StatusLabel = new ListView();
-            DefaultLayout = new ColumnHeader();
-            MenuEntryEleven = new ImageList(SavedLayout);
+            TraySocialMenuItem = new ToolStripMenuItem();
+            TrayWebSiteMenuItem = new ToolStripMenuItem();
+            TrayFacebookMenuItem = new ToolStripMenuItem();
+            TrayLinkedInMenuItem = new ToolStripMenuItem();
+            TrayContactMenuItem = new ToolStripMenuItem();
+            TrayDonateMenuItem = new ToolStripMenuItem();
+            TrayExitSeparator = new ToolStripSeparator();
+            TrayExitMenuItem = new ToolStripMenuItem();
+            PageListView = new ListView();
+            PageColumnHeader = new ColumnHeader();
+            PageImageList = new ImageList(components);
             ContentPanel = new Panel();
-            MenuEntryFour = new MenuStrip();
-            MenuEntryFive = new ToolStripMenuItem();
-            MenuEntryThirteen = new ToolStripMenuItem();
-            MenuEntryFourteen = new ToolStripMenuItem();
-            MenuEntrySeventeen = new ToolStripSeparator();
+            MainMenuBar = new MenuStrip();
+            FileMenuItem = new ToolStripMenuItem();
+            SaveSettingsToMenuItem = new ToolStripMenuItem();
+            LoadSettingsFromMenuItem = new ToolStripMenuItem();
+            ImportSettingsSeparator = new ToolStripSeparator();
             ImportSettingsMenuItem = new ToolStripMenuItem();
-            MenuEntryFifteen = new ToolStripSeparator();
-            MenuEntrySix = new ToolStripMenuItem();
-            MenuEntrySeven = new ToolStripMenuItem();
-            MenuEntryFortySeven = new ToolStripMenuItem();
-            MenuEntryFortyEight = new ToolStripMenuItem();
-            MenuEntryFortyNine = new ToolStripMenuItem();
-            MenuEntryFifty = new ToolStripMenuItem();
-            MenuEntryFiftyOne = new ToolStripSeparator();
-            MenuEntryFiftyTwo = new ToolStripMenuItem();
-            MenuEntryFiftyThree = new ToolStripMenuItem();
-            MenuEntryFiftyFour = new ToolStripSeparator();
-            MenuEntryFiftyFive = new ToolStripMenuItem();
+            CloseSeparator = new ToolStripSeparator();
+            CloseMenuItem = new ToolStripMenuItem();
+            ExitMenuItem = new ToolStripMenuItem();
+            ToolsMenuItem = new ToolStripMenuItem();
+            FileViewerMenuItem = new ToolStripMenuItem();
+            CompareFilesMenuItem = new ToolStripMenuItem();
+            CompareDirectoriesMenuItem = new ToolStripMenuItem();
+            SplitFileSeparator = new ToolStripSeparator();
+            SplitFileMenuItem = new ToolStripMenuItem();
+            JoinFilesMenuItem = new ToolStripMenuItem();
+            TouchFilesSeparator = new ToolStripSeparator();
+            TouchFilesMenuItem = new ToolStripMenuItem();
             ProFeatureEntryFour = new ToolStripSeparator();
             ProFeatureEntryFive = new ToolStripMenuItem();
-            MenuEntryEight = new ToolStripMenuItem();
-            MenuEntryNineteen = new ToolStripMenuItem();
-            MenuEntryNine = new ToolStripMenuItem();
-            MenuEntryTwenty = new ToolStripSeparator();
-            MenuEntryTwentySeven = new ToolStripMenuItem();
-            MenuEntryTwentyEight = new ToolStripMenuItem();
-            MenuEntryFortySix = new ToolStripMenuItem();
-            MenuEntryTwentyNine = new ToolStripMenuItem();
-            MenuEntryThirty = new ToolStripSeparator();
+            HelpMenuItem = new ToolStripMenuItem();
+            AboutMenuItem = new ToolStripMenuItem();
+            CheckUpdatesMenuItem = new ToolStripMenuItem();
+            HelpLinksSeparator = new ToolStripSeparator();
+            WebSiteMenuItem = new ToolStripMenuItem();
+            FacebookMenuItem = new ToolStripMenuItem();
+            LinkedInMenuItem = new ToolStripMenuItem();
+            ContactMenuItem = new ToolStripMenuItem();
+            HelpLicenseSeparator = new ToolStripSeparator();
             LicenseTextLabel = new ToolStripMenuItem();
             ProFeatureEntrySeven = new ToolStripMenuItem();
-            MenuEntryTen = new ToolStripMenuItem();
-            SharedModeToggle = new Timer(SavedLayout);
-            MenuEntryTwelve = new Timer(SavedLayout);
-            MenuEntrySixteen = new BackgroundWorker();
-            MenuEntryTwentyTwo = new Timer(SavedLayout);
-            MenuEntryFiftySix = new System.IO.FileSystemWatcher();
-            SuspendControlLayout(BackupCache);
-            SuspendControlLayout(MenuEntryFour);
-            BeginComponentInit(MenuEntryFiftySix);
+            DonateMenuItem = new ToolStripMenuItem();
+            SharedConfigSyncTimer = new Timer(components);
+            CodeSmartTimer = new Timer(components);
+            AutoCheckUpdatesWorker = new BackgroundWorker();
+            TemplateActivatorTimer = new Timer(components);
+            FileWatcher = new System.IO.FileSystemWatcher();
+            SuspendControlLayout(TrayMenu);
+            SuspendControlLayout(MainMenuBar);
+            BeginComponentInit(FileWatcher);
             SuspendControlLayoutScope(this);
 
             // notifyIcon
-            SetTrayContextMenu(notifyIcon, BackupCache);
+            SetTrayContextMenu(notifyIcon, TrayMenu);
             notifyIcon.Icon = (Icon)GetResourceObject(resources, ResourceStrings.StringTable.GetString(8318));
             notifyIcon.Text = ResourceStrings.StringTable.GetString(8354);
             AddTrayDoubleClickHandler(notifyIcon, new EventHandler(OnApplyClicked));
             AddTrayMouseClickHandler(notifyIcon, new MouseEventHandler(OnNotifyIconMouseDown));
 
-            // BackupCache
-            AddToolStripItems(BackupCache.Items, new ToolStripItem[] {
-                    TitleLabel,
+            // TrayMenu
+            AddToolStripItems(TrayMenu.Items, new ToolStripItem[] {
+                    TrayActivateMenuItem,
                     ProFeatureEntrySix,
                     ProFeatureEntryOne,
-                    MenuEntryFiftyEight,
-                    MenuEntryOne,
-                    MenuEntryTwo,
-                    MenuEntryTwentyOne,
-                    MenuEntryThirtyOne,
+                    TrayStartConfigurationMenuItem,
+                    TrayHotkeysSeparator,
+                    HotkeysActiveMenuItem,
+                    TrayAboutMenuItem,
+                    TrayFileToolsMenuItem,
                     ContextMenuSeparator,
-                    MenuEntryTwentyThree,
-                    MenuEntryFortyFour,
-                    MenuEntryThree,
-                    ThemeState});
-            SetControlName2(BackupCache, ResourceStrings.StringTable.GetString(8392));
-            SetControlSize(BackupCache, new Size(207, 242));
-            BackupCache.Text = ResourceStrings.StringTable.GetString(8354);
-            AddControlDoubleClickHandler(BackupCache, new EventHandler(OnApplyClicked));
+                    TraySocialMenuItem,
+                    TrayDonateMenuItem,
+                    TrayExitSeparator,
+                    TrayExitMenuItem});
+            SetControlName2(TrayMenu, ResourceStrings.StringTable.GetString(8392));
+            SetControlSize(TrayMenu, new Size(207, 242));
+            TrayMenu.Text = ResourceStrings.StringTable.GetString(8354);
+            AddControlDoubleClickHandler(TrayMenu, new EventHandler(OnApplyClicked));
 
-            // TitleLabel
-            SetToolStripItemImage(TitleLabel, Resources.ActivateIcon());
-            SetImageTransparentColor(TitleLabel, GetTransparentColor());
-            SetToolStripItemName(TitleLabel, ResourceStrings.StringTable.GetString(8418));
-            SetToolStripItemSize(TitleLabel, new Size(206, 22));
-            SetToolStripItemText(TitleLabel, ResourceStrings.StringTable.GetString(8354));
-            AddClickHandler(TitleLabel, new EventHandler(OnActivateTalnenix));
+            // TrayActivateMenuItem
+            SetToolStripItemImage(TrayActivateMenuItem, Resources.ActivateIcon());
+            SetImageTransparentColor(TrayActivateMenuItem, GetTransparentColor());
+            SetToolStripItemName(TrayActivateMenuItem, ResourceStrings.StringTable.GetString(8418));
+            SetToolStripItemSize(TrayActivateMenuItem, new Size(206, 22));
+            SetToolStripItemText(TrayActivateMenuItem, ResourceStrings.StringTable.GetString(8354));
+            AddClickHandler(TrayActivateMenuItem, new EventHandler(OnActivateTalnenix));
 
             // ProFeatureEntrySix
             SetToolStripItemImage(ProFeatureEntrySix, Resources.ActivateIcon());
@@ -150,98 +150,98 @@ namespace ClientLauncher
             SetToolStripItemVisible(ProFeatureEntryOne, false);
             AddClickHandler(ProFeatureEntryOne, new EventHandler(OnOpenDbManagerClick));
 
-            // MenuEntryFiftyEight
-            SetToolStripItemImage(MenuEntryFiftyEight, Resources.MenuEntryFiftyEightIcon());
-            SetToolStripItemName(MenuEntryFiftyEight, ResourceStrings.StringTable.GetString(8550));
-            SetToolStripItemSize(MenuEntryFiftyEight, new Size(206, 22));
-            SetToolStripItemText(MenuEntryFiftyEight, ResourceStrings.StringTable.GetString(8606));
-            AddClickHandler(MenuEntryFiftyEight, new EventHandler(ForwardClick));
+            // TrayStartConfigurationMenuItem
+            SetToolStripItemImage(TrayStartConfigurationMenuItem, Resources.StartConfigurationIcon());
+            SetToolStripItemName(TrayStartConfigurationMenuItem, ResourceStrings.StringTable.GetString(8550));
+            SetToolStripItemSize(TrayStartConfigurationMenuItem, new Size(206, 22));
+            SetToolStripItemText(TrayStartConfigurationMenuItem, ResourceStrings.StringTable.GetString(8606));
+            AddClickHandler(TrayStartConfigurationMenuItem, new EventHandler(ForwardClick));
 
-            // MenuEntryOne
-            SetToolStripItemName(MenuEntryOne, ResourceStrings.StringTable.GetString(8652));
-            SetToolStripItemSize(MenuEntryOne, new Size(203, 6));
+            // TrayHotkeysSeparator
+            SetToolStripItemName(TrayHotkeysSeparator, ResourceStrings.StringTable.GetString(8652));
+            SetToolStripItemSize(TrayHotkeysSeparator, new Size(203, 6));
 
-            // MenuEntryTwo
-            SetToolStripItemImage(MenuEntryTwo, Resources.hotkey);
-            SetImageTransparentColor(MenuEntryTwo, GetTransparentColor());
-            SetToolStripItemName(MenuEntryTwo, ResourceStrings.StringTable.GetString(8694));
-            SetToolStripItemSize(MenuEntryTwo, new Size(206, 22));
-            SetToolStripItemText(MenuEntryTwo, ResourceStrings.StringTable.GetString(8726));
-            AddClickHandler(MenuEntryTwo, new EventHandler(OnToggleHotkeys));
+            // HotkeysActiveMenuItem
+            SetToolStripItemImage(HotkeysActiveMenuItem, Resources.hotkey);
+            SetImageTransparentColor(HotkeysActiveMenuItem, GetTransparentColor());
+            SetToolStripItemName(HotkeysActiveMenuItem, ResourceStrings.StringTable.GetString(8694));
+            SetToolStripItemSize(HotkeysActiveMenuItem, new Size(206, 22));
+            SetToolStripItemText(HotkeysActiveMenuItem, ResourceStrings.StringTable.GetString(8726));
+            AddClickHandler(HotkeysActiveMenuItem, new EventHandler(OnToggleHotkeys));
 
-            // MenuEntryTwentyOne
-            SetToolStripItemImage(MenuEntryTwentyOne, Resources.MenuEntryNineteenIcon());
-            SetToolStripItemName(MenuEntryTwentyOne, ResourceStrings.StringTable.GetString(8758));
-            SetToolStripItemSize(MenuEntryTwentyOne, new Size(206, 22));
-            SetToolStripItemText(MenuEntryTwentyOne, ResourceStrings.StringTable.GetString(8790));
-            AddClickHandler(MenuEntryTwentyOne, new EventHandler(OnMenuEntryNineteenClick));
+            // TrayAboutMenuItem
+            SetToolStripItemImage(TrayAboutMenuItem, Resources.AboutIcon());
+            SetToolStripItemName(TrayAboutMenuItem, ResourceStrings.StringTable.GetString(8758));
+            SetToolStripItemSize(TrayAboutMenuItem, new Size(206, 22));
+            SetToolStripItemText(TrayAboutMenuItem, ResourceStrings.StringTable.GetString(8790));
+            AddClickHandler(TrayAboutMenuItem, new EventHandler(OnMenuEntryNineteenClick));
 
-            // MenuEntryThirtyOne
-            AddToolStripItems(GetDropDownItems(MenuEntryThirtyOne), new ToolStripItem[] {
-                    MenuEntryThirtyTwo,
-                    MenuEntryThirtyThree,
-                    MenuEntryFortyTwo,
-                    MenuEntryThirtyFive,
-                    MenuEntryThirtyNine,
-                    MenuEntryForty,
-                    MenuEntryFortyOne,
-                    MenuEntryThirtyFour,
+            // TrayFileToolsMenuItem
+            AddToolStripItems(GetDropDownItems(TrayFileToolsMenuItem), new ToolStripItem[] {
+                    TrayFileViewerMenuItem,
+                    TrayCompareFilesMenuItem,
+                    TrayCompareDirectoriesMenuItem,
+                    TraySplitFileSeparator,
+                    TraySplitFileMenuItem,
+                    TrayJoinFilesMenuItem,
+                    TrayTouchFilesSeparator,
+                    TrayTouchFilesMenuItem,
                     ProFeatureEntryTwo,
                     ProFeatureEntryThree});
-            SetToolStripItemImage(MenuEntryThirtyOne, Resources.MenuEntryThirtyOneIcon());
-            SetToolStripItemName(MenuEntryThirtyOne, ResourceStrings.StringTable.GetString(8830));
-            SetToolStripItemSize(MenuEntryThirtyOne, new Size(206, 22));
-            SetToolStripItemText(MenuEntryThirtyOne, ResourceStrings.StringTable.GetString(8858));
+            SetToolStripItemImage(TrayFileToolsMenuItem, Resources.FileToolsIcon());
+            SetToolStripItemName(TrayFileToolsMenuItem, ResourceStrings.StringTable.GetString(8830));
+            SetToolStripItemSize(TrayFileToolsMenuItem, new Size(206, 22));
+            SetToolStripItemText(TrayFileToolsMenuItem, ResourceStrings.StringTable.GetString(8858));
 
-            // MenuEntryThirtyTwo
-            SetToolStripItemImage(MenuEntryThirtyTwo, Resources.FileViewerIcon());
-            SetToolStripItemName(MenuEntryThirtyTwo, ResourceStrings.StringTable.GetString(8870));
-            SetToolStripItemSize(MenuEntryThirtyTwo, new Size(183, 22));
-            SetToolStripItemText(MenuEntryThirtyTwo, ResourceStrings.StringTable.GetString(8898));
-            AddClickHandler(MenuEntryThirtyTwo, new EventHandler(OnFileViewerClick));
+            // TrayFileViewerMenuItem
+            SetToolStripItemImage(TrayFileViewerMenuItem, Resources.FileViewerIcon());
+            SetToolStripItemName(TrayFileViewerMenuItem, ResourceStrings.StringTable.GetString(8870));
+            SetToolStripItemSize(TrayFileViewerMenuItem, new Size(183, 22));
+            SetToolStripItemText(TrayFileViewerMenuItem, ResourceStrings.StringTable.GetString(8898));
+            AddClickHandler(TrayFileViewerMenuItem, new EventHandler(OnFileViewerClick));
 
-            // MenuEntryThirtyThree
-            SetToolStripItemImage(MenuEntryThirtyThree, Resources.compare);
-            SetToolStripItemName(MenuEntryThirtyThree, ResourceStrings.StringTable.GetString(8916));
-            SetToolStripItemSize(MenuEntryThirtyThree, new Size(183, 22));
-            SetToolStripItemText(MenuEntryThirtyThree, ResourceStrings.StringTable.GetString(8950));
-            AddClickHandler(MenuEntryThirtyThree, new EventHandler(OnCompareClick));
+            // TrayCompareFilesMenuItem
+            SetToolStripItemImage(TrayCompareFilesMenuItem, Resources.compare);
+            SetToolStripItemName(TrayCompareFilesMenuItem, ResourceStrings.StringTable.GetString(8916));
+            SetToolStripItemSize(TrayCompareFilesMenuItem, new Size(183, 22));
+            SetToolStripItemText(TrayCompareFilesMenuItem, ResourceStrings.StringTable.GetString(8950));
+            AddClickHandler(TrayCompareFilesMenuItem, new EventHandler(OnCompareClick));
 
-            // MenuEntryFortyTwo
-            SetToolStripItemImage(MenuEntryFortyTwo, Resources.DirectoryCompareIcon());
-            SetToolStripItemName(MenuEntryFortyTwo, ResourceStrings.StringTable.GetString(8992));
-            SetToolStripItemSize(MenuEntryFortyTwo, new Size(183, 22));
-            SetToolStripItemText(MenuEntryFortyTwo, ResourceStrings.StringTable.GetString(9032));
-            AddClickHandler(MenuEntryFortyTwo, new EventHandler(OnDirectoryCompareClick));
+            // TrayCompareDirectoriesMenuItem
+            SetToolStripItemImage(TrayCompareDirectoriesMenuItem, Resources.DirectoryCompareIcon());
+            SetToolStripItemName(TrayCompareDirectoriesMenuItem, ResourceStrings.StringTable.GetString(8992));
+            SetToolStripItemSize(TrayCompareDirectoriesMenuItem, new Size(183, 22));
+            SetToolStripItemText(TrayCompareDirectoriesMenuItem, ResourceStrings.StringTable.GetString(9032));
+            AddClickHandler(TrayCompareDirectoriesMenuItem, new EventHandler(OnDirectoryCompareClick));
 
-            // MenuEntryThirtyFive
-            SetToolStripItemName(MenuEntryThirtyFive, ResourceStrings.StringTable.GetString(9076));
-            SetToolStripItemSize(MenuEntryThirtyFive, new Size(180, 6));
+            // TraySplitFileSeparator
+            SetToolStripItemName(TraySplitFileSeparator, ResourceStrings.StringTable.GetString(9076));
+            SetToolStripItemSize(TraySplitFileSeparator, new Size(180, 6));
 
-            // MenuEntryThirtyNine
-            SetToolStripItemImage(MenuEntryThirtyNine, Resources.SplitFileIcon());
-            SetToolStripItemName(MenuEntryThirtyNine, ResourceStrings.StringTable.GetString(9118));
-            SetToolStripItemSize(MenuEntryThirtyNine, new Size(183, 22));
-            SetToolStripItemText(MenuEntryThirtyNine, ResourceStrings.StringTable.GetString(9148));
-            AddClickHandler(MenuEntryThirtyNine, new EventHandler(OnSplitFileClick));
+            // TraySplitFileMenuItem
+            SetToolStripItemImage(TraySplitFileMenuItem, Resources.SplitFileIcon());
+            SetToolStripItemName(TraySplitFileMenuItem, ResourceStrings.StringTable.GetString(9118));
+            SetToolStripItemSize(TraySplitFileMenuItem, new Size(183, 22));
+            SetToolStripItemText(TraySplitFileMenuItem, ResourceStrings.StringTable.GetString(9148));
+            AddClickHandler(TraySplitFileMenuItem, new EventHandler(OnSplitFileClick));
 
-            // MenuEntryForty
-            SetToolStripItemImage(MenuEntryForty, Resources.JoinFilesIcon());
-            SetToolStripItemName(MenuEntryForty, ResourceStrings.StringTable.GetString(9188));
-            SetToolStripItemSize(MenuEntryForty, new Size(183, 22));
-            SetToolStripItemText(MenuEntryForty, ResourceStrings.StringTable.GetString(9216));
-            AddClickHandler(MenuEntryForty, new EventHandler(OnJoinFilesClick));
+            // TrayJoinFilesMenuItem
+            SetToolStripItemImage(TrayJoinFilesMenuItem, Resources.JoinFilesIcon());
+            SetToolStripItemName(TrayJoinFilesMenuItem, ResourceStrings.StringTable.GetString(9188));
+            SetToolStripItemSize(TrayJoinFilesMenuItem, new Size(183, 22));
+            SetToolStripItemText(TrayJoinFilesMenuItem, ResourceStrings.StringTable.GetString(9216));
+            AddClickHandler(TrayJoinFilesMenuItem, new EventHandler(OnJoinFilesClick));
 
-            // MenuEntryFortyOne
-            SetToolStripItemName(MenuEntryFortyOne, ResourceStrings.StringTable.GetString(9256));
-            SetToolStripItemSize(MenuEntryFortyOne, new Size(180, 6));
+            // TrayTouchFilesSeparator
+            SetToolStripItemName(TrayTouchFilesSeparator, ResourceStrings.StringTable.GetString(9256));
+            SetToolStripItemSize(TrayTouchFilesSeparator, new Size(180, 6));
 
-            // MenuEntryThirtyFour
-            SetToolStripItemImage(MenuEntryThirtyFour, Resources.FileTouchIcon());
-            SetToolStripItemName(MenuEntryThirtyFour, ResourceStrings.StringTable.GetString(9300));
-            SetToolStripItemSize(MenuEntryThirtyFour, new Size(183, 22));
-            SetToolStripItemText(MenuEntryThirtyFour, ResourceStrings.StringTable.GetString(9356));
-            AddClickHandler(MenuEntryThirtyFour, new EventHandler(OnFileTouchClick));
+            // TrayTouchFilesMenuItem
+            SetToolStripItemImage(TrayTouchFilesMenuItem, Resources.FileTouchIcon());
+            SetToolStripItemName(TrayTouchFilesMenuItem, ResourceStrings.StringTable.GetString(9300));
+            SetToolStripItemSize(TrayTouchFilesMenuItem, new Size(183, 22));
+            SetToolStripItemText(TrayTouchFilesMenuItem, ResourceStrings.StringTable.GetString(9356));
+            AddClickHandler(TrayTouchFilesMenuItem, new EventHandler(OnFileTouchClick));
 
             // ProFeatureEntryTwo
             SetToolStripItemName(ProFeatureEntryTwo, ResourceStrings.StringTable.GetString(9384));
@@ -260,70 +260,70 @@ namespace ClientLauncher
             SetToolStripItemName(ContextMenuSeparator, ResourceStrings.StringTable.GetString(9536));
             SetToolStripItemSize(ContextMenuSeparator, new Size(203, 6));
 
-            // MenuEntryTwentyThree
-            AddToolStripItems(GetDropDownItems(MenuEntryTwentyThree), new ToolStripItem[] {
-                    MenuEntryTwentyFour,
-                    MenuEntryTwentyFive,
-                    MenuEntryFortyThree,
-                    MenuEntryTwentySix});
-            SetToolStripItemImage(MenuEntryTwentyThree, Resources.SocialIcon());
-            SetToolStripItemName(MenuEntryTwentyThree, ResourceStrings.StringTable.GetString(9578));
-            SetToolStripItemSize(MenuEntryTwentyThree, new Size(206, 22));
-            SetToolStripItemText(MenuEntryTwentyThree, ResourceStrings.StringTable.GetString(9606));
+            // TraySocialMenuItem
+            AddToolStripItems(GetDropDownItems(TraySocialMenuItem), new ToolStripItem[] {
+                    TrayWebSiteMenuItem,
+                    TrayFacebookMenuItem,
+                    TrayLinkedInMenuItem,
+                    TrayContactMenuItem});
+            SetToolStripItemImage(TraySocialMenuItem, Resources.SocialIcon());
+            SetToolStripItemName(TraySocialMenuItem, ResourceStrings.StringTable.GetString(9578));
+            SetToolStripItemSize(TraySocialMenuItem, new Size(206, 22));
+            SetToolStripItemText(TraySocialMenuItem, ResourceStrings.StringTable.GetString(9606));
 
-            // MenuEntryTwentyFour
-            SetToolStripItemImage(MenuEntryTwentyFour, Resources.WebSiteIcon());
-            SetToolStripItemName(MenuEntryTwentyFour, ResourceStrings.StringTable.GetString(9618));
-            SetToolStripItemSize(MenuEntryTwentyFour, new Size(145, 22));
-            SetToolStripItemText(MenuEntryTwentyFour, ResourceStrings.StringTable.GetString(9654));
-            AddClickHandler(MenuEntryTwentyFour, new EventHandler(OnWebSiteClick));
+            // TrayWebSiteMenuItem
+            SetToolStripItemImage(TrayWebSiteMenuItem, Resources.WebSiteIcon());
+            SetToolStripItemName(TrayWebSiteMenuItem, ResourceStrings.StringTable.GetString(9618));
+            SetToolStripItemSize(TrayWebSiteMenuItem, new Size(145, 22));
+            SetToolStripItemText(TrayWebSiteMenuItem, ResourceStrings.StringTable.GetString(9654));
+            AddClickHandler(TrayWebSiteMenuItem, new EventHandler(OnWebSiteClick));
 
-            // MenuEntryTwentyFive
-            SetToolStripItemImage(MenuEntryTwentyFive, Resources.FacebookIcon());
-            SetToolStripItemName(MenuEntryTwentyFive, ResourceStrings.StringTable.GetString(9682));
-            SetToolStripItemSize(MenuEntryTwentyFive, new Size(145, 22));
-            SetToolStripItemText(MenuEntryTwentyFive, ResourceStrings.StringTable.GetString(9718));
-            AddClickHandler(MenuEntryTwentyFive, new EventHandler(OnFacebookClick));
+            // TrayFacebookMenuItem
+            SetToolStripItemImage(TrayFacebookMenuItem, Resources.FacebookIcon());
+            SetToolStripItemName(TrayFacebookMenuItem, ResourceStrings.StringTable.GetString(9682));
+            SetToolStripItemSize(TrayFacebookMenuItem, new Size(145, 22));
+            SetToolStripItemText(TrayFacebookMenuItem, ResourceStrings.StringTable.GetString(9718));
+            AddClickHandler(TrayFacebookMenuItem, new EventHandler(OnFacebookClick));
 
-            // MenuEntryFortyThree
-            SetToolStripItemImage(MenuEntryFortyThree, Resources.LinkedInIcon());
-            SetToolStripItemName(MenuEntryFortyThree, ResourceStrings.StringTable.GetString(9744));
-            SetToolStripItemSize(MenuEntryFortyThree, new Size(145, 22));
-            SetToolStripItemText(MenuEntryFortyThree, ResourceStrings.StringTable.GetString(9780));
-            AddClickHandler(MenuEntryFortyThree, new EventHandler(OnLinkedInClick));
+            // TrayLinkedInMenuItem
+            SetToolStripItemImage(TrayLinkedInMenuItem, Resources.LinkedInIcon());
+            SetToolStripItemName(TrayLinkedInMenuItem, ResourceStrings.StringTable.GetString(9744));
+            SetToolStripItemSize(TrayLinkedInMenuItem, new Size(145, 22));
+            SetToolStripItemText(TrayLinkedInMenuItem, ResourceStrings.StringTable.GetString(9780));
+            AddClickHandler(TrayLinkedInMenuItem, new EventHandler(OnLinkedInClick));
 
-            // MenuEntryTwentySix
-            SetToolStripItemImage(MenuEntryTwentySix, Resources.ContactIcon());
-            SetToolStripItemName(MenuEntryTwentySix, ResourceStrings.StringTable.GetString(9806));
-            SetToolStripItemSize(MenuEntryTwentySix, new Size(145, 22));
-            SetToolStripItemText(MenuEntryTwentySix, ResourceStrings.StringTable.GetString(9840));
-            AddClickHandler(MenuEntryTwentySix, new EventHandler(OnContactClick));
+            // TrayContactMenuItem
+            SetToolStripItemImage(TrayContactMenuItem, Resources.ContactIcon());
+            SetToolStripItemName(TrayContactMenuItem, ResourceStrings.StringTable.GetString(9806));
+            SetToolStripItemSize(TrayContactMenuItem, new Size(145, 22));
+            SetToolStripItemText(TrayContactMenuItem, ResourceStrings.StringTable.GetString(9840));
+            AddClickHandler(TrayContactMenuItem, new EventHandler(OnContactClick));
 
-            // MenuEntryFortyFour
-            SetToolStripItemImage(MenuEntryFortyFour, Resources.MenuEntryTenIcon());
-            SetImageTransparentColor(MenuEntryFortyFour, GetTransparentColor());
-            SetToolStripItemName(MenuEntryFortyFour, ResourceStrings.StringTable.GetString(9864));
-            SetToolStripItemSize(MenuEntryFortyFour, new Size(206, 22));
-            SetToolStripItemText(MenuEntryFortyFour, ResourceStrings.StringTable.GetString(9894));
+            // TrayDonateMenuItem
+            SetToolStripItemImage(TrayDonateMenuItem, Resources.DonateIcon());
+            SetImageTransparentColor(TrayDonateMenuItem, GetTransparentColor());
+            SetToolStripItemName(TrayDonateMenuItem, ResourceStrings.StringTable.GetString(9864));
+            SetToolStripItemSize(TrayDonateMenuItem, new Size(206, 22));
+            SetToolStripItemText(TrayDonateMenuItem, ResourceStrings.StringTable.GetString(9894));
 
-            // MenuEntryThree
-            SetToolStripItemName(MenuEntryThree, ResourceStrings.StringTable.GetString(9914));
-            SetToolStripItemSize(MenuEntryThree, new Size(203, 6));
+            // TrayExitSeparator
+            SetToolStripItemName(TrayExitSeparator, ResourceStrings.StringTable.GetString(9914));
+            SetToolStripItemSize(TrayExitSeparator, new Size(203, 6));
 
-            // ThemeState
-            SetToolStripItemImage(ThemeState, Resources.ThemeStateIcon());
-            SetImageTransparentColor(ThemeState, GetTransparentColor());
-            SetToolStripItemName(ThemeState, ResourceStrings.StringTable.GetString(9956));
-            SetToolStripItemSize(ThemeState, new Size(206, 22));
-            SetToolStripItemText(ThemeState, ResourceStrings.StringTable.GetString(9984));
-            AddClickHandler(ThemeState, new EventHandler(OnThemeStateClick));
+            // TrayExitMenuItem
+            SetToolStripItemImage(TrayExitMenuItem, Resources.ExitIcon());
+            SetImageTransparentColor(TrayExitMenuItem, GetTransparentColor());
+            SetToolStripItemName(TrayExitMenuItem, ResourceStrings.StringTable.GetString(9956));
+            SetToolStripItemSize(TrayExitMenuItem, new Size(206, 22));
+            SetToolStripItemText(TrayExitMenuItem, ResourceStrings.StringTable.GetString(9984));
+            AddClickHandler(TrayExitMenuItem, new EventHandler(OnThemeStateClick));
 
-            // StatusLabel
-            SetControlAnchor(StatusLabel, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left);
-            AddColumnHeaders(GetListViewColumns(StatusLabel), new ColumnHeader[] {
-                    DefaultLayout});
-            SetControlFont(StatusLabel, new Font(ResourceStrings.StringTable.GetString(9996), 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0));
-            SetFullRowSelect(StatusLabel, true);
+            // PageListView
+            SetControlAnchor(PageListView, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left);
+            AddColumnHeaders(GetListViewColumns(PageListView), new ColumnHeader[] {
+                    PageColumnHeader});
+            SetControlFont(PageListView, new Font(ResourceStrings.StringTable.GetString(9996), 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0));
+            SetFullRowSelect(PageListView, true);
             SetGroupHeader(listViewGroup1, ResourceStrings.StringTable.GetString(7968));
             SetGroupName(listViewGroup1, ResourceStrings.StringTable.GetString(7968));
             SetGroupHeader(listViewGroup2, ResourceStrings.StringTable.GetString(7986));
@@ -332,13 +332,13 @@ namespace ClientLauncher
             SetGroupName(listViewGroup3, ResourceStrings.StringTable.GetString(8016));
             SetGroupHeader(listViewGroup4, ResourceStrings.StringTable.GetString(8032));
             SetGroupName(listViewGroup4, ResourceStrings.StringTable.GetString(8032));
-            AddListViewGroups(GetListViewGroups(StatusLabel), new ListViewGroup[] {
+            AddListViewGroups(GetListViewGroups(PageListView), new ListViewGroup[] {
                     listViewGroup1,
                     listViewGroup2,
                     listViewGroup3,
                     listViewGroup4});
-            SetHeaderStyle(StatusLabel, ColumnHeaderStyle.None);
-            SetHideSelection(StatusLabel, false);
+            SetHeaderStyle(PageListView, ColumnHeaderStyle.None);
+            SetHideSelection(PageListView, false);
             SetItemGroup(listViewItem1, listViewGroup1);
             SetItemToolTipText(listViewItem1, ResourceStrings.StringTable.GetString(10040));
             SetItemGroup(listViewItem2, listViewGroup1);
@@ -355,7 +355,7 @@ namespace ClientLauncher
             SetItemToolTipText(listViewItem7, ResourceStrings.StringTable.GetString(10454));
             SetItemGroup(listViewItem8, listViewGroup3);
             SetItemToolTipText(listViewItem8, ResourceStrings.StringTable.GetString(10500));
-            AddListViewItems(StatusLabel.Items, new ListViewItem[] {
+            AddListViewItems(PageListView.Items, new ListViewItem[] {
                     listViewItem1,
                     listViewItem2,
                     listViewItem3,
@@ -364,32 +364,32 @@ namespace ClientLauncher
                     listViewItem6,
                     listViewItem7,
                     listViewItem8});
-            SetControlLocation(StatusLabel, new Point(12, 27));
-            SetMultiSelect(StatusLabel, false);
-            SetControlName2(StatusLabel, ResourceStrings.StringTable.GetString(10570));
-            SetShowItemToolTips(StatusLabel, true);
-            SetControlSize(StatusLabel, new Size(201, 495));
-            SetSmallImageList(StatusLabel, MenuEntryEleven);
-            SetControlTabIndex(StatusLabel, 1);
-            SetUseCompatibleStateImageBehavior(StatusLabel, false);
-            SetListViewView(StatusLabel, View.Details);
-            AddItemSelectionChangedHandler(StatusLabel, new ListViewItemSelectionChangedEventHandler(HandleItemSelectionChanged));
+            SetControlLocation(PageListView, new Point(12, 27));
+            SetMultiSelect(PageListView, false);
+            SetControlName2(PageListView, ResourceStrings.StringTable.GetString(10570));
+            SetShowItemToolTips(PageListView, true);
+            SetControlSize(PageListView, new Size(201, 495));
+            SetSmallImageList(PageListView, PageImageList);
+            SetControlTabIndex(PageListView, 1);
+            SetUseCompatibleStateImageBehavior(PageListView, false);
+            SetListViewView(PageListView, View.Details);
+            AddItemSelectionChangedHandler(PageListView, new ListViewItemSelectionChangedEventHandler(HandleItemSelectionChanged));
 
-            // DefaultLayout
-            SetColumnHeaderText(DefaultLayout, ResourceStrings.StringTable.GetString(10604));
-            SetColumnHeaderWidth(DefaultLayout, 194);
+            // PageColumnHeader
+            SetColumnHeaderText(PageColumnHeader, ResourceStrings.StringTable.GetString(10604));
+            SetColumnHeaderWidth(PageColumnHeader, 194);
 
-            // MenuEntryEleven
-            SetImageListStream(MenuEntryEleven, (ImageListStreamer)GetResourceObject(resources, ResourceStrings.StringTable.GetString(10616)));
-            SetImageListTransparentColor(MenuEntryEleven, GetTransparentColor());
-            SetImageKeyName(GetImageListImages(MenuEntryEleven), 0, ResourceStrings.StringTable.GetString(10668));
-            SetImageKeyName(GetImageListImages(MenuEntryEleven), 1, ResourceStrings.StringTable.GetString(10702));
-            SetImageKeyName(GetImageListImages(MenuEntryEleven), 2, ResourceStrings.StringTable.GetString(10730));
-            SetImageKeyName(GetImageListImages(MenuEntryEleven), 3, ResourceStrings.StringTable.GetString(10762));
-            SetImageKeyName(GetImageListImages(MenuEntryEleven), 4, ResourceStrings.StringTable.GetString(10800));
-            SetImageKeyName(GetImageListImages(MenuEntryEleven), 5, ResourceStrings.StringTable.GetString(10836));
-            SetImageKeyName(GetImageListImages(MenuEntryEleven), 6, ResourceStrings.StringTable.GetString(10866));
-            SetImageKeyName(GetImageListImages(MenuEntryEleven), 7, ResourceStrings.StringTable.GetString(10886));
+            // PageImageList
+            SetImageListStream(PageImageList, (ImageListStreamer)GetResourceObject(resources, ResourceStrings.StringTable.GetString(10616)));
+            SetImageListTransparentColor(PageImageList, GetTransparentColor());
+            SetImageKeyName(GetImageListImages(PageImageList), 0, ResourceStrings.StringTable.GetString(10668));
+            SetImageKeyName(GetImageListImages(PageImageList), 1, ResourceStrings.StringTable.GetString(10702));
+            SetImageKeyName(GetImageListImages(PageImageList), 2, ResourceStrings.StringTable.GetString(10730));
+            SetImageKeyName(GetImageListImages(PageImageList), 3, ResourceStrings.StringTable.GetString(10762));
+            SetImageKeyName(GetImageListImages(PageImageList), 4, ResourceStrings.StringTable.GetString(10800));
+            SetImageKeyName(GetImageListImages(PageImageList), 5, ResourceStrings.StringTable.GetString(10836));
+            SetImageKeyName(GetImageListImages(PageImageList), 6, ResourceStrings.StringTable.GetString(10866));
+            SetImageKeyName(GetImageListImages(PageImageList), 7, ResourceStrings.StringTable.GetString(10886));
 
             // ContentPanel
             SetControlAnchor(ContentPanel, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
@@ -398,47 +398,47 @@ namespace ClientLauncher
             SetControlSize(ContentPanel, new Size(520, 495));
             SetControlTabIndex(ContentPanel, 2);
 
-            // MenuEntryFour
-            AddToolStripItems(MenuEntryFour.Items, new ToolStripItem[] {
-                    MenuEntryFive,
-                    MenuEntryFortySeven,
-                    MenuEntryEight});
-            SetControlLocation(MenuEntryFour, new Point(0, 0));
-            SetControlName2(MenuEntryFour, ResourceStrings.StringTable.GetString(10942));
-            SetControlSize(MenuEntryFour, new Size(751, 24));
-            SetControlTabIndex(MenuEntryFour, 3);
-            MenuEntryFour.Text = ResourceStrings.StringTable.GetString(10960);
+            // MainMenuBar
+            AddToolStripItems(MainMenuBar.Items, new ToolStripItem[] {
+                    FileMenuItem,
+                    ToolsMenuItem,
+                    HelpMenuItem});
+            SetControlLocation(MainMenuBar, new Point(0, 0));
+            SetControlName2(MainMenuBar, ResourceStrings.StringTable.GetString(10942));
+            SetControlSize(MainMenuBar, new Size(751, 24));
+            SetControlTabIndex(MainMenuBar, 3);
+            MainMenuBar.Text = ResourceStrings.StringTable.GetString(10960);
 
-            // MenuEntryFive
-            AddToolStripItems(GetDropDownItems(MenuEntryFive), new ToolStripItem[] {
-                    MenuEntryThirteen,
-                    MenuEntryFourteen,
-                    MenuEntrySeventeen,
+            // FileMenuItem
+            AddToolStripItems(GetDropDownItems(FileMenuItem), new ToolStripItem[] {
+                    SaveSettingsToMenuItem,
+                    LoadSettingsFromMenuItem,
+                    ImportSettingsSeparator,
                     ImportSettingsMenuItem,
-                    MenuEntryFifteen,
-                    MenuEntrySix,
-                    MenuEntrySeven});
-            SetToolStripItemName(MenuEntryFive, ResourceStrings.StringTable.GetString(10984));
-            SetToolStripItemSize(MenuEntryFive, new Size(37, 20));
-            SetToolStripItemText(MenuEntryFive, ResourceStrings.StringTable.GetString(11030));
+                    CloseSeparator,
+                    CloseMenuItem,
+                    ExitMenuItem});
+            SetToolStripItemName(FileMenuItem, ResourceStrings.StringTable.GetString(10984));
+            SetToolStripItemSize(FileMenuItem, new Size(37, 20));
+            SetToolStripItemText(FileMenuItem, ResourceStrings.StringTable.GetString(11030));
 
-            // MenuEntryThirteen
-            SetToolStripItemImage(MenuEntryThirteen, Resources.DropboxLocationIcon());
-            SetToolStripItemName(MenuEntryThirteen, ResourceStrings.StringTable.GetString(11044));
-            SetToolStripItemSize(MenuEntryThirteen, new Size(222, 22));
-            SetToolStripItemText(MenuEntryThirteen, ResourceStrings.StringTable.GetString(11094));
-            AddClickHandler(MenuEntryThirteen, new EventHandler(OnChangeDropboxLocation));
+            // SaveSettingsToMenuItem
+            SetToolStripItemImage(SaveSettingsToMenuItem, Resources.DropboxLocationIcon());
+            SetToolStripItemName(SaveSettingsToMenuItem, ResourceStrings.StringTable.GetString(11044));
+            SetToolStripItemSize(SaveSettingsToMenuItem, new Size(222, 22));
+            SetToolStripItemText(SaveSettingsToMenuItem, ResourceStrings.StringTable.GetString(11094));
+            AddClickHandler(SaveSettingsToMenuItem, new EventHandler(OnChangeDropboxLocation));
 
-            // MenuEntryFourteen
-            SetToolStripItemImage(MenuEntryFourteen, Resources.DropboxFolderIcon());
-            SetToolStripItemName(MenuEntryFourteen, ResourceStrings.StringTable.GetString(11118));
-            SetToolStripItemSize(MenuEntryFourteen, new Size(222, 22));
-            SetToolStripItemText(MenuEntryFourteen, ResourceStrings.StringTable.GetString(11170));
-            AddClickHandler(MenuEntryFourteen, new EventHandler(OnSelectDropboxFolder));
+            // LoadSettingsFromMenuItem
+            SetToolStripItemImage(LoadSettingsFromMenuItem, Resources.DropboxFolderIcon());
+            SetToolStripItemName(LoadSettingsFromMenuItem, ResourceStrings.StringTable.GetString(11118));
+            SetToolStripItemSize(LoadSettingsFromMenuItem, new Size(222, 22));
+            SetToolStripItemText(LoadSettingsFromMenuItem, ResourceStrings.StringTable.GetString(11170));
+            AddClickHandler(LoadSettingsFromMenuItem, new EventHandler(OnSelectDropboxFolder));
 
-            // MenuEntrySeventeen
-            SetToolStripItemName(MenuEntrySeventeen, ResourceStrings.StringTable.GetString(11196));
-            SetToolStripItemSize(MenuEntrySeventeen, new Size(219, 6));
+            // ImportSettingsSeparator
+            SetToolStripItemName(ImportSettingsSeparator, ResourceStrings.StringTable.GetString(11196));
+            SetToolStripItemSize(ImportSettingsSeparator, new Size(219, 6));
 
             // ImportSettingsMenuItem
             SetToolStripItemImage(ImportSettingsMenuItem, Resources.ImportSettingsIcon());
@@ -448,91 +448,91 @@ namespace ClientLauncher
             SetToolStripItemToolTip(ImportSettingsMenuItem, ResourceStrings.StringTable.GetString(11346));
             AddClickHandler(ImportSettingsMenuItem, new EventHandler(OnImportSettingsClick));
 
-            // MenuEntryFifteen
-            SetToolStripItemName(MenuEntryFifteen, ResourceStrings.StringTable.GetString(11450));
-            SetToolStripItemSize(MenuEntryFifteen, new Size(219, 6));
+            // CloseSeparator
+            SetToolStripItemName(CloseSeparator, ResourceStrings.StringTable.GetString(11450));
+            SetToolStripItemSize(CloseSeparator, new Size(219, 6));
 
-            // MenuEntrySix
-            SetToolStripItemImage(MenuEntrySix, Resources.MenuEntrySixIcon());
-            SetImageTransparentColor(MenuEntrySix, GetTransparentColor());
-            SetToolStripItemName(MenuEntrySix, ResourceStrings.StringTable.GetString(11492));
-            SetToolStripItemSize(MenuEntrySix, new Size(222, 22));
-            SetToolStripItemText(MenuEntrySix, ResourceStrings.StringTable.GetString(11558));
-            AddClickHandler(MenuEntrySix, new EventHandler(OnFormLoaded));
+            // CloseMenuItem
+            SetToolStripItemImage(CloseMenuItem, Resources.CloseIcon());
+            SetImageTransparentColor(CloseMenuItem, GetTransparentColor());
+            SetToolStripItemName(CloseMenuItem, ResourceStrings.StringTable.GetString(11492));
+            SetToolStripItemSize(CloseMenuItem, new Size(222, 22));
+            SetToolStripItemText(CloseMenuItem, ResourceStrings.StringTable.GetString(11558));
+            AddClickHandler(CloseMenuItem, new EventHandler(OnFormLoaded));
 
-            // MenuEntrySeven
-            SetToolStripItemImage(MenuEntrySeven, Resources.ThemeStateIcon());
-            SetImageTransparentColor(MenuEntrySeven, GetTransparentColor());
-            SetToolStripItemName(MenuEntrySeven, ResourceStrings.StringTable.GetString(11596));
-            SetToolStripItemSize(MenuEntrySeven, new Size(222, 22));
-            SetToolStripItemText(MenuEntrySeven, ResourceStrings.StringTable.GetString(11642));
-            AddClickHandler(MenuEntrySeven, new EventHandler(OnThemeStateClick));
+            // ExitMenuItem
+            SetToolStripItemImage(ExitMenuItem, Resources.ExitIcon());
+            SetImageTransparentColor(ExitMenuItem, GetTransparentColor());
+            SetToolStripItemName(ExitMenuItem, ResourceStrings.StringTable.GetString(11596));
+            SetToolStripItemSize(ExitMenuItem, new Size(222, 22));
+            SetToolStripItemText(ExitMenuItem, ResourceStrings.StringTable.GetString(11642));
+            AddClickHandler(ExitMenuItem, new EventHandler(OnThemeStateClick));
 
-            // MenuEntryFortySeven
-            AddToolStripItems(GetDropDownItems(MenuEntryFortySeven), new ToolStripItem[] {
-                    MenuEntryFortyEight,
-                    MenuEntryFortyNine,
-                    MenuEntryFifty,
-                    MenuEntryFiftyOne,
-                    MenuEntryFiftyTwo,
-                    MenuEntryFiftyThree,
-                    MenuEntryFiftyFour,
-                    MenuEntryFiftyFive,
+            // ToolsMenuItem
+            AddToolStripItems(GetDropDownItems(ToolsMenuItem), new ToolStripItem[] {
+                    FileViewerMenuItem,
+                    CompareFilesMenuItem,
+                    CompareDirectoriesMenuItem,
+                    SplitFileSeparator,
+                    SplitFileMenuItem,
+                    JoinFilesMenuItem,
+                    TouchFilesSeparator,
+                    TouchFilesMenuItem,
                     ProFeatureEntryFour,
                     ProFeatureEntryFive});
-            SetToolStripItemName(MenuEntryFortySeven, ResourceStrings.StringTable.GetString(11656));
-            SetToolStripItemSize(MenuEntryFortySeven, new Size(46, 20));
-            SetToolStripItemText(MenuEntryFortySeven, ResourceStrings.StringTable.GetString(11674));
+            SetToolStripItemName(ToolsMenuItem, ResourceStrings.StringTable.GetString(11656));
+            SetToolStripItemSize(ToolsMenuItem, new Size(46, 20));
+            SetToolStripItemText(ToolsMenuItem, ResourceStrings.StringTable.GetString(11674));
 
-            // MenuEntryFortyEight
-            SetToolStripItemImage(MenuEntryFortyEight, Resources.FileViewerIcon());
-            SetToolStripItemName(MenuEntryFortyEight, ResourceStrings.StringTable.GetString(11690));
-            SetToolStripItemSize(MenuEntryFortyEight, new Size(183, 22));
-            SetToolStripItemText(MenuEntryFortyEight, ResourceStrings.StringTable.GetString(8898));
-            AddClickHandler(MenuEntryFortyEight, new EventHandler(OnFileViewerClick));
+            // FileViewerMenuItem
+            SetToolStripItemImage(FileViewerMenuItem, Resources.FileViewerIcon());
+            SetToolStripItemName(FileViewerMenuItem, ResourceStrings.StringTable.GetString(11690));
+            SetToolStripItemSize(FileViewerMenuItem, new Size(183, 22));
+            SetToolStripItemText(FileViewerMenuItem, ResourceStrings.StringTable.GetString(8898));
+            AddClickHandler(FileViewerMenuItem, new EventHandler(OnFileViewerClick));
 
-            // MenuEntryFortyNine
-            SetToolStripItemImage(MenuEntryFortyNine, Resources.compare);
-            SetToolStripItemName(MenuEntryFortyNine, ResourceStrings.StringTable.GetString(11706));
-            SetToolStripItemSize(MenuEntryFortyNine, new Size(183, 22));
-            SetToolStripItemText(MenuEntryFortyNine, ResourceStrings.StringTable.GetString(8950));
-            AddClickHandler(MenuEntryFortyNine, new EventHandler(OnCompareClick));
+            // CompareFilesMenuItem
+            SetToolStripItemImage(CompareFilesMenuItem, Resources.compare);
+            SetToolStripItemName(CompareFilesMenuItem, ResourceStrings.StringTable.GetString(11706));
+            SetToolStripItemSize(CompareFilesMenuItem, new Size(183, 22));
+            SetToolStripItemText(CompareFilesMenuItem, ResourceStrings.StringTable.GetString(8950));
+            AddClickHandler(CompareFilesMenuItem, new EventHandler(OnCompareClick));
 
-            // MenuEntryFifty
-            SetToolStripItemImage(MenuEntryFifty, Resources.DirectoryCompareIcon());
-            SetToolStripItemName(MenuEntryFifty, ResourceStrings.StringTable.GetString(11734));
-            SetToolStripItemSize(MenuEntryFifty, new Size(183, 22));
-            SetToolStripItemText(MenuEntryFifty, ResourceStrings.StringTable.GetString(9032));
-            AddClickHandler(MenuEntryFifty, new EventHandler(OnDirectoryCompareClick));
+            // CompareDirectoriesMenuItem
+            SetToolStripItemImage(CompareDirectoriesMenuItem, Resources.DirectoryCompareIcon());
+            SetToolStripItemName(CompareDirectoriesMenuItem, ResourceStrings.StringTable.GetString(11734));
+            SetToolStripItemSize(CompareDirectoriesMenuItem, new Size(183, 22));
+            SetToolStripItemText(CompareDirectoriesMenuItem, ResourceStrings.StringTable.GetString(9032));
+            AddClickHandler(CompareDirectoriesMenuItem, new EventHandler(OnDirectoryCompareClick));
 
-            // MenuEntryFiftyOne
-            SetToolStripItemName(MenuEntryFiftyOne, ResourceStrings.StringTable.GetString(11768));
-            SetToolStripItemSize(MenuEntryFiftyOne, new Size(180, 6));
+            // SplitFileSeparator
+            SetToolStripItemName(SplitFileSeparator, ResourceStrings.StringTable.GetString(11768));
+            SetToolStripItemSize(SplitFileSeparator, new Size(180, 6));
 
-            // MenuEntryFiftyTwo
-            SetToolStripItemImage(MenuEntryFiftyTwo, Resources.SplitFileIcon());
-            SetToolStripItemName(MenuEntryFiftyTwo, ResourceStrings.StringTable.GetString(11812));
-            SetToolStripItemSize(MenuEntryFiftyTwo, new Size(183, 22));
-            SetToolStripItemText(MenuEntryFiftyTwo, ResourceStrings.StringTable.GetString(9148));
-            AddClickHandler(MenuEntryFiftyTwo, new EventHandler(OnSplitFileClick));
+            // SplitFileMenuItem
+            SetToolStripItemImage(SplitFileMenuItem, Resources.SplitFileIcon());
+            SetToolStripItemName(SplitFileMenuItem, ResourceStrings.StringTable.GetString(11812));
+            SetToolStripItemSize(SplitFileMenuItem, new Size(183, 22));
+            SetToolStripItemText(SplitFileMenuItem, ResourceStrings.StringTable.GetString(9148));
+            AddClickHandler(SplitFileMenuItem, new EventHandler(OnSplitFileClick));
 
-            // MenuEntryFiftyThree
-            SetToolStripItemImage(MenuEntryFiftyThree, Resources.JoinFilesIcon());
-            SetToolStripItemName(MenuEntryFiftyThree, ResourceStrings.StringTable.GetString(11838));
-            SetToolStripItemSize(MenuEntryFiftyThree, new Size(183, 22));
-            SetToolStripItemText(MenuEntryFiftyThree, ResourceStrings.StringTable.GetString(9216));
-            AddClickHandler(MenuEntryFiftyThree, new EventHandler(OnJoinFilesClick));
+            // JoinFilesMenuItem
+            SetToolStripItemImage(JoinFilesMenuItem, Resources.JoinFilesIcon());
+            SetToolStripItemName(JoinFilesMenuItem, ResourceStrings.StringTable.GetString(11838));
+            SetToolStripItemSize(JoinFilesMenuItem, new Size(183, 22));
+            SetToolStripItemText(JoinFilesMenuItem, ResourceStrings.StringTable.GetString(9216));
+            AddClickHandler(JoinFilesMenuItem, new EventHandler(OnJoinFilesClick));
 
-            // MenuEntryFiftyFour
-            SetToolStripItemName(MenuEntryFiftyFour, ResourceStrings.StringTable.GetString(11862));
-            SetToolStripItemSize(MenuEntryFiftyFour, new Size(180, 6));
+            // TouchFilesSeparator
+            SetToolStripItemName(TouchFilesSeparator, ResourceStrings.StringTable.GetString(11862));
+            SetToolStripItemSize(TouchFilesSeparator, new Size(180, 6));
 
-            // MenuEntryFiftyFive
-            SetToolStripItemImage(MenuEntryFiftyFive, Resources.FileTouchIcon());
-            SetToolStripItemName(MenuEntryFiftyFive, ResourceStrings.StringTable.GetString(11906));
-            SetToolStripItemSize(MenuEntryFiftyFive, new Size(183, 22));
-            SetToolStripItemText(MenuEntryFiftyFive, ResourceStrings.StringTable.GetString(9356));
-            AddClickHandler(MenuEntryFiftyFive, new EventHandler(OnFileTouchClick));
+            // TouchFilesMenuItem
+            SetToolStripItemImage(TouchFilesMenuItem, Resources.FileTouchIcon());
+            SetToolStripItemName(TouchFilesMenuItem, ResourceStrings.StringTable.GetString(11906));
+            SetToolStripItemSize(TouchFilesMenuItem, new Size(183, 22));
+            SetToolStripItemText(TouchFilesMenuItem, ResourceStrings.StringTable.GetString(9356));
+            AddClickHandler(TouchFilesMenuItem, new EventHandler(OnFileTouchClick));
 
             // ProFeatureEntryFour
             SetToolStripItemName(ProFeatureEntryFour, ResourceStrings.StringTable.GetString(11932));
@@ -547,73 +547,73 @@ namespace ClientLauncher
             SetToolStripItemVisible(ProFeatureEntryFive, false);
             AddClickHandler(ProFeatureEntryFive, new EventHandler(OnDbCompareClick));
 
-            // MenuEntryEight
-            AddToolStripItems(GetDropDownItems(MenuEntryEight), new ToolStripItem[] {
-                    MenuEntryNineteen,
-                    MenuEntryNine,
-                    MenuEntryTwenty,
-                    MenuEntryTwentySeven,
-                    MenuEntryTwentyEight,
-                    MenuEntryFortySix,
-                    MenuEntryTwentyNine,
-                    MenuEntryThirty,
+            // HelpMenuItem
+            AddToolStripItems(GetDropDownItems(HelpMenuItem), new ToolStripItem[] {
+                    AboutMenuItem,
+                    CheckUpdatesMenuItem,
+                    HelpLinksSeparator,
+                    WebSiteMenuItem,
+                    FacebookMenuItem,
+                    LinkedInMenuItem,
+                    ContactMenuItem,
+                    HelpLicenseSeparator,
                     LicenseTextLabel,
                     ProFeatureEntrySeven,
-                    MenuEntryTen});
-            SetToolStripItemName(MenuEntryEight, ResourceStrings.StringTable.GetString(12014));
-            SetToolStripItemSize(MenuEntryEight, new Size(44, 20));
-            SetToolStripItemText(MenuEntryEight, ResourceStrings.StringTable.GetString(12060));
+                    DonateMenuItem});
+            SetToolStripItemName(HelpMenuItem, ResourceStrings.StringTable.GetString(12014));
+            SetToolStripItemSize(HelpMenuItem, new Size(44, 20));
+            SetToolStripItemText(HelpMenuItem, ResourceStrings.StringTable.GetString(12060));
 
-            // MenuEntryNineteen
-            SetToolStripItemImage(MenuEntryNineteen, Resources.MenuEntryNineteenIcon());
-            SetToolStripItemName(MenuEntryNineteen, ResourceStrings.StringTable.GetString(12074));
-            SetToolStripItemSize(MenuEntryNineteen, new Size(198, 22));
-            SetToolStripItemText(MenuEntryNineteen, ResourceStrings.StringTable.GetString(8790));
-            AddClickHandler(MenuEntryNineteen, new EventHandler(OnMenuEntryNineteenClick));
+            // AboutMenuItem
+            SetToolStripItemImage(AboutMenuItem, Resources.AboutIcon());
+            SetToolStripItemName(AboutMenuItem, ResourceStrings.StringTable.GetString(12074));
+            SetToolStripItemSize(AboutMenuItem, new Size(198, 22));
+            SetToolStripItemText(AboutMenuItem, ResourceStrings.StringTable.GetString(8790));
+            AddClickHandler(AboutMenuItem, new EventHandler(OnMenuEntryNineteenClick));
 
-            // MenuEntryNine
-            SetToolStripItemImage(MenuEntryNine, Resources.CheckUpdatesIcon());
-            SetImageTransparentColor(MenuEntryNine, GetTransparentColor());
-            SetToolStripItemName(MenuEntryNine, ResourceStrings.StringTable.GetString(12124));
-            SetToolStripItemSize(MenuEntryNine, new Size(198, 22));
-            SetToolStripItemText(MenuEntryNine, ResourceStrings.StringTable.GetString(12192));
-            AddClickHandler(MenuEntryNine, new EventHandler(OnCheckUpdatesClick));
+            // CheckUpdatesMenuItem
+            SetToolStripItemImage(CheckUpdatesMenuItem, Resources.CheckUpdatesIcon());
+            SetImageTransparentColor(CheckUpdatesMenuItem, GetTransparentColor());
+            SetToolStripItemName(CheckUpdatesMenuItem, ResourceStrings.StringTable.GetString(12124));
+            SetToolStripItemSize(CheckUpdatesMenuItem, new Size(198, 22));
+            SetToolStripItemText(CheckUpdatesMenuItem, ResourceStrings.StringTable.GetString(12192));
+            AddClickHandler(CheckUpdatesMenuItem, new EventHandler(OnCheckUpdatesClick));
 
-            // MenuEntryTwenty
-            SetToolStripItemName(MenuEntryTwenty, ResourceStrings.StringTable.GetString(12236));
-            SetToolStripItemSize(MenuEntryTwenty, new Size(195, 6));
+            // HelpLinksSeparator
+            SetToolStripItemName(HelpLinksSeparator, ResourceStrings.StringTable.GetString(12236));
+            SetToolStripItemSize(HelpLinksSeparator, new Size(195, 6));
 
-            // MenuEntryTwentySeven
-            SetToolStripItemImage(MenuEntryTwentySeven, Resources.WebSiteIcon());
-            SetToolStripItemName(MenuEntryTwentySeven, ResourceStrings.StringTable.GetString(12278));
-            SetToolStripItemSize(MenuEntryTwentySeven, new Size(198, 22));
-            SetToolStripItemText(MenuEntryTwentySeven, ResourceStrings.StringTable.GetString(9654));
-            AddClickHandler(MenuEntryTwentySeven, new EventHandler(OnWebSiteClick));
+            // WebSiteMenuItem
+            SetToolStripItemImage(WebSiteMenuItem, Resources.WebSiteIcon());
+            SetToolStripItemName(WebSiteMenuItem, ResourceStrings.StringTable.GetString(12278));
+            SetToolStripItemSize(WebSiteMenuItem, new Size(198, 22));
+            SetToolStripItemText(WebSiteMenuItem, ResourceStrings.StringTable.GetString(9654));
+            AddClickHandler(WebSiteMenuItem, new EventHandler(OnWebSiteClick));
 
-            // MenuEntryTwentyEight
-            SetToolStripItemImage(MenuEntryTwentyEight, Resources.FacebookIcon());
-            SetToolStripItemName(MenuEntryTwentyEight, ResourceStrings.StringTable.GetString(12332));
-            SetToolStripItemSize(MenuEntryTwentyEight, new Size(198, 22));
-            SetToolStripItemText(MenuEntryTwentyEight, ResourceStrings.StringTable.GetString(12384));
-            AddClickHandler(MenuEntryTwentyEight, new EventHandler(OnFacebookClick));
+            // FacebookMenuItem
+            SetToolStripItemImage(FacebookMenuItem, Resources.FacebookIcon());
+            SetToolStripItemName(FacebookMenuItem, ResourceStrings.StringTable.GetString(12332));
+            SetToolStripItemSize(FacebookMenuItem, new Size(198, 22));
+            SetToolStripItemText(FacebookMenuItem, ResourceStrings.StringTable.GetString(12384));
+            AddClickHandler(FacebookMenuItem, new EventHandler(OnFacebookClick));
 
-            // MenuEntryFortySix
-            SetToolStripItemImage(MenuEntryFortySix, Resources.LinkedInIcon());
-            SetToolStripItemName(MenuEntryFortySix, ResourceStrings.StringTable.GetString(12420));
-            SetToolStripItemSize(MenuEntryFortySix, new Size(198, 22));
-            SetToolStripItemText(MenuEntryFortySix, ResourceStrings.StringTable.GetString(12474));
-            AddClickHandler(MenuEntryFortySix, new EventHandler(OnLinkedInClick));
+            // LinkedInMenuItem
+            SetToolStripItemImage(LinkedInMenuItem, Resources.LinkedInIcon());
+            SetToolStripItemName(LinkedInMenuItem, ResourceStrings.StringTable.GetString(12420));
+            SetToolStripItemSize(LinkedInMenuItem, new Size(198, 22));
+            SetToolStripItemText(LinkedInMenuItem, ResourceStrings.StringTable.GetString(12474));
+            AddClickHandler(LinkedInMenuItem, new EventHandler(OnLinkedInClick));
 
-            // MenuEntryTwentyNine
-            SetToolStripItemImage(MenuEntryTwentyNine, Resources.ContactIcon());
-            SetToolStripItemName(MenuEntryTwentyNine, ResourceStrings.StringTable.GetString(12510));
-            SetToolStripItemSize(MenuEntryTwentyNine, new Size(198, 22));
-            SetToolStripItemText(MenuEntryTwentyNine, ResourceStrings.StringTable.GetString(9840));
-            AddClickHandler(MenuEntryTwentyNine, new EventHandler(OnContactClick));
+            // ContactMenuItem
+            SetToolStripItemImage(ContactMenuItem, Resources.ContactIcon());
+            SetToolStripItemName(ContactMenuItem, ResourceStrings.StringTable.GetString(12510));
+            SetToolStripItemSize(ContactMenuItem, new Size(198, 22));
+            SetToolStripItemText(ContactMenuItem, ResourceStrings.StringTable.GetString(9840));
+            AddClickHandler(ContactMenuItem, new EventHandler(OnContactClick));
 
-            // MenuEntryThirty
-            SetToolStripItemName(MenuEntryThirty, ResourceStrings.StringTable.GetString(12562));
-            SetToolStripItemSize(MenuEntryThirty, new Size(195, 6));
+            // HelpLicenseSeparator
+            SetToolStripItemName(HelpLicenseSeparator, ResourceStrings.StringTable.GetString(12562));
+            SetToolStripItemSize(HelpLicenseSeparator, new Size(195, 6));
 
             // LicenseTextLabel
             SetToolStripItemImage(LicenseTextLabel, Resources.LicenseIcon());
@@ -629,44 +629,44 @@ namespace ClientLauncher
             SetToolStripItemText(ProFeatureEntrySeven, ResourceStrings.StringTable.GetString(12710));
             AddClickHandler(ProFeatureEntrySeven, new EventHandler(UnregisterClick));
 
-            // MenuEntryTen
-            SetToolStripItemImage(MenuEntryTen, Resources.MenuEntryTenIcon());
-            SetImageTransparentColor(MenuEntryTen, GetTransparentColor());
-            SetToolStripItemName(MenuEntryTen, ResourceStrings.StringTable.GetString(12734));
-            SetToolStripItemSize(MenuEntryTen, new Size(198, 22));
-            SetToolStripItemText(MenuEntryTen, ResourceStrings.StringTable.GetString(9894));
-            AddClickHandler(MenuEntryTen, new EventHandler(OnDonateClick));
+            // DonateMenuItem
+            SetToolStripItemImage(DonateMenuItem, Resources.DonateIcon());
+            SetImageTransparentColor(DonateMenuItem, GetTransparentColor());
+            SetToolStripItemName(DonateMenuItem, ResourceStrings.StringTable.GetString(12734));
+            SetToolStripItemSize(DonateMenuItem, new Size(198, 22));
+            SetToolStripItemText(DonateMenuItem, ResourceStrings.StringTable.GetString(9894));
+            AddClickHandler(DonateMenuItem, new EventHandler(OnDonateClick));
 
-            // SharedModeToggle
-            SetTimerInterval(SharedModeToggle, 1000);
-            AddTimerTickHandler(SharedModeToggle, new EventHandler(OnSharedModeTimerTick));
+            // SharedConfigSyncTimer
+            SetTimerInterval(SharedConfigSyncTimer, 1000);
+            AddTimerTickHandler(SharedConfigSyncTimer, new EventHandler(OnSharedModeTimerTick));
 
-            // MenuEntryTwelve
-            SetTimerInterval(MenuEntryTwelve, 50);
-            AddTimerTickHandler(MenuEntryTwelve, new EventHandler(OnInsertCodeSmart));
+            // CodeSmartTimer
+            SetTimerInterval(CodeSmartTimer, 50);
+            AddTimerTickHandler(CodeSmartTimer, new EventHandler(OnInsertCodeSmart));
 
-            // MenuEntrySixteen
-            AddWorkerDoWorkHandler(MenuEntrySixteen, new DoWorkEventHandler(AutoCheckUpdatesWork));
-            MenuEntrySixteen.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnAutoCheckCompleted);
+            // AutoCheckUpdatesWorker
+            AddWorkerDoWorkHandler(AutoCheckUpdatesWorker, new DoWorkEventHandler(AutoCheckUpdatesWork));
+            AutoCheckUpdatesWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnAutoCheckCompleted);
 
-            // MenuEntryTwentyTwo
-            SetTimerInterval(MenuEntryTwentyTwo, 50);
-            AddTimerTickHandler(MenuEntryTwentyTwo, new EventHandler(OnTemplateActivatorClick));
+            // TemplateActivatorTimer
+            SetTimerInterval(TemplateActivatorTimer, 50);
+            AddTimerTickHandler(TemplateActivatorTimer, new EventHandler(OnTemplateActivatorClick));
 
-            // MenuEntryFiftySix
-            MenuEntryFiftySix.EnableRaisingEvents = true;
-            MenuEntryFiftySix.SynchronizingObject = this;
+            // FileWatcher
+            FileWatcher.EnableRaisingEvents = true;
+            FileWatcher.SynchronizingObject = this;
 
             // MainForm
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(751, 534);
-            Controls.Add(StatusLabel);
-            Controls.Add(MenuEntryFour);
+            Controls.Add(PageListView);
+            Controls.Add(MainMenuBar);
             Controls.Add(ContentPanel);
             Icon = (Icon)GetResourceObject(resources, ResourceStrings.StringTable.GetString(12782));
             KeyPreview = true;
-            MainMenuStrip = MenuEntryFour;
+            MainMenuStrip = MainMenuBar;
             Name = ResourceStrings.StringTable.GetString(12806);
             SetFormOpacity(this, 0D);
             SetShowInTaskbar(this, false);
@@ -675,10 +675,10 @@ namespace ClientLauncher
             Shown += new EventHandler(OnShowCodeSmartTip);
             HelpRequested += new HelpEventHandler(ShowContextHelp);
             KeyPress += new KeyPressEventHandler(OnEscapeKeyPress);
-            BackupCache.ResumeLayout(false);
-            MenuEntryFour.ResumeLayout(false);
-            MenuEntryFour.PerformLayout();
-            ((ISupportInitialize)MenuEntryFiftySix).EndInit();
+            TrayMenu.ResumeLayout(false);
+            MainMenuBar.ResumeLayout(false);
+            MainMenuBar.PerformLayout();
+            ((ISupportInitialize)FileWatcher).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }

@@ -41,7 +41,7 @@ namespace ClientLauncher
         {
             MethodInfo methodInfo = typeof(NotifyIcon).GetMethod(StringTable.GetString(7700), BindingFlags.Instance | BindingFlags.NonPublic);
             if(methodInfo == null) // Mono's NotifyIcon has no ShowContextMenu: show the menu as its right click does
-                BackupCache.Show(Cursor.Position);
+                TrayMenu.Show(Cursor.Position);
             else
                 methodInfo.Invoke(notifyIcon, null);
         }

@@ -63,10 +63,10 @@ namespace ClientLauncher
 
                 if (hotkeyPressed >= 4096)
                 {
-                    ReservedCounter = hotkeyPressed;
+                    LastHotkeyId = hotkeyPressed;
                 }
 
-                if (ReservedCounter == 0 && hotkeyPressed != 1028)
+                if (LastHotkeyId == 0 && hotkeyPressed != 1028)
                 {
                     return;
                 }
@@ -81,7 +81,7 @@ namespace ClientLauncher
                 }
                 else
                 {
-                    hotkeySetting = (IHotkey)((HotkeyHandler)hotkeyHandler).RegisteredHotkeys[ReservedCounter - 4096];
+                    hotkeySetting = (IHotkey)((HotkeyHandler)hotkeyHandler).RegisteredHotkeys[LastHotkeyId - 4096];
 
                     var duplicateFilter = new DuplicateHotkeyFilter { hotkeySetting = hotkeySetting };
 
@@ -164,7 +164,7 @@ namespace ClientLauncher
 
         private void OnTemplateActivatorClick(object sender, EventArgs e)
         {
-            SetEntryState(MenuEntryTwentyTwo, false);
+            SetEntryState(TemplateActivatorTimer, false);
 
             if ((SettingsManager.Instance.CodeTemplates.Settings?.Count ?? 0) == 0)
             {

@@ -77,11 +77,11 @@ namespace ClientLauncher
         }
 		private void RebuildRecentMenu(object sender, EventArgs e)
 		{
-            if (this.IsLoaded)
+            if (this.HasRecentMenu)
             {
-                this.BackupCache.Items.RemoveAt(this.ItemCount);
-                this.BackupCache.Items.RemoveAt(this.ItemCount);
-                this.IsLoaded = false;
+                this.TrayMenu.Items.RemoveAt(this.ItemCount);
+                this.TrayMenu.Items.RemoveAt(this.ItemCount);
+                this.HasRecentMenu = false;
             }
             if (SettingsManager.Instance.RecentlyUsedConfigurations.Settings.Count == 0)
             {
@@ -118,7 +118,7 @@ namespace ClientLauncher
                 }
             }
 
-            this.IsLoaded = true;
+            this.HasRecentMenu = true;
 
             foreach (var un_available_conf in Recently_used_configuration_list)
             {
@@ -261,9 +261,9 @@ namespace ClientLauncher
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && this.SavedLayout != null)
+            if (disposing && this.components != null)
             {
-                this.SavedLayout.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

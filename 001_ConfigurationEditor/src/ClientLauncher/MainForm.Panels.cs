@@ -81,7 +81,7 @@ namespace ClientLauncher
 
                     if (dockPanel == null) return;
 
-                    HideControl(panelHost);
+                    HideControl(aboutPanel);
 
                     var panel = (IDockPanel)dockPanel;
                     panel.Parent = (Control)u0rERoBNOL;
@@ -113,7 +113,7 @@ namespace ClientLauncher
                     dockPanel = null;
                 }
 
-                ShowControl(panelHost);
+                ShowControl(aboutPanel);
             }
             finally
             {
@@ -124,15 +124,15 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPanelUnlocked(object sender, EventArgs e)
         {
-            SetControlEnabled(MenuEntryFour, true);
-            SetControlEnabled(StatusLabel, true);
+            SetControlEnabled(MainMenuBar, true);
+            SetControlEnabled(PageListView, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPanelLocked(object sender, EventArgs e)
         {
-            SetControlEnabled(MenuEntryFour, false);
-            SetControlEnabled(StatusLabel, false);
+            SetControlEnabled(MainMenuBar, false);
+            SetControlEnabled(PageListView, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -185,8 +185,8 @@ namespace ClientLauncher
 
             SetShowInTaskbar(this, true);
             SetFormOpacity(this, 100d);
-            SetItemSelected(StatusLabel.Items[0], true);
-            SetItemFocused(StatusLabel.Items[0], true);
+            SetItemSelected(PageListView.Items[0], true);
+            SetItemFocused(PageListView.Items[0], true);
             Visible = !IsServerMode;
         }
 
@@ -220,16 +220,16 @@ namespace ClientLauncher
         {
             notifyIcon.Visible = true;
 
-            if (SettingsManager.Instance.NextDateTimeCheckUpdates <= DateTime.Now && !IsWorkerBusy(MenuEntrySixteen))
+            if (SettingsManager.Instance.NextDateTimeCheckUpdates <= DateTime.Now && !IsWorkerBusy(AutoCheckUpdatesWorker))
             {
-                StartWorker(MenuEntrySixteen);
+                StartWorker(AutoCheckUpdatesWorker);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnInsertCodeSmart(object sender, EventArgs e)
         {
-            SetEntryState(MenuEntryTwelve, false);
+            SetEntryState(CodeSmartTimer, false);
 
             if (!((CodeSmartHandler)codeSmartHandler).IsClear)
             {
@@ -238,7 +238,7 @@ namespace ClientLauncher
                 var closingChar = ((CodeSmartHandler)codeSmartHandler).ClosingChar;
                 var flag = ((CodeSmartHandler)codeSmartHandler).Preselected;
                 ((CodeSmartHandler)codeSmartHandler).Clear();
-                TALNENIXFunctions.InsertCode(name, code, closingChar, flag, WindowHandle, ParentHandle);
+                TALNENIXFunctions.InsertCode(name, code, closingChar, flag, WindowHandle, EditorWindowHandle);
             }
             else
             {

@@ -10,7 +10,7 @@ internal partial class MainForm : Form
 {
     private void RebuildMenu(bool updateHotkeys = true)
     {
-        SetEntryState(SharedModeToggle, false);
+        SetEntryState(SharedConfigSyncTimer, false);
         notifyIcon.Visible = false;
         if (updateHotkeys)
         {
@@ -20,7 +20,7 @@ internal partial class MainForm : Form
         {
             try
             {
-                BackupCache.Items.RemoveAt(0);
+                TrayMenu.Items.RemoveAt(0);
             }
             catch (Exception)
             {
@@ -43,7 +43,7 @@ internal partial class MainForm : Form
             ApplyHotkeySettings(true);
         }
         notifyIcon.Visible = true;
-        SetEntryState(SharedModeToggle, true);
+        SetEntryState(SharedConfigSyncTimer, true);
     }
 
     private void AddSettingItems(List<ConfigurationSetting> settings, ToolStripMenuItem parent)

@@ -185,13 +185,13 @@ namespace ClientLauncher
             // If DisableCodeSmart is enabled, show the status item in a flat gray.
             if (SettingsManager.Instance.App.DisableCodeSmart)
             {
-                StatusLabel.Items[IsSharedMode ? 5 : 6].ForeColor = Color.FromKnownColor(KnownColor.ControlDark);
+                PageListView.Items[IsSharedMode ? 5 : 6].ForeColor = Color.FromKnownColor(KnownColor.ControlDark);
             }
 
             // Otherwise, show it in the normal text color.
             else
             {
-                StatusLabel.Items[IsSharedMode ? 5 : 6].ForeColor = Color.FromKnownColor(KnownColor.ControlText);
+                PageListView.Items[IsSharedMode ? 5 : 6].ForeColor = Color.FromKnownColor(KnownColor.ControlText);
             }
         }
         #endregion
@@ -205,32 +205,32 @@ namespace ClientLauncher
             }
             if (!SettingsManager.Instance.App.DisableCodeSmart)
             {
-                PendingAction = new UserActivityHook(false, false);
-                PendingAction.OnMouseActivity += HandleMouseActivity;
-                PendingAction.KeyDown += HandleKeyDown;
-                PendingAction.KeyPress += OnCodeSmartKeyPress;
+                ActivityHook = new UserActivityHook(false, false);
+                ActivityHook.OnMouseActivity += HandleMouseActivity;
+                ActivityHook.KeyDown += HandleKeyDown;
+                ActivityHook.KeyPress += OnCodeSmartKeyPress;
             }
         }
 
         void UpdateHookState()
         {
-            if (PendingAction == null)
+            if (ActivityHook == null)
             {
                 SubscribeHookEvents();
             }
             UpdateStatusColor();
-            if (PendingAction != null && !SettingsManager.Instance.App.DisableCodeSmart)
+            if (ActivityHook != null && !SettingsManager.Instance.App.DisableCodeSmart)
             {
-                PendingAction.Start();
+                ActivityHook.Start();
             }
         }
 
         void StopHook()
         {
             UpdateStatusColor();
-            if (PendingAction != null)
+            if (ActivityHook != null)
             {
-                PendingAction.Stop();
+                ActivityHook.Stop();
             }
         }
         #endregion

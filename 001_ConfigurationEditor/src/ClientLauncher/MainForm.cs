@@ -14,7 +14,7 @@ namespace ClientLauncher
 	{
 		private object dockPanel;
 
-		private readonly object panelHost = new AboutPanel();
+		private readonly object aboutPanel = new AboutPanel();
 
 		private readonly object messageHandler = new WindowMessageHandler();
 
@@ -22,11 +22,11 @@ namespace ClientLauncher
 
 		private object hotkeyHandler;
 
-		private UserActivityHook PendingAction;
+		private UserActivityHook ActivityHook;
 
 		private int ItemCount;
 
-		private bool IsInitialized;
+		private bool IsRightClick;
 
 		private readonly bool IsServerMode;
 
@@ -34,7 +34,7 @@ namespace ClientLauncher
 
 		private readonly IntPtr WindowHandle = IntPtr.Zero;
 
-		private IntPtr ParentHandle = IntPtr.Zero;
+		private IntPtr EditorWindowHandle = IntPtr.Zero;
 
 		private List<Plugins> LoadedPlugins;
 
@@ -48,19 +48,19 @@ namespace ClientLauncher
 
 		private DateTime ChangeDebounceUntil = DateTime.MinValue;
 
-		private bool IsLoaded;
+		private bool HasRecentMenu;
 
-		private System.ComponentModel.IContainer SavedLayout;
+		private System.ComponentModel.IContainer components;
 
 		private NotifyIcon notifyIcon;
 
-		private ContextMenuStrip BackupCache;
+		private ContextMenuStrip TrayMenu;
 
-		private ToolStripMenuItem ThemeState;
+		private ToolStripMenuItem TrayExitMenuItem;
 
-		private ListView StatusLabel;
+		private ListView PageListView;
 
-		private ColumnHeader DefaultLayout;
+		private ColumnHeader PageColumnHeader;
 
 		private Panel ContentPanel;
 
@@ -70,119 +70,119 @@ namespace ClientLauncher
 
 		private ToolStripSeparator ContextMenuSeparator;
 
-		private ToolStripMenuItem TitleLabel;
+		private ToolStripMenuItem TrayActivateMenuItem;
 
-		private ToolStripSeparator MenuEntryOne;
+		private ToolStripSeparator TrayHotkeysSeparator;
 
-		private ToolStripMenuItem MenuEntryTwo;
+		private ToolStripMenuItem HotkeysActiveMenuItem;
 
-		private ToolStripSeparator MenuEntryThree;
+		private ToolStripSeparator TrayExitSeparator;
 
-		private MenuStrip MenuEntryFour;
+		private MenuStrip MainMenuBar;
 
-		private ToolStripMenuItem MenuEntryFive;
+		private ToolStripMenuItem FileMenuItem;
 
-		private ToolStripMenuItem MenuEntrySix;
+		private ToolStripMenuItem CloseMenuItem;
 
-		private ToolStripMenuItem MenuEntrySeven;
+		private ToolStripMenuItem ExitMenuItem;
 
-		private ToolStripMenuItem MenuEntryEight;
+		private ToolStripMenuItem HelpMenuItem;
 
-		private ToolStripMenuItem MenuEntryNine;
+		private ToolStripMenuItem CheckUpdatesMenuItem;
 
-		private ToolStripMenuItem MenuEntryTen;
+		private ToolStripMenuItem DonateMenuItem;
 
-		private ImageList MenuEntryEleven;
+		private ImageList PageImageList;
 
-		private Timer SharedModeToggle;
+		private Timer SharedConfigSyncTimer;
 
-		private Timer MenuEntryTwelve;
+		private Timer CodeSmartTimer;
 
-		private ToolStripMenuItem MenuEntryThirteen;
+		private ToolStripMenuItem SaveSettingsToMenuItem;
 
-		private ToolStripMenuItem MenuEntryFourteen;
+		private ToolStripMenuItem LoadSettingsFromMenuItem;
 
-		private ToolStripSeparator MenuEntryFifteen;
+		private ToolStripSeparator CloseSeparator;
 
-		private System.ComponentModel.BackgroundWorker MenuEntrySixteen;
+		private System.ComponentModel.BackgroundWorker AutoCheckUpdatesWorker;
 
-		private ToolStripSeparator MenuEntrySeventeen;
+		private ToolStripSeparator ImportSettingsSeparator;
 
 		private object MenuEntryEighteen;
 
-		private ToolStripMenuItem MenuEntryNineteen;
+		private ToolStripMenuItem AboutMenuItem;
 
-		private ToolStripSeparator MenuEntryTwenty;
+		private ToolStripSeparator HelpLinksSeparator;
 
-		private ToolStripMenuItem MenuEntryTwentyOne;
+		private ToolStripMenuItem TrayAboutMenuItem;
 
-		private Timer MenuEntryTwentyTwo;
+		private Timer TemplateActivatorTimer;
 
 		private ToolStripMenuItem ProFeatureEntryOne;
 
-		private ToolStripMenuItem MenuEntryTwentyThree;
+		private ToolStripMenuItem TraySocialMenuItem;
 
-		private ToolStripMenuItem MenuEntryTwentyFour;
+		private ToolStripMenuItem TrayWebSiteMenuItem;
 
-		private ToolStripMenuItem MenuEntryTwentyFive;
+		private ToolStripMenuItem TrayFacebookMenuItem;
 
-		private ToolStripMenuItem MenuEntryTwentySix;
+		private ToolStripMenuItem TrayContactMenuItem;
 
-		private ToolStripMenuItem MenuEntryTwentySeven;
+		private ToolStripMenuItem WebSiteMenuItem;
 
-		private ToolStripMenuItem MenuEntryTwentyEight;
+		private ToolStripMenuItem FacebookMenuItem;
 
-		private ToolStripMenuItem MenuEntryTwentyNine;
+		private ToolStripMenuItem ContactMenuItem;
 
-		private ToolStripSeparator MenuEntryThirty;
+		private ToolStripSeparator HelpLicenseSeparator;
 
-		private ToolStripMenuItem MenuEntryThirtyOne;
+		private ToolStripMenuItem TrayFileToolsMenuItem;
 
-		private ToolStripMenuItem MenuEntryThirtyTwo;
+		private ToolStripMenuItem TrayFileViewerMenuItem;
 
-		private ToolStripMenuItem MenuEntryThirtyThree;
+		private ToolStripMenuItem TrayCompareFilesMenuItem;
 
-		private ToolStripMenuItem MenuEntryThirtyFour;
+		private ToolStripMenuItem TrayTouchFilesMenuItem;
 
-		private ToolStripSeparator MenuEntryThirtyFive;
+		private ToolStripSeparator TraySplitFileSeparator;
 
 		private ToolStripSeparator ProFeatureEntryTwo;
 
 		private ToolStripMenuItem ProFeatureEntryThree;
 
-		private ToolStripMenuItem MenuEntryThirtyNine;
+		private ToolStripMenuItem TraySplitFileMenuItem;
 
-		private ToolStripMenuItem MenuEntryForty;
+		private ToolStripMenuItem TrayJoinFilesMenuItem;
 
-		private ToolStripSeparator MenuEntryFortyOne;
+		private ToolStripSeparator TrayTouchFilesSeparator;
 
-		private ToolStripMenuItem MenuEntryFortyTwo;
+		private ToolStripMenuItem TrayCompareDirectoriesMenuItem;
 
-		private ToolStripMenuItem MenuEntryFortyThree;
+		private ToolStripMenuItem TrayLinkedInMenuItem;
 
-		private ToolStripMenuItem MenuEntryFortyFour;
+		private ToolStripMenuItem TrayDonateMenuItem;
 
 		private object MenuEntryFortyFive;
 
-		private ToolStripMenuItem MenuEntryFortySix;
+		private ToolStripMenuItem LinkedInMenuItem;
 
-		private ToolStripMenuItem MenuEntryFortySeven;
+		private ToolStripMenuItem ToolsMenuItem;
 
-		private ToolStripMenuItem MenuEntryFortyEight;
+		private ToolStripMenuItem FileViewerMenuItem;
 
-		private ToolStripMenuItem MenuEntryFortyNine;
+		private ToolStripMenuItem CompareFilesMenuItem;
 
-		private ToolStripMenuItem MenuEntryFifty;
+		private ToolStripMenuItem CompareDirectoriesMenuItem;
 
-		private ToolStripSeparator MenuEntryFiftyOne;
+		private ToolStripSeparator SplitFileSeparator;
 
-		private ToolStripMenuItem MenuEntryFiftyTwo;
+		private ToolStripMenuItem SplitFileMenuItem;
 
-		private ToolStripMenuItem MenuEntryFiftyThree;
+		private ToolStripMenuItem JoinFilesMenuItem;
 
-		private ToolStripSeparator MenuEntryFiftyFour;
+		private ToolStripSeparator TouchFilesSeparator;
 
-		private ToolStripMenuItem MenuEntryFiftyFive;
+		private ToolStripMenuItem TouchFilesMenuItem;
 
 		private ToolStripSeparator ProFeatureEntryFour;
 
@@ -192,13 +192,13 @@ namespace ClientLauncher
 
 		private ToolStripMenuItem LicenseTextLabel;
 
-		private FileSystemWatcher MenuEntryFiftySix;
+		private FileSystemWatcher FileWatcher;
 
 		private ToolStripMenuItem ProFeatureEntrySeven;
 
-		private ToolStripMenuItem MenuEntryFiftyEight;
+		private ToolStripMenuItem TrayStartConfigurationMenuItem;
 
-		private int ReservedCounter;
+		private int LastHotkeyId;
 
 		public MainForm()
 		{
@@ -232,10 +232,10 @@ namespace ClientLauncher
 			{
 				Icon = TALNENIX.Properties.Resources.ApplicationIcon();
 				notifyIcon.Icon = TALNENIX.Properties.Resources.ApplicationIcon();
-				StatusLabel.Items[4].Remove();
+				PageListView.Items[4].Remove();
 			}
 			Text = string.Format(IsSharedMode ? AppHelper.GetConstant(StringTable.GetString(6230)) : AppHelper.GetConstant(StringTable.GetString(6190)), AppHelper.ApplicationName);
-			TitleLabel.Font = new Font(TitleLabel.Font, FontStyle.Bold);
+			TrayActivateMenuItem.Font = new Font(TrayActivateMenuItem.Font, FontStyle.Bold);
 			SetToolStripItemVisible(ProFeatureEntrySix, !AppHelper.IsPro);
 			SetToolStripItemVisible(LicenseTextLabel, !AppHelper.IsPro);
 			SetToolStripItemVisible(ProFeatureEntrySeven, AppHelper.IsPro);
@@ -251,10 +251,10 @@ namespace ClientLauncher
 				ApplyDefaultSettings();
 				SettingsManager.Instance.OnUpdateRecentlyUsed += RebuildRecentMenu;
 				SettingsManager.Instance.SaveSettings(false);
-				SetEntryState(SharedModeToggle, true);
+				SetEntryState(SharedConfigSyncTimer, true);
 				notifyIcon.Visible = true;
 				WireHotkeyEvents();
-				((Control)panelHost).Parent = ContentPanel;
+				((Control)aboutPanel).Parent = ContentPanel;
 				SubscribeHookEvents();
 				WatchConfigurationFolders();
 				LoadedPlugins = new List<Plugins>();

@@ -401,16 +401,16 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Icon.
         /// </summary>
-        internal static global::System.Drawing.Icon GetActiveIcon() {
-            object obj = ResourceManager.GetObject("GetActiveIcon", resourceCulture);
+        internal static global::System.Drawing.Icon ActiveIcon() {
+            object obj = ResourceManager.GetObject("ActiveIcon", resourceCulture);
             return ((global::System.Drawing.Icon)(obj));
         }
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Icon.
         /// </summary>
-        internal static global::System.Drawing.Icon GetInactiveIcon() {
-            object obj = ResourceManager.GetObject("GetInactiveIcon", resourceCulture);
+        internal static global::System.Drawing.Icon InactiveIcon() {
+            object obj = ResourceManager.GetObject("InactiveIcon", resourceCulture);
             return ((global::System.Drawing.Icon)(obj));
         }
         
@@ -557,40 +557,40 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static global::System.Drawing.Bitmap MenuEntryFiftyEightIcon() {
-            object obj = ResourceManager.GetObject("MenuEntryFiftyEightIcon", resourceCulture);
+        internal static global::System.Drawing.Bitmap StartConfigurationIcon() {
+            object obj = ResourceManager.GetObject("StartConfigurationIcon", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static global::System.Drawing.Bitmap MenuEntryNineteenIcon() {
-            object obj = ResourceManager.GetObject("MenuEntryNineteenIcon", resourceCulture);
+        internal static global::System.Drawing.Bitmap AboutIcon() {
+            object obj = ResourceManager.GetObject("AboutIcon", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static global::System.Drawing.Bitmap MenuEntrySixIcon() {
-            object obj = ResourceManager.GetObject("MenuEntrySixIcon", resourceCulture);
+        internal static global::System.Drawing.Bitmap CloseIcon() {
+            object obj = ResourceManager.GetObject("CloseIcon", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static global::System.Drawing.Bitmap MenuEntryTenIcon() {
-            object obj = ResourceManager.GetObject("MenuEntryTenIcon", resourceCulture);
+        internal static global::System.Drawing.Bitmap DonateIcon() {
+            object obj = ResourceManager.GetObject("DonateIcon", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
         
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static global::System.Drawing.Bitmap MenuEntryThirtyOneIcon() {
-            object obj = ResourceManager.GetObject("MenuEntryThirtyOneIcon", resourceCulture);
+        internal static global::System.Drawing.Bitmap FileToolsIcon() {
+            object obj = ResourceManager.GetObject("FileToolsIcon", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
         
@@ -805,8 +805,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static global::System.Drawing.Bitmap ThemeStateIcon() {
-            object obj = ResourceManager.GetObject("ThemeStateIcon", resourceCulture);
+        internal static global::System.Drawing.Bitmap ExitIcon() {
+            object obj = ResourceManager.GetObject("ExitIcon", resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
         
