@@ -33,13 +33,13 @@ namespace ClientLauncher
 				var name = counter < clientNames.Length ? clientNames[counter] : "";
 				if (SettingsManager.Instance.GetClientType(clients[counter] ?? "", name) == ClientType.Classic)
 				{
-					clientNode.Click += OnTarget1Clicked;
+					clientNode.Click += OnClassicClientClicked;
 					clientNode.Text = o.ClassicClientName;
 					clientNode.Image = o.ClassicClientBitmap;
 				}
 				else
 				{
-					clientNode.Click += OnTarget2Clicked;
+					clientNode.Click += OnWindowsClientClicked;
 					clientNode.Text = o.WindowsClientName;
 					clientNode.Image = o.WindowsClientBitmap;
 					isNav70 = o.IsNav70;
@@ -50,7 +50,7 @@ namespace ClientLauncher
 
 			if (!string.IsNullOrEmpty(o.WebServer) && !string.IsNullOrEmpty(o.WebInstanceName))
 			{
-				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_WebClientName_$$"), Resources.WebClient, OnTarget4Clicked) { Tag = o, ImageTransparentColor = Color.Magenta };
+				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_WebClientName_$$"), Resources.WebClient, OnWebClientClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
 				node.MouseDown += OnMenuMouseDown;
 				ts.DropDownItems.Add(node);
 			}
@@ -63,15 +63,15 @@ namespace ClientLauncher
 			if (isNav70)
 			{
 				ts.DropDownItems.Add(new ToolStripSeparator());
-				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_Debugger_$$"), o.DebuggerBitmap, OnTarget3Clicked) { Tag = o, ImageTransparentColor = Color.Magenta };
+				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_Debugger_$$"), o.DebuggerBitmap, OnDebuggerClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
 				ts.DropDownItems.Add(node);
 
 				if (AppHelper.IsPro)
 				{
 					ts.DropDownItems.Add(new ToolStripSeparator());
-					node = new ToolStripMenuItem(AppHelper.GetConstant("$$_WebDebugText_$$"), Resources.webdebugger, OnTarget6Clicked) { Tag = o, ImageTransparentColor = Color.Magenta };
+					node = new ToolStripMenuItem(AppHelper.GetConstant("$$_WebDebugText_$$"), Resources.webdebugger, OnWebClientDebugClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
 					ts.DropDownItems.Add(node);
-					node = new ToolStripMenuItem(AppHelper.GetConstant("$$_CompileHtml_$$"), Resources.Compile, OnTarget7Clicked) { Tag = o, ImageTransparentColor = Color.Magenta };
+					node = new ToolStripMenuItem(AppHelper.GetConstant("$$_CompileHtml_$$"), Resources.Compile, OnCompileHelpClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
 					ts.DropDownItems.Add(node);
 
 					if (AppHelper.IsPro && (AppHelper.IsValidRemoteMachine(o.ServiceTier) || AppHelper.IsValidRemoteMachine(o.Server)))
@@ -79,12 +79,12 @@ namespace ClientLauncher
 						ts.DropDownItems.Add(new ToolStripSeparator());
 						if (AppHelper.IsValidRemoteMachine(o.ServiceTier))
 						{
-							node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ServiceTierRemote_$$"), Resources.RemoteDesktop, OnLaunchTarget8) { Tag = o, ImageTransparentColor = Color.Magenta };
+							node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ServiceTierRemote_$$"), Resources.RemoteDesktop, OnServiceTierRemoteClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
 							ts.DropDownItems.Add(node);
 						}
 						if (AppHelper.IsValidRemoteMachine(o.Server))
 						{
-							node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ServerRemote_$$"), Resources.RemoteDesktop, OnLaunchTarget9) { Tag = o, ImageTransparentColor = Color.Magenta };
+							node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ServerRemote_$$"), Resources.RemoteDesktop, OnServerRemoteClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
 							ts.DropDownItems.Add(node);
 						}
 					}
@@ -103,19 +103,19 @@ namespace ClientLauncher
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnLaunchTarget9(Object o, EventArgs e)
+		private void OnServerRemoteClicked(Object o, EventArgs e)
 		{
 			((ConfigurationSetting)((ToolStripMenuItem)o).Tag).StartClient(Target.RemoteServer, null, null, -1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnLaunchTarget8(Object o, EventArgs e)
+		private void OnServiceTierRemoteClicked(Object o, EventArgs e)
 		{
 			((ConfigurationSetting)((ToolStripMenuItem)o).Tag).StartClient(Target.RemoteServiceTier, null, null, -1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ExecuteItemAction(ToolStripItem node)
+		private void InsertTrayMenuItem(ToolStripItem node)
 		{
 			try
 			{

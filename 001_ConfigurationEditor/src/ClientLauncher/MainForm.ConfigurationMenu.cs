@@ -27,7 +27,7 @@ namespace ClientLauncher
             ((TALNENIX.Management.ConfigurationSetting)menuItem.Tag).Configure = menuItem.Checked;
         }
 
-        private void OnTarget2WithCompanyClicked(object sender, EventArgs e)
+        private void OnWindowsClientWithCompanyClicked(object sender, EventArgs e)
         {
             var menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
             if (menuItem != null)
@@ -41,13 +41,13 @@ namespace ClientLauncher
                 ((TALNENIX.Management.ConfigurationSetting)comboBox.Tag).Company = comboBox.Text;
         }
 
-        private void InitializeMenuItem(TALNENIX.Management.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem menuItem)
+        private void InitializeClassicClientMenuItem(TALNENIX.Management.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem menuItem)
         {
             menuItem.Image = setting.ClassicClientBitmap;
             menuItem.ImageTransparentColor = Color.Magenta;
             menuItem.Tag = setting;
             menuItem.MouseDown += OnMenuMouseDown;
-            menuItem.Click += OnTarget1Clicked;
+            menuItem.Click += OnClassicClientClicked;
         }
 
         private void OnMenuMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -57,26 +57,26 @@ namespace ClientLauncher
                 ((System.Windows.Forms.ToolStripItem)sender).PerformClick();
         }
 
-        private void OnTarget1Clicked(object sender, EventArgs e)
+        private void OnClassicClientClicked(object sender, EventArgs e)
         {
             if (IsRightClick)
-                AddConfigurationMenuItem(sender);
+                EditMenuItemConfiguration(sender);
             else
                 ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.ClassicClient);
         }
 
-        private void OnTarget2Clicked(object sender, EventArgs e)
+        private void OnWindowsClientClicked(object sender, EventArgs e)
         {
             if (!IsRightClick)
                 ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.MarketingClient);
             else
-                AddConfigurationMenuItem(sender);
+                EditMenuItemConfiguration(sender);
         }
 
-        private void OnTarget4Clicked(object sender, EventArgs e)
+        private void OnWebClientClicked(object sender, EventArgs e)
         {
             if (IsRightClick)
-                AddConfigurationMenuItem(sender);
+                EditMenuItemConfiguration(sender);
             else
                 ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.DataGateway);
         }
@@ -92,13 +92,13 @@ namespace ClientLauncher
             TALNENIX.Management.WorkbenchFactory.StartNewWorkbench((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag);
         }
 
-        private void OnTarget3Clicked(object sender, EventArgs e) => ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.ErrorReport);
+        private void OnDebuggerClicked(object sender, EventArgs e) => ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.ErrorReport);
 
-        private void OnTarget6Clicked(object sender, EventArgs e) => ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.Utilities);
+        private void OnWebClientDebugClicked(object sender, EventArgs e) => ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.Utilities);
 
-        private void OnTarget7Clicked(object sender, EventArgs e) => ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.DataImport);
+        private void OnCompileHelpClicked(object sender, EventArgs e) => ((TALNENIX.Management.ConfigurationSetting)((System.Windows.Forms.ToolStripMenuItem)sender).Tag).StartClient(TALNENIX.Management.Target.DataImport);
 
-        private void AddConfigurationMenuItem(object sender)
+        private void EditMenuItemConfiguration(object sender)
         {
             var menuItem = (System.Windows.Forms.ToolStripMenuItem)sender;
             var setting = (TALNENIX.Management.ConfigurationSetting)menuItem.Tag;
@@ -107,26 +107,26 @@ namespace ClientLauncher
             if (!(existing is null))
                 return;
 
-            setting = ReadConfiguration(setting);
+            setting = EditConfiguration(setting);
 
             if (setting.ClientType == TALNENIX.Management.ClientType.Live || setting.Type == TALNENIX.Management.ConfigurationType.Type3)
                 menuItem.Text = setting.Name;
         }
 
-        public void BuildConfigurationEntry(TALNENIX.Management.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem parent)
+        public void AddProgramMenuItem(TALNENIX.Management.ConfigurationSetting setting, System.Windows.Forms.ToolStripMenuItem parent)
         {
             var menuItem = new System.Windows.Forms.ToolStripMenuItem(setting.Name);
             menuItem.Image = setting.ThirdPartyBitmap;
             menuItem.ImageTransparentColor = Color.Magenta;
             menuItem.Tag = setting;
-            menuItem.Click += OnTarget1Clicked;
+            menuItem.Click += OnClassicClientClicked;
             menuItem.MouseDown += OnMenuMouseDown;
 
             if (parent != null)
                 AddItemToParent(parent, menuItem);
             else
             {
-                ExecuteItemAction(menuItem);
+                InsertTrayMenuItem(menuItem);
                 ItemCount++;
             }
         }
@@ -140,7 +140,7 @@ namespace ClientLauncher
                 AddItemToParent(parent, separator);
             else
             {
-                ExecuteItemAction(separator);
+                InsertTrayMenuItem(separator);
                 ItemCount++;
             }
         }
@@ -162,7 +162,7 @@ namespace ClientLauncher
         {
             base.OnLoad(e);
 
-            // Mono raises Load again when the window is recreated for ShowInTaskbar (OnShowCodeSmartTip)
+            // Mono raises Load again when the window is recreated for ShowInTaskbar (OnMainFormShown)
             if (ShowInTaskbar)
                 return;
 
@@ -179,12 +179,12 @@ namespace ClientLauncher
 
         protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e)
         {
-            e.Cancel = ConfirmCloseAllowed(e.CloseReason == System.Windows.Forms.CloseReason.UserClosing);
+            e.Cancel = SaveAndHide(e.CloseReason == System.Windows.Forms.CloseReason.UserClosing);
             base.OnFormClosing(e);
         }
 
         // Properties
-        public bool Tracking
+        public bool HotkeysActive
         {
             get => HotkeysActiveMenuItem.Checked;
             set

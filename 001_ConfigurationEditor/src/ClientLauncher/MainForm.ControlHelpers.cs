@@ -226,8 +226,8 @@ namespace ClientLauncher {
     return (((string)o == (string)aq));
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetDefaultValue() {
-    return (GetOrCreateDefaultSetting());
+    internal static object GetImportedSettingsFolder() {
+    return (GetOrCreateImportedSettingsFolder());
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetInnerText(object o) {
@@ -282,7 +282,7 @@ namespace ClientLauncher {
     ((System.Windows.Forms.ToolStripItemCollection)o).AddRange((System.Windows.Forms.ToolStripItem[])aq);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetControlName2(object o, object aq) {
+    internal static void SetControlName(object o, object aq) {
     ((System.Windows.Forms.Control)o).Name = (string)aq;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -458,7 +458,7 @@ namespace ClientLauncher {
     return (((System.Windows.Forms.ToolStripDropDownItem)o).DropDownItems);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetEntryState(object o, bool aq) {
+    internal static void SetTimerEnabled(object o, bool aq) {
     ((System.Windows.Forms.Timer)o).Enabled = aq;
     }
   }

@@ -104,7 +104,7 @@ namespace ClientLauncher
             SetTrayContextMenu(notifyIcon, TrayMenu);
             notifyIcon.Icon = (Icon)GetResourceObject(resources, ResourceStrings.StringTable.GetString(8318));
             notifyIcon.Text = ResourceStrings.StringTable.GetString(8354);
-            AddTrayDoubleClickHandler(notifyIcon, new EventHandler(OnApplyClicked));
+            AddTrayDoubleClickHandler(notifyIcon, new EventHandler(OnTrayDoubleClick));
             AddTrayMouseClickHandler(notifyIcon, new MouseEventHandler(OnNotifyIconMouseDown));
 
             // TrayMenu
@@ -122,10 +122,10 @@ namespace ClientLauncher
                     TrayDonateMenuItem,
                     TrayExitSeparator,
                     TrayExitMenuItem});
-            SetControlName2(TrayMenu, ResourceStrings.StringTable.GetString(8392));
+            SetControlName(TrayMenu, ResourceStrings.StringTable.GetString(8392));
             SetControlSize(TrayMenu, new Size(207, 242));
             TrayMenu.Text = ResourceStrings.StringTable.GetString(8354);
-            AddControlDoubleClickHandler(TrayMenu, new EventHandler(OnApplyClicked));
+            AddControlDoubleClickHandler(TrayMenu, new EventHandler(OnTrayDoubleClick));
 
             // TrayActivateMenuItem
             SetToolStripItemImage(TrayActivateMenuItem, Resources.ActivateIcon());
@@ -155,7 +155,7 @@ namespace ClientLauncher
             SetToolStripItemName(TrayStartConfigurationMenuItem, ResourceStrings.StringTable.GetString(8550));
             SetToolStripItemSize(TrayStartConfigurationMenuItem, new Size(206, 22));
             SetToolStripItemText(TrayStartConfigurationMenuItem, ResourceStrings.StringTable.GetString(8606));
-            AddClickHandler(TrayStartConfigurationMenuItem, new EventHandler(ForwardClick));
+            AddClickHandler(TrayStartConfigurationMenuItem, new EventHandler(OnStartConfigurationClick));
 
             // TrayHotkeysSeparator
             SetToolStripItemName(TrayHotkeysSeparator, ResourceStrings.StringTable.GetString(8652));
@@ -174,7 +174,7 @@ namespace ClientLauncher
             SetToolStripItemName(TrayAboutMenuItem, ResourceStrings.StringTable.GetString(8758));
             SetToolStripItemSize(TrayAboutMenuItem, new Size(206, 22));
             SetToolStripItemText(TrayAboutMenuItem, ResourceStrings.StringTable.GetString(8790));
-            AddClickHandler(TrayAboutMenuItem, new EventHandler(OnMenuEntryNineteenClick));
+            AddClickHandler(TrayAboutMenuItem, new EventHandler(OnAboutClick));
 
             // TrayFileToolsMenuItem
             AddToolStripItems(GetDropDownItems(TrayFileToolsMenuItem), new ToolStripItem[] {
@@ -316,7 +316,7 @@ namespace ClientLauncher
             SetToolStripItemName(TrayExitMenuItem, ResourceStrings.StringTable.GetString(9956));
             SetToolStripItemSize(TrayExitMenuItem, new Size(206, 22));
             SetToolStripItemText(TrayExitMenuItem, ResourceStrings.StringTable.GetString(9984));
-            AddClickHandler(TrayExitMenuItem, new EventHandler(OnThemeStateClick));
+            AddClickHandler(TrayExitMenuItem, new EventHandler(OnExitClick));
 
             // PageListView
             SetControlAnchor(PageListView, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left);
@@ -366,7 +366,7 @@ namespace ClientLauncher
                     listViewItem8});
             SetControlLocation(PageListView, new Point(12, 27));
             SetMultiSelect(PageListView, false);
-            SetControlName2(PageListView, ResourceStrings.StringTable.GetString(10570));
+            SetControlName(PageListView, ResourceStrings.StringTable.GetString(10570));
             SetShowItemToolTips(PageListView, true);
             SetControlSize(PageListView, new Size(201, 495));
             SetSmallImageList(PageListView, PageImageList);
@@ -394,7 +394,7 @@ namespace ClientLauncher
             // ContentPanel
             SetControlAnchor(ContentPanel, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
             SetControlLocation(ContentPanel, new Point(219, 27));
-            SetControlName2(ContentPanel, ResourceStrings.StringTable.GetString(10914));
+            SetControlName(ContentPanel, ResourceStrings.StringTable.GetString(10914));
             SetControlSize(ContentPanel, new Size(520, 495));
             SetControlTabIndex(ContentPanel, 2);
 
@@ -404,7 +404,7 @@ namespace ClientLauncher
                     ToolsMenuItem,
                     HelpMenuItem});
             SetControlLocation(MainMenuBar, new Point(0, 0));
-            SetControlName2(MainMenuBar, ResourceStrings.StringTable.GetString(10942));
+            SetControlName(MainMenuBar, ResourceStrings.StringTable.GetString(10942));
             SetControlSize(MainMenuBar, new Size(751, 24));
             SetControlTabIndex(MainMenuBar, 3);
             MainMenuBar.Text = ResourceStrings.StringTable.GetString(10960);
@@ -458,7 +458,7 @@ namespace ClientLauncher
             SetToolStripItemName(CloseMenuItem, ResourceStrings.StringTable.GetString(11492));
             SetToolStripItemSize(CloseMenuItem, new Size(222, 22));
             SetToolStripItemText(CloseMenuItem, ResourceStrings.StringTable.GetString(11558));
-            AddClickHandler(CloseMenuItem, new EventHandler(OnFormLoaded));
+            AddClickHandler(CloseMenuItem, new EventHandler(OnCloseClick));
 
             // ExitMenuItem
             SetToolStripItemImage(ExitMenuItem, Resources.ExitIcon());
@@ -466,7 +466,7 @@ namespace ClientLauncher
             SetToolStripItemName(ExitMenuItem, ResourceStrings.StringTable.GetString(11596));
             SetToolStripItemSize(ExitMenuItem, new Size(222, 22));
             SetToolStripItemText(ExitMenuItem, ResourceStrings.StringTable.GetString(11642));
-            AddClickHandler(ExitMenuItem, new EventHandler(OnThemeStateClick));
+            AddClickHandler(ExitMenuItem, new EventHandler(OnExitClick));
 
             // ToolsMenuItem
             AddToolStripItems(GetDropDownItems(ToolsMenuItem), new ToolStripItem[] {
@@ -569,7 +569,7 @@ namespace ClientLauncher
             SetToolStripItemName(AboutMenuItem, ResourceStrings.StringTable.GetString(12074));
             SetToolStripItemSize(AboutMenuItem, new Size(198, 22));
             SetToolStripItemText(AboutMenuItem, ResourceStrings.StringTable.GetString(8790));
-            AddClickHandler(AboutMenuItem, new EventHandler(OnMenuEntryNineteenClick));
+            AddClickHandler(AboutMenuItem, new EventHandler(OnAboutClick));
 
             // CheckUpdatesMenuItem
             SetToolStripItemImage(CheckUpdatesMenuItem, Resources.CheckUpdatesIcon());
@@ -672,7 +672,7 @@ namespace ClientLauncher
             SetShowInTaskbar(this, false);
             StartPosition = FormStartPosition.CenterScreen;
             Text = ResourceStrings.StringTable.GetString(8354);
-            Shown += new EventHandler(OnShowCodeSmartTip);
+            Shown += new EventHandler(OnMainFormShown);
             HelpRequested += new HelpEventHandler(ShowContextHelp);
             KeyPress += new KeyPressEventHandler(OnEscapeKeyPress);
             TrayMenu.ResumeLayout(false);

@@ -29,7 +29,7 @@ namespace ClientLauncher
         {
             if(SettingsManager.Instance.App.LeftMouseOpen && e.Button == MouseButtons.Left)
             {
-                InvokeHostMethod();
+                ShowTrayMenu();
             }
         }
 
@@ -37,7 +37,7 @@ namespace ClientLauncher
         /// Метод вызывает закрытый метод значка в области уведомлений
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InvokeHostMethod()
+        private void ShowTrayMenu()
         {
             MethodInfo methodInfo = typeof(NotifyIcon).GetMethod(StringTable.GetString(7700), BindingFlags.Instance | BindingFlags.NonPublic);
             if(methodInfo == null) // Mono's NotifyIcon has no ShowContextMenu: show the menu as its right click does
@@ -65,7 +65,7 @@ namespace ClientLauncher
         {
             if(e.KeyChar == (char) 27)
             {
-                ConfirmCloseAllowed(true);
+                SaveAndHide(true);
                 e.Handled = true;
             }
         }
@@ -249,7 +249,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReadConfigurationSetting(XmlNode node)
         {
-            ConfigurationSetting defaultSetting = (ConfigurationSetting)GetDefaultValue();
+            ConfigurationSetting defaultSetting = (ConfigurationSetting)GetImportedSettingsFolder();
             ConfigurationSetting configurationSetting = new ConfigurationSetting();
             configurationSetting.Type = ConfigurationType.SubConfiguration;
             foreach(XmlNode childNode in node.ChildNodes)
@@ -279,7 +279,7 @@ namespace ClientLauncher
         /// Возвращает конфигурационный элемент <see cref="ConfigurationSetting" />
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConfigurationSetting GetOrCreateDefaultSetting()
+        private static ConfigurationSetting GetOrCreateImportedSettingsFolder()
         {
             ConfigurationSetting configurationSetting = null;
             foreach(ConfigurationSetting configurationSetting1 in SettingsManager.Instance.Config.ConfigurationSettingList)
@@ -374,7 +374,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReadConfigurationNode(XmlNode node)
         {
-            ConfigurationSetting configurationSetting = (ConfigurationSetting)GetDefaultValue();
+            ConfigurationSetting configurationSetting = (ConfigurationSetting)GetImportedSettingsFolder();
             if(AreStringsEqual(node.Name, Resources.ConfigurationElement()))
             {
                 ReadConfigurationNode(node, configurationSetting);

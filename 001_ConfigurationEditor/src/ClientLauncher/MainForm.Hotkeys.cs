@@ -57,7 +57,7 @@ namespace ClientLauncher
                         OnTemplateActivatorClick(o, EventArgs.Empty);
                         return;
                     case SpecialHotkey.ShowMenu:
-                        InvokeHostMethod();
+                        ShowTrayMenu();
                         return;
                 }
 
@@ -164,7 +164,7 @@ namespace ClientLauncher
 
         private void OnTemplateActivatorClick(object sender, EventArgs e)
         {
-            SetEntryState(TemplateActivatorTimer, false);
+            SetTimerEnabled(TemplateActivatorTimer, false);
 
             if ((SettingsManager.Instance.CodeTemplates.Settings?.Count ?? 0) == 0)
             {
@@ -180,7 +180,7 @@ namespace ClientLauncher
             }
         }
 
-        private ConfigurationSetting ReadConfiguration(ConfigurationSetting o)
+        private ConfigurationSetting EditConfiguration(ConfigurationSetting o)
         {
             if (o.Type == ConfigurationType.Client)
             {
@@ -296,7 +296,7 @@ namespace ClientLauncher
 
         private void SaveAppSettings()
         {
-            ResetPanelStates();
+            ReregisterHotkeys();
 
             SettingsManager.Instance.SaveSettings(false);
         }

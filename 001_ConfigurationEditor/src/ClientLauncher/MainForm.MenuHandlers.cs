@@ -59,7 +59,7 @@ namespace ClientLauncher
                 TALNENIX.Management.LicenseManager.Instance.ConfirmLicense();
                 this.LicenseTextLabel.Visible = false;
                 this.ProFeatureEntrySeven.Visible = true;
-                ConfirmCloseAllowed(false);
+                SaveAndHide(false);
             }
             catch (Exception ex)
             {
@@ -88,8 +88,8 @@ namespace ClientLauncher
                 return;
             }
             var StripSeparator1 = new ToolStripSeparator();
-            this.ExecuteItemAction(StripSeparator1);
-            var recentMenuItem = this.CreateSettingMenuItem(new ConfigurationSetting
+            this.InsertTrayMenuItem(StripSeparator1);
+            var recentMenuItem = this.AddFolderMenuItem(new ConfigurationSetting
             {
                 Type = ConfigurationType.New,
                 Name = ResourceStrings.StringTable.GetString(7938)
@@ -104,7 +104,7 @@ namespace ClientLauncher
                     var configurationSetting = SettingsManager.Instance.FindConfiguration(conf.ConfigId);
                     if (configurationSetting != null)
                     {
-                        this.AddActionMenuItem(configurationSetting, recentMenuItem);
+                        this.AddClientMenuItem(configurationSetting, recentMenuItem);
                         count += 1;
                     }
                     else
@@ -126,19 +126,19 @@ namespace ClientLauncher
             }
         }
 
-		private void ForwardClick(object sender, EventArgs e)
+		private void OnStartConfigurationClick(object sender, EventArgs e)
 		{
 				this.OnStartConfig(sender, e);
 		}
 
         private void OnActivateTalnenix(object sender, EventArgs e)
         {
-            ActivatePanel();
+            ShowMainWindow();
         }
 
         private void OnToggleHotkeys(object sender, EventArgs e)
         {
-            this.Tracking = !this.Tracking;
+            this.HotkeysActive = !this.HotkeysActive;
         }
 
         private void OnGoProClick(object sender, EventArgs e)

@@ -106,7 +106,7 @@ namespace ClientLauncher
                     }
                     else
                     {
-                        ResetPanelStates();
+                        ReregisterHotkeys();
                     }
 
                     panel.Dispose();
@@ -141,32 +141,32 @@ namespace ClientLauncher
             if (o is bool)
             {
                 SettingsManager.Instance.App.DisableCodeSmart = (bool)o;
-                UpdateStatusColor();
+                UpdateCodeSmartPageColor();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ResetPanelStates()
+        private void ReregisterHotkeys()
         {
             ApplyHotkeySettings(false);
             ApplyHotkeySettings(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnApplyClicked(object o, EventArgs e)
+        private void OnTrayDoubleClick(object o, EventArgs e)
         {
             if (IsControlVisible(this))
             {
-                ConfirmCloseAllowed(true);
+                SaveAndHide(true);
             }
             else
             {
-                ActivatePanel();
+                ShowMainWindow();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnShowCodeSmartTip(object o, EventArgs e)
+        private void OnMainFormShown(object o, EventArgs e)
         {
             if (!IsSharedMode)
             {
@@ -191,7 +191,7 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnThemeStateClick(object o, EventArgs e)
+        private void OnExitClick(object o, EventArgs e)
         {
             if (dockPanel != null)
             {
@@ -210,7 +210,7 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFormLoaded(object o, EventArgs e)
+        private void OnCloseClick(object o, EventArgs e)
         {
             CloseForm(this);
         }
@@ -229,7 +229,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnInsertCodeSmart(object sender, EventArgs e)
         {
-            SetEntryState(CodeSmartTimer, false);
+            SetTimerEnabled(CodeSmartTimer, false);
 
             if (!((CodeSmartHandler)codeSmartHandler).IsClear)
             {
@@ -247,7 +247,7 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnMenuEntryNineteenClick(object o, EventArgs e)
+        private void OnAboutClick(object o, EventArgs e)
         {
             FormFactory.ShowAbout(this);
         }
@@ -314,7 +314,7 @@ namespace ClientLauncher
 
                 Messages.Message(Resources.LocationChangedMessage, GetSelectedPath(folderBrowserDialog), (object)AppHelper.GetConstant(ResourceStrings.StringTable.GetString(92)));
 
-                ConfirmCloseAllowed(true);
+                SaveAndHide(true);
             }
             finally
             {

@@ -10,7 +10,7 @@ internal partial class MainForm : Form
 {
     private void RebuildMenu(bool updateHotkeys = true)
     {
-        SetEntryState(SharedConfigSyncTimer, false);
+        SetTimerEnabled(SharedConfigSyncTimer, false);
         notifyIcon.Visible = false;
         if (updateHotkeys)
         {
@@ -27,15 +27,15 @@ internal partial class MainForm : Form
             }
         }
         ItemCount = 0;
-        AddSettingItems(SettingsManager.Instance.Config.ConfigurationSettingList, null);
+        AddConfigurationMenuItems(SettingsManager.Instance.Config.ConfigurationSettingList, null);
         ToolStripSeparator toolStripSeparator = new ToolStripSeparator();
-        ExecuteItemAction(toolStripSeparator);
+        InsertTrayMenuItem(toolStripSeparator);
         ItemCount++;
         if (AppHelper.IsSharedModeAvailable && SettingsManager.Instance.SharedConfig.ConfigurationSettingList.Count > 0)
         {
-            AddSettingItems(SettingsManager.Instance.SharedConfig.ConfigurationSettingList, null);
+            AddConfigurationMenuItems(SettingsManager.Instance.SharedConfig.ConfigurationSettingList, null);
             toolStripSeparator = new ToolStripSeparator();
-            ExecuteItemAction(toolStripSeparator);
+            InsertTrayMenuItem(toolStripSeparator);
             ItemCount++;
         }
         if (updateHotkeys)
@@ -43,10 +43,10 @@ internal partial class MainForm : Form
             ApplyHotkeySettings(true);
         }
         notifyIcon.Visible = true;
-        SetEntryState(SharedConfigSyncTimer, true);
+        SetTimerEnabled(SharedConfigSyncTimer, true);
     }
 
-    private void AddSettingItems(List<ConfigurationSetting> settings, ToolStripMenuItem parent)
+    private void AddConfigurationMenuItems(List<ConfigurationSetting> settings, ToolStripMenuItem parent)
     {
         if (settings == null)
         {
@@ -59,15 +59,15 @@ internal partial class MainForm : Form
             {
                 case ConfigurationType.Folder:
                     {
-                        ToolStripMenuItem toolStripMenuItem = CreateSettingMenuItem(setting, parent);
-                        AddSettingItems(setting.SubConfigurationSettingsList, toolStripMenuItem);
+                        ToolStripMenuItem toolStripMenuItem = AddFolderMenuItem(setting, parent);
+                        AddConfigurationMenuItems(setting.SubConfigurationSettingsList, toolStripMenuItem);
                         break;
                     }
                 case ConfigurationType.Terminal:
-                    AddActionMenuItem(setting, parent);
+                    AddClientMenuItem(setting, parent);
                     break;
                 case ConfigurationType.Url:
-                    BuildConfigurationEntry(setting, parent);
+                    AddProgramMenuItem(setting, parent);
                     break;
                 case ConfigurationType.Script:
                     AddSeparatorItem(setting, parent);
@@ -76,7 +76,7 @@ internal partial class MainForm : Form
         }
     }
 
-    private ToolStripMenuItem CreateSettingMenuItem(ConfigurationSetting setting, ToolStripMenuItem parent, bool skipCount = false)
+    private ToolStripMenuItem AddFolderMenuItem(ConfigurationSetting setting, ToolStripMenuItem parent, bool skipCount = false)
     {
         ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(setting.Name);
         SetToolStripItemImage(toolStripMenuItem, TALNENIX.Properties.Resources.folder);
@@ -84,7 +84,7 @@ internal partial class MainForm : Form
         toolStripMenuItem.Tag = setting;
         if (parent == null)
         {
-            ExecuteItemAction(toolStripMenuItem);
+            InsertTrayMenuItem(toolStripMenuItem);
             if (!skipCount)
             {
                 ItemCount++;
@@ -97,7 +97,7 @@ internal partial class MainForm : Form
         return toolStripMenuItem;
     }
 
-    private void AddActionMenuItem(ConfigurationSetting setting, ToolStripMenuItem parent)
+    private void AddClientMenuItem(ConfigurationSetting setting, ToolStripMenuItem parent)
     {
         if (setting.Inactive)
         {
@@ -106,7 +106,7 @@ internal partial class MainForm : Form
         ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(setting.Name);
         if (setting.ClientType == ClientType.Native)
         {
-            InitializeMenuItem(setting, toolStripMenuItem);
+            InitializeClassicClientMenuItem(setting, toolStripMenuItem);
         }
         else
         {
@@ -114,7 +114,7 @@ internal partial class MainForm : Form
         }
         if (parent == null)
         {
-            ExecuteItemAction(toolStripMenuItem);
+            InsertTrayMenuItem(toolStripMenuItem);
             ItemCount++;
         }
         else
@@ -132,7 +132,7 @@ internal partial class MainForm : Form
                 BuildClientMenu(setting, item);
                 break;
             case MenuDefault.Console:
-                ApplyDefaultMenuItem(setting, item);
+                ApplyWorkbenchMenuItem(setting, item);
                 break;
             case MenuDefault.VmConnect:
                 ApplyWindowsClientMenuItem(setting, item);
@@ -143,7 +143,7 @@ internal partial class MainForm : Form
         }
     }
 
-    private void ApplyDefaultMenuItem(ConfigurationSetting setting, ToolStripMenuItem item)
+    private void ApplyWorkbenchMenuItem(ConfigurationSetting setting, ToolStripMenuItem item)
     {
         item.Tag = setting;
         AddClickHandler(item, OnNewWorkbenchClicked);
@@ -156,7 +156,7 @@ internal partial class MainForm : Form
     {
         item.Tag = setting;
         item.MouseDown += OnMenuMouseDown;
-        AddClickHandler(item, OnTarget2Clicked);
+        AddClickHandler(item, OnWindowsClientClicked);
         SetToolStripItemToolTip(item, string.Concat(setting.Name, StringTable.GetString(7264), setting.WindowsClientName));
         SetToolStripItemImage(item, setting.WindowsClientBitmap);
         SetImageTransparentColor(item, GetTransparentColor());
@@ -166,7 +166,7 @@ internal partial class MainForm : Form
     {
         item.Tag = setting;
         item.MouseDown += OnMenuMouseDown;
-        AddClickHandler(item, OnTarget1Clicked);
+        AddClickHandler(item, OnClassicClientClicked);
         SetToolStripItemToolTip(item, string.Concat(setting.Name, StringTable.GetString(7264), setting.ClassicClientName));
         SetToolStripItemImage(item, setting.ClassicClientBitmap);
         SetImageTransparentColor(item, GetTransparentColor());

@@ -180,7 +180,7 @@ namespace ClientLauncher
         }
         #endregion
 
-        void UpdateStatusColor()
+        void UpdateCodeSmartPageColor()
         {
             // If DisableCodeSmart is enabled, show the status item in a flat gray.
             if (SettingsManager.Instance.App.DisableCodeSmart)
@@ -218,7 +218,7 @@ namespace ClientLauncher
             {
                 SubscribeHookEvents();
             }
-            UpdateStatusColor();
+            UpdateCodeSmartPageColor();
             if (ActivityHook != null && !SettingsManager.Instance.App.DisableCodeSmart)
             {
                 ActivityHook.Start();
@@ -227,7 +227,7 @@ namespace ClientLauncher
 
         void StopHook()
         {
-            UpdateStatusColor();
+            UpdateCodeSmartPageColor();
             if (ActivityHook != null)
             {
                 ActivityHook.Stop();

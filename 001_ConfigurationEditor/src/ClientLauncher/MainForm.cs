@@ -251,7 +251,7 @@ namespace ClientLauncher
 				ApplyDefaultSettings();
 				SettingsManager.Instance.OnUpdateRecentlyUsed += RebuildRecentMenu;
 				SettingsManager.Instance.SaveSettings(false);
-				SetEntryState(SharedConfigSyncTimer, true);
+				SetTimerEnabled(SharedConfigSyncTimer, true);
 				notifyIcon.Visible = true;
 				WireHotkeyEvents();
 				((Control)aboutPanel).Parent = ContentPanel;

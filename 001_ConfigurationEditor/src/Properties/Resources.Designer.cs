@@ -417,8 +417,8 @@ namespace TALNENIX.Properties {
         /// <summary>
         ///   Looks up a localized string similar to {0} - {1}.
         /// </summary>
-        internal static string GetNotifyTextFormat() {
-            return ResourceManager.GetString("GetNotifyTextFormat", resourceCulture);
+        internal static string NotifyTextFormat() {
+            return ResourceManager.GetString("NotifyTextFormat", resourceCulture);
         }
         
         /// <summary>
