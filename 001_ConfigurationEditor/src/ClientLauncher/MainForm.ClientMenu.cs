@@ -12,80 +12,80 @@ namespace ClientLauncher
 		#region Events
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void BuildClientMenu(ConfigurationSetting o, ToolStripMenuItem ts)
+		private void BuildClientMenu(ConfigurationSetting setting, ToolStripMenuItem menuItem)
 		{
 			ToolStripMenuItem node;
 
-			ts.Image = Resources.Configuration;
-			ts.ImageTransparentColor = Color.Magenta;
-			var clients = o.Client.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
-			var clientNames = o.ClientId.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+			menuItem.Image = Resources.Configuration;
+			menuItem.ImageTransparentColor = Color.Magenta;
+			var clients = setting.Client.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+			var clientNames = setting.ClientId.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 
-			node = new ToolStripMenuItem(AppHelper.GetConstant("$$_NewWorkbench_$$"), Resources.Workbench, OnNewWorkbenchClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
-			ts.DropDownItems.Add(node);
-			ts.DropDownItems.Add(new ToolStripSeparator());
+			node = new ToolStripMenuItem(AppHelper.GetConstant("$$_NewWorkbench_$$"), Resources.Workbench, OnNewWorkbenchClicked) { Tag = setting, ImageTransparentColor = Color.Magenta };
+			menuItem.DropDownItems.Add(node);
+			menuItem.DropDownItems.Add(new ToolStripSeparator());
 
 			var isNav70 = false;
 			for (var counter = 0; counter < clients.Length; counter++)
 			{
-				var clientNode = new ToolStripMenuItem { Tag = o };
+				var clientNode = new ToolStripMenuItem { Tag = setting };
 				clientNode.MouseDown += OnMenuMouseDown;
 				var name = counter < clientNames.Length ? clientNames[counter] : "";
 				if (SettingsManager.Instance.GetClientType(clients[counter] ?? "", name) == ClientType.Classic)
 				{
 					clientNode.Click += OnClassicClientClicked;
-					clientNode.Text = o.ClassicClientName;
-					clientNode.Image = o.ClassicClientBitmap;
+					clientNode.Text = setting.ClassicClientName;
+					clientNode.Image = setting.ClassicClientBitmap;
 				}
 				else
 				{
 					clientNode.Click += OnWindowsClientClicked;
-					clientNode.Text = o.WindowsClientName;
-					clientNode.Image = o.WindowsClientBitmap;
-					isNav70 = o.IsNav70;
+					clientNode.Text = setting.WindowsClientName;
+					clientNode.Image = setting.WindowsClientBitmap;
+					isNav70 = setting.IsNav70;
 				}
 				clientNode.ImageTransparentColor = Color.Magenta;
-				ts.DropDownItems.Add(clientNode);
+				menuItem.DropDownItems.Add(clientNode);
 			}
 
-			if (!string.IsNullOrEmpty(o.WebServer) && !string.IsNullOrEmpty(o.WebInstanceName))
+			if (!string.IsNullOrEmpty(setting.WebServer) && !string.IsNullOrEmpty(setting.WebInstanceName))
 			{
-				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_WebClientName_$$"), Resources.WebClient, OnWebClientClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
+				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_WebClientName_$$"), Resources.WebClient, OnWebClientClicked) { Tag = setting, ImageTransparentColor = Color.Magenta };
 				node.MouseDown += OnMenuMouseDown;
-				ts.DropDownItems.Add(node);
+				menuItem.DropDownItems.Add(node);
 			}
 
-			if (!string.IsNullOrEmpty(o.Server) && !string.IsNullOrEmpty(o.Database))
+			if (!string.IsNullOrEmpty(setting.Server) && !string.IsNullOrEmpty(setting.Database))
 			{
-				BuildCompanyMenu(o, ts, o.IsWindowsClient);
+				BuildCompanyMenu(setting, menuItem, setting.IsWindowsClient);
 			}
 
 			if (isNav70)
 			{
-				ts.DropDownItems.Add(new ToolStripSeparator());
-				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_Debugger_$$"), o.DebuggerBitmap, OnDebuggerClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
-				ts.DropDownItems.Add(node);
+				menuItem.DropDownItems.Add(new ToolStripSeparator());
+				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_Debugger_$$"), setting.DebuggerBitmap, OnDebuggerClicked) { Tag = setting, ImageTransparentColor = Color.Magenta };
+				menuItem.DropDownItems.Add(node);
 
 				if (AppHelper.IsPro)
 				{
-					ts.DropDownItems.Add(new ToolStripSeparator());
-					node = new ToolStripMenuItem(AppHelper.GetConstant("$$_WebDebugText_$$"), Resources.webdebugger, OnWebClientDebugClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
-					ts.DropDownItems.Add(node);
-					node = new ToolStripMenuItem(AppHelper.GetConstant("$$_CompileHtml_$$"), Resources.Compile, OnCompileHelpClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
-					ts.DropDownItems.Add(node);
+					menuItem.DropDownItems.Add(new ToolStripSeparator());
+					node = new ToolStripMenuItem(AppHelper.GetConstant("$$_WebDebugText_$$"), Resources.webdebugger, OnWebClientDebugClicked) { Tag = setting, ImageTransparentColor = Color.Magenta };
+					menuItem.DropDownItems.Add(node);
+					node = new ToolStripMenuItem(AppHelper.GetConstant("$$_CompileHtml_$$"), Resources.Compile, OnCompileHelpClicked) { Tag = setting, ImageTransparentColor = Color.Magenta };
+					menuItem.DropDownItems.Add(node);
 
-					if (AppHelper.IsPro && (AppHelper.IsValidRemoteMachine(o.ServiceTier) || AppHelper.IsValidRemoteMachine(o.Server)))
+					if (AppHelper.IsPro && (AppHelper.IsValidRemoteMachine(setting.ServiceTier) || AppHelper.IsValidRemoteMachine(setting.Server)))
 					{
-						ts.DropDownItems.Add(new ToolStripSeparator());
-						if (AppHelper.IsValidRemoteMachine(o.ServiceTier))
+						menuItem.DropDownItems.Add(new ToolStripSeparator());
+						if (AppHelper.IsValidRemoteMachine(setting.ServiceTier))
 						{
-							node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ServiceTierRemote_$$"), Resources.RemoteDesktop, OnServiceTierRemoteClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
-							ts.DropDownItems.Add(node);
+							node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ServiceTierRemote_$$"), Resources.RemoteDesktop, OnServiceTierRemoteClicked) { Tag = setting, ImageTransparentColor = Color.Magenta };
+							menuItem.DropDownItems.Add(node);
 						}
-						if (AppHelper.IsValidRemoteMachine(o.Server))
+						if (AppHelper.IsValidRemoteMachine(setting.Server))
 						{
-							node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ServerRemote_$$"), Resources.RemoteDesktop, OnServerRemoteClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
-							ts.DropDownItems.Add(node);
+							node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ServerRemote_$$"), Resources.RemoteDesktop, OnServerRemoteClicked) { Tag = setting, ImageTransparentColor = Color.Magenta };
+							menuItem.DropDownItems.Add(node);
 						}
 					}
 				}
@@ -95,23 +95,23 @@ namespace ClientLauncher
 			{
 				if (isNav70)
 				{
-					ts.DropDownItems.Add(new ToolStripSeparator());
+					menuItem.DropDownItems.Add(new ToolStripSeparator());
 				}
-				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ChangeSettings_$$"), Resources.Settings, OnOpenSettingsClicked) { Tag = o, ImageTransparentColor = Color.Magenta };
-				ts.DropDownItems.Add(node);
+				node = new ToolStripMenuItem(AppHelper.GetConstant("$$_ChangeSettings_$$"), Resources.Settings, OnOpenSettingsClicked) { Tag = setting, ImageTransparentColor = Color.Magenta };
+				menuItem.DropDownItems.Add(node);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnServerRemoteClicked(Object o, EventArgs e)
+		private void OnServerRemoteClicked(Object sender, EventArgs e)
 		{
-			((ConfigurationSetting)((ToolStripMenuItem)o).Tag).StartClient(Target.RemoteServer, null, null, -1);
+			((ConfigurationSetting)((ToolStripMenuItem)sender).Tag).StartClient(Target.RemoteServer, null, null, -1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnServiceTierRemoteClicked(Object o, EventArgs e)
+		private void OnServiceTierRemoteClicked(Object sender, EventArgs e)
 		{
-			((ConfigurationSetting)((ToolStripMenuItem)o).Tag).StartClient(Target.RemoteServiceTier, null, null, -1);
+			((ConfigurationSetting)((ToolStripMenuItem)sender).Tag).StartClient(Target.RemoteServiceTier, null, null, -1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -129,7 +129,7 @@ namespace ClientLauncher
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void BuildCompanyMenu(ConfigurationSetting o, ToolStripMenuItem ts, bool showProfiles)
+		private void BuildCompanyMenu(ConfigurationSetting setting, ToolStripMenuItem menuItem, bool showProfiles)
 		{
 			ToolStripSeparator node;
 
@@ -137,23 +137,23 @@ namespace ClientLauncher
 			ToolStripComboBox ToolStripComboBoxCompanies;
 
 			node = new ToolStripSeparator();
-			ts.DropDownItems.Add(node);
+			menuItem.DropDownItems.Add(node);
 
-			object[] companies = DynamicsNAVHelper.GetCompanies(o);
+			object[] companies = DynamicsNAVHelper.GetCompanies(setting);
 
 			ToolStripComboBoxCompanies = new ToolStripComboBox
 			{
-				Tag = o
+				Tag = setting
 			};
 			ToolStripComboBoxCompanies.DropDownStyle = ComboBoxStyle.DropDownList;
 			ToolStripComboBoxCompanies.Items.AddRange(companies);
 			ToolStripComboBoxCompanies.ComboBox.DropDownWidth = GetWidestItemWidth(ToolStripComboBoxCompanies.ComboBox);
 			ToolStripComboBoxCompanies.Width = GetWidestItemWidth(ToolStripComboBoxCompanies.ComboBox);
 			ToolStripComboBoxCompanies.SelectedIndexChanged += OnCompanyChanged;
-			ToolStripComboBoxCompanies.Text = o.Company;
+			ToolStripComboBoxCompanies.Text = setting.Company;
 			ToolStripComboBoxCompanies.Image = Resources.companies;
 			ToolStripComboBoxCompanies.ImageTransparentColor = Color.Magenta;
-			ts.DropDownItems.Add(ToolStripComboBoxCompanies);
+			menuItem.DropDownItems.Add(ToolStripComboBoxCompanies);
 
 			if (!showProfiles)
 			{
@@ -161,22 +161,22 @@ namespace ClientLauncher
 			}
 
 			ToolStripMenuItemProfiles = new ToolStripMenuItem(AppHelper.GetConstant("$$_Connectinfo_$$"));
-			object[] ToolProfiles = DynamicsNAVHelper.GetProfiles(o);
+			object[] ToolProfiles = DynamicsNAVHelper.GetProfiles(setting);
 			foreach (var item in ToolProfiles)
 			{
-				var profile = new ToolStripMenuItem { Tag = o };
+				var profile = new ToolStripMenuItem { Tag = setting };
 				profile.Click += OnProfileClicked;
 				profile.Text = item.ToString();
-				profile.Image = o.WindowsClientBitmap;
+				profile.Image = setting.WindowsClientBitmap;
 				profile.ImageTransparentColor = Color.Magenta;
 				ToolStripMenuItemProfiles.DropDownItems.Add(profile);
 			}
-			ts.DropDownItems.Add(ToolStripMenuItemProfiles);
+			menuItem.DropDownItems.Add(ToolStripMenuItemProfiles);
 
-			var configure = new ToolStripMenuItem { Tag = o, Checked = o.Configure };
+			var configure = new ToolStripMenuItem { Tag = setting, Checked = setting.Configure };
 			configure.Click += OnConfigureToggled;
 			configure.Text = AppHelper.GetConstant("$$_Configure_$$");
-			ts.DropDownItems.Add(configure);
+			menuItem.DropDownItems.Add(configure);
 		}
 		#endregion
 	}

@@ -13,18 +13,18 @@ namespace ClientLauncher
         {
             components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
-            ListViewGroup listViewGroup1 = new ListViewGroup(ResourceStrings.StringTable.GetString(7968), HorizontalAlignment.Left);
-            ListViewGroup listViewGroup2 = new ListViewGroup(ResourceStrings.StringTable.GetString(7986), HorizontalAlignment.Left);
-            ListViewGroup listViewGroup3 = new ListViewGroup(ResourceStrings.StringTable.GetString(8016), HorizontalAlignment.Left);
-            ListViewGroup listViewGroup4 = new ListViewGroup(ResourceStrings.StringTable.GetString(8032), HorizontalAlignment.Left);
-            ListViewItem listViewItem1 = new ListViewItem(ResourceStrings.StringTable.GetString(8058), 0);
-            ListViewItem listViewItem2 = new ListViewItem(ResourceStrings.StringTable.GetString(8084), 1);
-            ListViewItem listViewItem3 = new ListViewItem(ResourceStrings.StringTable.GetString(8124), 2);
-            ListViewItem listViewItem4 = new ListViewItem(ResourceStrings.StringTable.GetString(8168), 3);
-            ListViewItem listViewItem5 = new ListViewItem(ResourceStrings.StringTable.GetString(8200), 3);
-            ListViewItem listViewItem6 = new ListViewItem(ResourceStrings.StringTable.GetString(8246), 4);
-            ListViewItem listViewItem7 = new ListViewItem(ResourceStrings.StringTable.GetString(8276), 5);
-            ListViewItem listViewItem8 = new ListViewItem(ResourceStrings.StringTable.GetString(8298), 6);
+            ListViewGroup generalGroup = new ListViewGroup(ResourceStrings.StringTable.GetString(7968), HorizontalAlignment.Left);
+            ListViewGroup configurationGroup = new ListViewGroup(ResourceStrings.StringTable.GetString(7986), HorizontalAlignment.Left);
+            ListViewGroup editorGroup = new ListViewGroup(ResourceStrings.StringTable.GetString(8016), HorizontalAlignment.Left);
+            ListViewGroup informationGroup = new ListViewGroup(ResourceStrings.StringTable.GetString(8032), HorizontalAlignment.Left);
+            ListViewItem preferencesItem = new ListViewItem(ResourceStrings.StringTable.GetString(8058), 0);
+            ListViewItem hotkeysItem = new ListViewItem(ResourceStrings.StringTable.GetString(8084), 1);
+            ListViewItem clientsItem = new ListViewItem(ResourceStrings.StringTable.GetString(8124), 2);
+            ListViewItem configurationsItem = new ListViewItem(ResourceStrings.StringTable.GetString(8168), 3);
+            ListViewItem sharedConfigurationsItem = new ListViewItem(ResourceStrings.StringTable.GetString(8200), 3);
+            ListViewItem codeTemplatesItem = new ListViewItem(ResourceStrings.StringTable.GetString(8246), 4);
+            ListViewItem codeSmartItem = new ListViewItem(ResourceStrings.StringTable.GetString(8276), 5);
+            ListViewItem tagsItem = new ListViewItem(ResourceStrings.StringTable.GetString(8298), 6);
             notifyIcon = new NotifyIcon(components);
             TrayMenu = new ContextMenuStrip(components);
             TrayActivateMenuItem = new ToolStripMenuItem();
@@ -324,46 +324,46 @@ namespace ClientLauncher
                     PageColumnHeader});
             SetControlFont(PageListView, new Font(ResourceStrings.StringTable.GetString(9996), 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0));
             SetFullRowSelect(PageListView, true);
-            SetGroupHeader(listViewGroup1, ResourceStrings.StringTable.GetString(7968));
-            SetGroupName(listViewGroup1, ResourceStrings.StringTable.GetString(7968));
-            SetGroupHeader(listViewGroup2, ResourceStrings.StringTable.GetString(7986));
-            SetGroupName(listViewGroup2, ResourceStrings.StringTable.GetString(7986));
-            SetGroupHeader(listViewGroup3, ResourceStrings.StringTable.GetString(8016));
-            SetGroupName(listViewGroup3, ResourceStrings.StringTable.GetString(8016));
-            SetGroupHeader(listViewGroup4, ResourceStrings.StringTable.GetString(8032));
-            SetGroupName(listViewGroup4, ResourceStrings.StringTable.GetString(8032));
+            SetGroupHeader(generalGroup, ResourceStrings.StringTable.GetString(7968));
+            SetGroupName(generalGroup, ResourceStrings.StringTable.GetString(7968));
+            SetGroupHeader(configurationGroup, ResourceStrings.StringTable.GetString(7986));
+            SetGroupName(configurationGroup, ResourceStrings.StringTable.GetString(7986));
+            SetGroupHeader(editorGroup, ResourceStrings.StringTable.GetString(8016));
+            SetGroupName(editorGroup, ResourceStrings.StringTable.GetString(8016));
+            SetGroupHeader(informationGroup, ResourceStrings.StringTable.GetString(8032));
+            SetGroupName(informationGroup, ResourceStrings.StringTable.GetString(8032));
             AddListViewGroups(GetListViewGroups(PageListView), new ListViewGroup[] {
-                    listViewGroup1,
-                    listViewGroup2,
-                    listViewGroup3,
-                    listViewGroup4});
+                    generalGroup,
+                    configurationGroup,
+                    editorGroup,
+                    informationGroup});
             SetHeaderStyle(PageListView, ColumnHeaderStyle.None);
             SetHideSelection(PageListView, false);
-            SetItemGroup(listViewItem1, listViewGroup1);
-            SetItemToolTipText(listViewItem1, ResourceStrings.StringTable.GetString(10040));
-            SetItemGroup(listViewItem2, listViewGroup1);
-            SetItemToolTipText(listViewItem2, ResourceStrings.StringTable.GetString(10118));
-            SetItemGroup(listViewItem3, listViewGroup2);
-            SetItemToolTipText(listViewItem3, ResourceStrings.StringTable.GetString(10188));
-            SetItemGroup(listViewItem4, listViewGroup2);
-            SetItemToolTipText(listViewItem4, ResourceStrings.StringTable.GetString(10266));
-            SetItemGroup(listViewItem5, listViewGroup2);
-            SetItemToolTipText(listViewItem5, ResourceStrings.StringTable.GetString(10332));
-            SetItemGroup(listViewItem6, listViewGroup3);
-            SetItemToolTipText(listViewItem6, ResourceStrings.StringTable.GetString(10400));
-            SetItemGroup(listViewItem7, listViewGroup3);
-            SetItemToolTipText(listViewItem7, ResourceStrings.StringTable.GetString(10454));
-            SetItemGroup(listViewItem8, listViewGroup3);
-            SetItemToolTipText(listViewItem8, ResourceStrings.StringTable.GetString(10500));
+            SetItemGroup(preferencesItem, generalGroup);
+            SetItemToolTipText(preferencesItem, ResourceStrings.StringTable.GetString(10040));
+            SetItemGroup(hotkeysItem, generalGroup);
+            SetItemToolTipText(hotkeysItem, ResourceStrings.StringTable.GetString(10118));
+            SetItemGroup(clientsItem, configurationGroup);
+            SetItemToolTipText(clientsItem, ResourceStrings.StringTable.GetString(10188));
+            SetItemGroup(configurationsItem, configurationGroup);
+            SetItemToolTipText(configurationsItem, ResourceStrings.StringTable.GetString(10266));
+            SetItemGroup(sharedConfigurationsItem, configurationGroup);
+            SetItemToolTipText(sharedConfigurationsItem, ResourceStrings.StringTable.GetString(10332));
+            SetItemGroup(codeTemplatesItem, editorGroup);
+            SetItemToolTipText(codeTemplatesItem, ResourceStrings.StringTable.GetString(10400));
+            SetItemGroup(codeSmartItem, editorGroup);
+            SetItemToolTipText(codeSmartItem, ResourceStrings.StringTable.GetString(10454));
+            SetItemGroup(tagsItem, editorGroup);
+            SetItemToolTipText(tagsItem, ResourceStrings.StringTable.GetString(10500));
             AddListViewItems(PageListView.Items, new ListViewItem[] {
-                    listViewItem1,
-                    listViewItem2,
-                    listViewItem3,
-                    listViewItem4,
-                    listViewItem5,
-                    listViewItem6,
-                    listViewItem7,
-                    listViewItem8});
+                    preferencesItem,
+                    hotkeysItem,
+                    clientsItem,
+                    configurationsItem,
+                    sharedConfigurationsItem,
+                    codeTemplatesItem,
+                    codeSmartItem,
+                    tagsItem});
             SetControlLocation(PageListView, new Point(12, 27));
             SetMultiSelect(PageListView, false);
             SetControlName(PageListView, ResourceStrings.StringTable.GetString(10570));

@@ -249,7 +249,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReadConfigurationSetting(XmlNode node)
         {
-            ConfigurationSetting defaultSetting = (ConfigurationSetting)GetImportedSettingsFolder();
+            ConfigurationSetting importedSettingsFolder = (ConfigurationSetting)GetImportedSettingsFolder();
             ConfigurationSetting configurationSetting = new ConfigurationSetting();
             configurationSetting.Type = ConfigurationType.SubConfiguration;
             foreach(XmlNode childNode in node.ChildNodes)
@@ -272,7 +272,7 @@ namespace ClientLauncher
                 }
             }
 
-            defaultSetting.SubConfigurationSettingsList.Add(configurationSetting);
+            importedSettingsFolder.SubConfigurationSettingsList.Add(configurationSetting);
         }
 
         /// <summary>
@@ -282,11 +282,11 @@ namespace ClientLauncher
         private static ConfigurationSetting GetOrCreateImportedSettingsFolder()
         {
             ConfigurationSetting configurationSetting = null;
-            foreach(ConfigurationSetting configurationSetting1 in SettingsManager.Instance.Config.ConfigurationSettingList)
+            foreach(ConfigurationSetting setting in SettingsManager.Instance.Config.ConfigurationSettingList)
             {
-                if(configurationSetting1.Type == ConfigurationType.Configuration && AreStringsEqual(configurationSetting1.Name, Resources.ImportedSettingsFolder()))
+                if(setting.Type == ConfigurationType.Configuration && AreStringsEqual(setting.Name, Resources.ImportedSettingsFolder()))
                 {
-                    configurationSetting = configurationSetting1;
+                    configurationSetting = setting;
                     break;
                 }
             }

@@ -14,7 +14,7 @@ namespace ClientLauncher
 {
     internal partial class MainForm : Form
     {
-        private void HandleHotkey(object o, int hotkeyPressed)
+        private void HandleHotkey(object sender, int hotkeyPressed)
         {
             var hWnd = WinAPI.GetForegroundWindow();
 
@@ -30,10 +30,10 @@ namespace ClientLauncher
                 switch ((SpecialHotkey)hotkeyPressed)
                 {
                     case SpecialHotkey.ToggleHotkeys:
-                        OnToggleHotkeys(o, EventArgs.Empty);
+                        OnToggleHotkeys(sender, EventArgs.Empty);
                         return;
                     case SpecialHotkey.OpenTALNENIX:
-                        OnActivateTalnenix(o, EventArgs.Empty);
+                        OnActivateTalnenix(sender, EventArgs.Empty);
                         return;
                     case SpecialHotkey.Indent:
                         TALNENIXFunctions.Indent(activeHwnd);
@@ -54,7 +54,7 @@ namespace ClientLauncher
                         TALNENIXFunctions.InsertCredentials(activeHwnd);
                         return;
                     case SpecialHotkey.InsertTemplate:
-                        OnTemplateActivatorClick(o, EventArgs.Empty);
+                        OnTemplateActivatorClick(sender, EventArgs.Empty);
                         return;
                     case SpecialHotkey.ShowMenu:
                         ShowTrayMenu();
@@ -180,118 +180,118 @@ namespace ClientLauncher
             }
         }
 
-        private ConfigurationSetting EditConfiguration(ConfigurationSetting o)
+        private ConfigurationSetting EditConfiguration(ConfigurationSetting setting)
         {
-            if (o.Type == ConfigurationType.Client)
+            if (setting.Type == ConfigurationType.Client)
             {
                 using var settingsForm = new ConnectionSettingsForm();
 
                 settingsForm.Text = AppHelper.GetConstant(StringTable.GetString(13038));
                 settingsForm.PopulateClientCombos(SettingsManager.Instance.Config.ClientSettingsList);
 
-                settingsForm.ItemName = o.Name;
-                settingsForm.ZupFileName = o.ZupFileName;
-                settingsForm.ClientType = o.ClientType;
-                settingsForm.Client = o.Client;
+                settingsForm.ItemName = setting.Name;
+                settingsForm.ZupFileName = setting.ZupFileName;
+                settingsForm.ClientType = setting.ClientType;
+                settingsForm.Client = setting.Client;
 
-                if (!o.IsClassicClient && o.IsWindowsClient && string.IsNullOrEmpty(o.ServiceTier) && string.IsNullOrEmpty(o.InstanceName))
+                if (!setting.IsClassicClient && setting.IsWindowsClient && string.IsNullOrEmpty(setting.ServiceTier) && string.IsNullOrEmpty(setting.InstanceName))
                 {
-                    settingsForm.ServiceTier = o.Server;
-                    settingsForm.InstanceName = o.Database;
+                    settingsForm.ServiceTier = setting.Server;
+                    settingsForm.InstanceName = setting.Database;
                 }
                 else
                 {
-                    settingsForm.Server = o.Server;
-                    settingsForm.Database = o.Database;
-                    settingsForm.ServiceTier = o.ServiceTier;
-                    settingsForm.InstanceName = o.InstanceName;
+                    settingsForm.Server = setting.Server;
+                    settingsForm.Database = setting.Database;
+                    settingsForm.ServiceTier = setting.ServiceTier;
+                    settingsForm.InstanceName = setting.InstanceName;
                 }
 
-                settingsForm.ConfigFileName = o.ConfigFileName;
-                settingsForm.Profile = o.Profile;
-                settingsForm.Configure = o.Configure;
-                settingsForm.RunAsAdministrator = o.RunAsAdministrator;
-                settingsForm.UseOldEditor = o.UseOldEditor;
-                settingsForm.GenerateSymbolReference = o.GenerateSymbolReference;
-                settingsForm.WebServer = o.WebServer;
-                settingsForm.WebPort = o.WebPort;
-                settingsForm.WebInstanceName = o.WebInstanceName;
-                settingsForm.HelpServerName = o.HelpServerName;
-                settingsForm.HelpPortNo = o.HelpPortNo;
-                settingsForm.Tenant = o.Tenant;
-                settingsForm.SourceControlFolder = o.SourceControlFolder;
-                settingsForm.Port = o.Port;
-                settingsForm.NetType = o.NetType;
-                settingsForm.Company = o.Company;
-                settingsForm.NTAuthentication = o.NTAuthentication;
-                settingsForm.Username = o.Username;
-                settingsForm.Password = o.Password;
-                settingsForm.Hotkey = o.Hotkey;
-                settingsForm.MenuDefault = o.MenuDefault;
-                settingsForm.Inactive = o.Inactive;
+                settingsForm.ConfigFileName = setting.ConfigFileName;
+                settingsForm.Profile = setting.Profile;
+                settingsForm.Configure = setting.Configure;
+                settingsForm.RunAsAdministrator = setting.RunAsAdministrator;
+                settingsForm.UseOldEditor = setting.UseOldEditor;
+                settingsForm.GenerateSymbolReference = setting.GenerateSymbolReference;
+                settingsForm.WebServer = setting.WebServer;
+                settingsForm.WebPort = setting.WebPort;
+                settingsForm.WebInstanceName = setting.WebInstanceName;
+                settingsForm.HelpServerName = setting.HelpServerName;
+                settingsForm.HelpPortNo = setting.HelpPortNo;
+                settingsForm.Tenant = setting.Tenant;
+                settingsForm.SourceControlFolder = setting.SourceControlFolder;
+                settingsForm.Port = setting.Port;
+                settingsForm.NetType = setting.NetType;
+                settingsForm.Company = setting.Company;
+                settingsForm.NTAuthentication = setting.NTAuthentication;
+                settingsForm.Username = setting.Username;
+                settingsForm.Password = setting.Password;
+                settingsForm.Hotkey = setting.Hotkey;
+                settingsForm.MenuDefault = setting.MenuDefault;
+                settingsForm.Inactive = setting.Inactive;
 
-                var oldName = o.Name;
+                var oldName = setting.Name;
 
                 if (settingsForm.ShowDialog() != DialogResult.OK)
-                    return o;
+                    return setting;
 
-                o.Name = settingsForm.ItemName;
-                o.ZupFileName = settingsForm.ZupFileName;
-                o.Client = settingsForm.Client;
-                o.Server = settingsForm.Server;
-                o.Database = settingsForm.Database;
-                o.ServiceTier = settingsForm.ServiceTier;
-                o.InstanceName = settingsForm.InstanceName;
-                o.ConfigFileName = settingsForm.ConfigFileName;
-                o.Profile = settingsForm.Profile;
-                o.Configure = settingsForm.Configure;
-                o.RunAsAdministrator = settingsForm.RunAsAdministrator;
-                o.UseOldEditor = settingsForm.UseOldEditor;
-                o.GenerateSymbolReference = settingsForm.GenerateSymbolReference;
-                o.WebServer = settingsForm.WebServer;
-                o.WebPort = settingsForm.WebPort;
-                o.WebInstanceName = settingsForm.WebInstanceName;
-                o.HelpServerName = settingsForm.HelpServerName;
-                o.HelpPortNo = settingsForm.HelpPortNo;
-                o.Tenant = settingsForm.Tenant;
-                o.SourceControlFolder = settingsForm.SourceControlFolder;
-                o.Port = settingsForm.Port;
-                o.NetType = settingsForm.NetType;
-                o.Company = settingsForm.Company;
-                o.NTAuthentication = settingsForm.NTAuthentication;
-                o.Username = settingsForm.Username;
-                o.Password = settingsForm.Password;
-                o.Hotkey = settingsForm.Hotkey;
-                o.MenuDefault = settingsForm.MenuDefault;
-                o.Inactive = settingsForm.Inactive;
+                setting.Name = settingsForm.ItemName;
+                setting.ZupFileName = settingsForm.ZupFileName;
+                setting.Client = settingsForm.Client;
+                setting.Server = settingsForm.Server;
+                setting.Database = settingsForm.Database;
+                setting.ServiceTier = settingsForm.ServiceTier;
+                setting.InstanceName = settingsForm.InstanceName;
+                setting.ConfigFileName = settingsForm.ConfigFileName;
+                setting.Profile = settingsForm.Profile;
+                setting.Configure = settingsForm.Configure;
+                setting.RunAsAdministrator = settingsForm.RunAsAdministrator;
+                setting.UseOldEditor = settingsForm.UseOldEditor;
+                setting.GenerateSymbolReference = settingsForm.GenerateSymbolReference;
+                setting.WebServer = settingsForm.WebServer;
+                setting.WebPort = settingsForm.WebPort;
+                setting.WebInstanceName = settingsForm.WebInstanceName;
+                setting.HelpServerName = settingsForm.HelpServerName;
+                setting.HelpPortNo = settingsForm.HelpPortNo;
+                setting.Tenant = settingsForm.Tenant;
+                setting.SourceControlFolder = settingsForm.SourceControlFolder;
+                setting.Port = settingsForm.Port;
+                setting.NetType = settingsForm.NetType;
+                setting.Company = settingsForm.Company;
+                setting.NTAuthentication = settingsForm.NTAuthentication;
+                setting.Username = settingsForm.Username;
+                setting.Password = settingsForm.Password;
+                setting.Hotkey = settingsForm.Hotkey;
+                setting.MenuDefault = settingsForm.MenuDefault;
+                setting.Inactive = settingsForm.Inactive;
 
-                ApplyToZupFiles(oldName, o.Name);
+                ApplyToZupFiles(oldName, setting.Name);
 
                 SaveAppSettings();
             }
-            else if (o.Type == ConfigurationType.Program)
+            else if (setting.Type == ConfigurationType.Program)
             {
                 using var hotkeyConfigForm = new HotkeyConfigForm();
 
                 hotkeyConfigForm.Text = AppHelper.GetConstant(StringTable.GetString(13086));
 
-                hotkeyConfigForm.ItemName = o.Name;
-                hotkeyConfigForm.CommandLine = o.CommandLine;
-                hotkeyConfigForm.Arguments = o.Arguments;
-                hotkeyConfigForm.Hotkey = o.Hotkey;
+                hotkeyConfigForm.ItemName = setting.Name;
+                hotkeyConfigForm.CommandLine = setting.CommandLine;
+                hotkeyConfigForm.Arguments = setting.Arguments;
+                hotkeyConfigForm.Hotkey = setting.Hotkey;
 
                 if (hotkeyConfigForm.ShowDialog() != DialogResult.OK)
-                    return o;
+                    return setting;
 
-                o.Name = hotkeyConfigForm.ItemName;
-                o.CommandLine = hotkeyConfigForm.CommandLine;
-                o.Arguments = hotkeyConfigForm.Arguments;
-                o.Hotkey = hotkeyConfigForm.Hotkey;
+                setting.Name = hotkeyConfigForm.ItemName;
+                setting.CommandLine = hotkeyConfigForm.CommandLine;
+                setting.Arguments = hotkeyConfigForm.Arguments;
+                setting.Hotkey = hotkeyConfigForm.Hotkey;
 
                 SaveAppSettings();
             }
 
-            return o;
+            return setting;
         }
 
         private void SaveAppSettings()

@@ -95,7 +95,7 @@ namespace ClientLauncher
                 Name = ResourceStrings.StringTable.GetString(7938)
             }, null, true);
 
-            List<string> Recently_used_configuration_list = new List<string>();
+            List<string> removedConfigIds = new List<string>();
             int count = 0;
             foreach (var conf in SettingsManager.Instance.RecentlyUsedConfigurations.Settings)
             {
@@ -109,20 +109,20 @@ namespace ClientLauncher
                     }
                     else
                     {
-                        Recently_used_configuration_list.Add(conf.ConfigId);
+                        removedConfigIds.Add(conf.ConfigId);
                     }
                 }
                 else
                 {
-                    Recently_used_configuration_list.Add(conf.ConfigId);
+                    removedConfigIds.Add(conf.ConfigId);
                 }
             }
 
             this.HasRecentMenu = true;
 
-            foreach (var un_available_conf in Recently_used_configuration_list)
+            foreach (var configId in removedConfigIds)
             {
-                SettingsManager.Instance.RecentlyUsedConfigurations.Remove(un_available_conf);
+                SettingsManager.Instance.RecentlyUsedConfigurations.Remove(configId);
             }
         }
 

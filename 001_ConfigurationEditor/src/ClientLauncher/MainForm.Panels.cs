@@ -17,7 +17,7 @@ namespace ClientLauncher
     internal partial class MainForm : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleItemSelectionChanged(Object o, ListViewItemSelectionChangedEventArgs e)
+        private void HandleItemSelectionChanged(Object sender, ListViewItemSelectionChangedEventArgs e)
         {
             if (SettingsManager.Instance.App.DisableCodeSmart && GetItemIndex(GetSelectedItem(e)) == (IsSharedMode ? 5 : 6))
             {
@@ -136,11 +136,11 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCodeSmartToggled(object o, EventArgs e)
+        private void OnCodeSmartToggled(object sender, EventArgs e)
         {
-            if (o is bool)
+            if (sender is bool)
             {
-                SettingsManager.Instance.App.DisableCodeSmart = (bool)o;
+                SettingsManager.Instance.App.DisableCodeSmart = (bool)sender;
                 UpdateCodeSmartPageColor();
             }
         }
@@ -153,7 +153,7 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnTrayDoubleClick(object o, EventArgs e)
+        private void OnTrayDoubleClick(object sender, EventArgs e)
         {
             if (IsControlVisible(this))
             {
@@ -166,7 +166,7 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnMainFormShown(object o, EventArgs e)
+        private void OnMainFormShown(object sender, EventArgs e)
         {
             if (!IsSharedMode)
             {
@@ -191,7 +191,7 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnExitClick(object o, EventArgs e)
+        private void OnExitClick(object sender, EventArgs e)
         {
             if (dockPanel != null)
             {
@@ -210,13 +210,13 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCloseClick(object o, EventArgs e)
+        private void OnCloseClick(object sender, EventArgs e)
         {
             CloseForm(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCheckUpdates(object o, EventArgs e)
+        private void OnCheckUpdates(object sender, EventArgs e)
         {
             notifyIcon.Visible = true;
 
@@ -247,13 +247,13 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnAboutClick(object o, EventArgs e)
+        private void OnAboutClick(object sender, EventArgs e)
         {
             FormFactory.ShowAbout(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnChangeDropboxLocation(Object o, EventArgs e)
+        private void OnChangeDropboxLocation(Object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog = null;
             string filePath;
@@ -290,7 +290,7 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnSelectDropboxFolder(Object o, EventArgs e)
+        private void OnSelectDropboxFolder(Object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog = null;
 
@@ -324,24 +324,24 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool IsDifferentDropboxPath(string o)
+        private bool IsDifferentDropboxPath(string folder)
         {
-            return !File.Exists(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName)));
+            return !File.Exists(Path.Combine(folder, Path.GetFileName(SettingsManager.Instance.DbxFileName)));
         }
 
         /// <summary>
         /// The folder is the one that holds the settings file
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool IsCurrentDropboxPath(string o)
+        private bool IsCurrentDropboxPath(string folder)
         {
-            return string.Equals(Path.GetFullPath(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName))), Path.GetFullPath(SettingsManager.Instance.DbxFileName), StringComparison.OrdinalIgnoreCase);
+            return string.Equals(Path.GetFullPath(Path.Combine(folder, Path.GetFileName(SettingsManager.Instance.DbxFileName))), Path.GetFullPath(SettingsManager.Instance.DbxFileName), StringComparison.OrdinalIgnoreCase);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SyncDropboxFile(string o)
+        private void SyncDropboxFile(string folder)
         {
-            if (!IsCurrentDropboxPath(o))
+            if (!IsCurrentDropboxPath(folder))
             {
                 if (File.Exists(string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648)))))
                 {
@@ -350,7 +350,7 @@ namespace ClientLauncher
                 MoveFile(
                     SettingsManager.Instance.DbxFileName,
                     string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
-                File.Copy(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
+                File.Copy(Path.Combine(folder, Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
             }
             SettingsManager.Instance.LoadSettings();
             RebuildMenu(true);

@@ -15,16 +15,16 @@ namespace Startup
 		static void Main(string[] args) => StartApplication(args);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void StartApplication(object o)
+		internal static void StartApplication(object args)
 		{
 			try
 			{
-				ExecutionType et = AppHelper.GetExecutionType((string[])o);
+				ExecutionType executionType = AppHelper.GetExecutionType((string[])args);
 
 				Mutex mutex = new Mutex(true, "C0D5E29B-6112-4A77-8138-448D1A266517");
 				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-				if (mutex.WaitOne(0, false) || et.CompareTo(ExecutionType.File) >= 0)
+				if (mutex.WaitOne(0, false) || executionType.CompareTo(ExecutionType.File) >= 0)
 				{
 					Application.EnableVisualStyles();
 					Application.SetCompatibleTextRenderingDefault(false);
@@ -35,7 +35,7 @@ namespace Startup
 
 					ConfigurationSetting configurationSetting = null;
 
-					switch (et)
+					switch (executionType)
 					{
 						case ExecutionType.Editor:
 						case ExecutionType.EditorShared:
@@ -43,7 +43,7 @@ namespace Startup
 							Application.Run(new MainForm());
 							break;
 						case ExecutionType.File:
-							string fileName = ((string[])o)[0].Substring(6).Trim('"');
+							string fileName = ((string[])args)[0].Substring(6).Trim('"');
 							if (Path.GetExtension(fileName).Equals(Constants.VB6ConfigFileExtension, StringComparison.CurrentCultureIgnoreCase))
 							{
 								Application.Run(FormFactory.CreateFileForm(fileName, null));
@@ -59,19 +59,19 @@ namespace Startup
 							break;
 						case ExecutionType.FileCompare:
 							SettingsManager.Instance.LoadSettings();
-							Application.Run(FormFactory.CreateCompare(((string[])o)[0].Substring(6).Trim('"'), ((string[])o)[1].Substring(7).Trim('"')));
+							Application.Run(FormFactory.CreateCompare(((string[])args)[0].Substring(6).Trim('"'), ((string[])args)[1].Substring(7).Trim('"')));
 							break;
 						case ExecutionType.Split:
 							SettingsManager.Instance.LoadSettings();
-							FileHelper.SplitFile(((string[])o)[0].Substring(7).Trim('"'));
+							FileHelper.SplitFile(((string[])args)[0].Substring(7).Trim('"'));
 							break;
 						case ExecutionType.Join:
 							SettingsManager.Instance.LoadSettings();
-							FileHelper.JoinFiles(((string[])o)[0].Substring(6).Trim('"'));
+							FileHelper.JoinFiles(((string[])args)[0].Substring(6).Trim('"'));
 							break;
 						case ExecutionType.Editing:
 							SettingsManager.Instance.LoadSettings();
-							configurationSetting = SettingsManager.Instance.FindConfiguration(((string[])o)[0].Substring(4).Trim('"'));
+							configurationSetting = SettingsManager.Instance.FindConfiguration(((string[])args)[0].Substring(4).Trim('"'));
 							if (configurationSetting != null)
 							{
 								Application.Run(WorkbenchFactory.CreateModalWorkbench(configurationSetting));
@@ -79,7 +79,7 @@ namespace Startup
 							break;
 						case ExecutionType.Startup:
 							SettingsManager.Instance.LoadSettings();
-							configurationSetting = SettingsManager.Instance.LoadConfig((string)((string[])o)[0]);
+							configurationSetting = SettingsManager.Instance.LoadConfig((string)((string[])args)[0]);
 							if (configurationSetting != null)
 							{
 								Application.Run(WorkbenchFactory.CreateModalWorkbench(configurationSetting));
@@ -87,7 +87,7 @@ namespace Startup
 							break;
 						case ExecutionType.MainClient:
 							SettingsManager.Instance.LoadSettings();
-							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])o)[0].Substring(4).Trim('"'));
+							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])args)[0].Substring(4).Trim('"'));
 							if (configurationSetting != null)
 							{
 								ClientManager.Instance.StartClassicClient(configurationSetting);
@@ -95,7 +95,7 @@ namespace Startup
 							break;
 						case ExecutionType.MainClientWindows:
 							SettingsManager.Instance.LoadSettings();
-							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])o)[0].Substring(4).Trim('"'));
+							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])args)[0].Substring(4).Trim('"'));
 							if (configurationSetting != null)
 							{
 								ClientManager.Instance.StartWindowsClient(configurationSetting);
@@ -103,7 +103,7 @@ namespace Startup
 							break;
 						case ExecutionType.MainClientWeb:
 							SettingsManager.Instance.LoadSettings();
-							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])o)[0].Substring(4).Trim('"'));
+							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])args)[0].Substring(4).Trim('"'));
 							if (configurationSetting != null)
 							{
 								ClientManager.Instance.StartWebClient(configurationSetting);
