@@ -119,12 +119,11 @@ namespace ClientLauncher
 		{
 			try
 			{
-				((ToolStrip)TrayMenu).Items.Insert(ItemCount, node);
+				TrayMenu.Items.Insert(ItemCount, node);
 			}
 			catch (Exception)
 			{
-				var del = new Action(() => { ((ToolStrip)TrayMenu).Items.Insert(ItemCount, node); });
-				((Control)TrayMenu).Invoke(del);
+				TrayMenu.Invoke(new Action(() => { TrayMenu.Items.Insert(ItemCount, node); }));
 			}
 		}
 

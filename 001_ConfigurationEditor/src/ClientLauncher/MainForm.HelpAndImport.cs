@@ -53,7 +53,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCheckUpdatesClick(object sender, EventArgs e)
         {
-            CheckUpdatesForm.CheckUpdates((IWin32Window)this, (string)GetProductVersion());
+            CheckUpdatesForm.CheckUpdates(this, (string)GetProductVersion());
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnEscapeKeyPress(object sender, KeyPressEventArgs e)
         {
-            if(e.KeyChar == (char) 27)
+            if(e.KeyChar == (char)Keys.Escape)
             {
                 SaveAndHide(true);
                 e.Handled = true;

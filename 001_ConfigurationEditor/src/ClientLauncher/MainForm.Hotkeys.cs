@@ -66,7 +66,7 @@ namespace ClientLauncher
                     LastHotkeyId = hotkeyPressed;
                 }
 
-                if (LastHotkeyId == 0 && hotkeyPressed != 1028)
+                if (LastHotkeyId == 0 && hotkeyPressed != (int)SpecialHotkey.OpenConfigLauncher)
                 {
                     return;
                 }
@@ -75,7 +75,7 @@ namespace ClientLauncher
 
                 List<IHotkey> hotkeys = new();
 
-                if (hotkeyPressed == 1028)
+                if (hotkeyPressed == (int)SpecialHotkey.OpenConfigLauncher)
                 {
                     hotkeys.AddRange(((HotkeyHandler)hotkeyHandler).RegisteredHotkeys.Cast<IHotkey>().Where(FilterCache.Instance.IsEnabledAlt).Where(FilterCache.Instance.IsKeyboardHotkey));
                 }
@@ -132,7 +132,7 @@ namespace ClientLauncher
                 WinAPI.SetActiveWindow(activeHwnd);
                 WinAPI.BringWindowToTop(activeHwnd);
 
-                if ((object)hotkeySetting == null)
+                if (hotkeySetting == null)
                 {
                     return;
                 }

@@ -87,8 +87,7 @@ namespace ClientLauncher
             {
                 return;
             }
-            var StripSeparator1 = new ToolStripSeparator();
-            this.InsertTrayMenuItem(StripSeparator1);
+            this.InsertTrayMenuItem(new ToolStripSeparator());
             var recentMenuItem = this.AddFolderMenuItem(new ConfigurationSetting
             {
                 Type = ConfigurationType.New,

@@ -84,7 +84,7 @@ namespace ClientLauncher
                     HideControl(aboutPanel);
 
                     var panel = (IDockPanel)dockPanel;
-                    panel.Parent = (Control)u0rERoBNOL;
+                    panel.Parent = ContentPanel;
                     panel.Dock = DockStyle.Fill;
                     panel.OnLock += OnPanelLocked;
                     panel.OnUnlock += OnPanelUnlocked;
@@ -231,18 +231,18 @@ namespace ClientLauncher
         {
             SetTimerEnabled(CodeSmartTimer, false);
 
-            if (!((CodeSmartHandler)codeSmartHandler).IsClear)
+            if (!codeSmartHandler.IsClear)
             {
-                var name = ((CodeSmartHandler)codeSmartHandler).Name;
-                var code = ((CodeSmartHandler)codeSmartHandler).Code;
-                var closingChar = ((CodeSmartHandler)codeSmartHandler).ClosingChar;
-                var flag = ((CodeSmartHandler)codeSmartHandler).Preselected;
-                ((CodeSmartHandler)codeSmartHandler).Clear();
+                var name = codeSmartHandler.Name;
+                var code = codeSmartHandler.Code;
+                var closingChar = codeSmartHandler.ClosingChar;
+                var flag = codeSmartHandler.Preselected;
+                codeSmartHandler.Clear();
                 TALNENIXFunctions.InsertCode(name, code, closingChar, flag, WindowHandle, EditorWindowHandle);
             }
             else
             {
-                ((CodeSmartHandler)codeSmartHandler).CreateCodeSmartWindow(Handle);
+                codeSmartHandler.CreateCodeSmartWindow(Handle);
             }
         }
 
@@ -312,7 +312,7 @@ namespace ClientLauncher
 
                 SyncDropboxFile((string)GetSelectedPath(folderBrowserDialog));
 
-                Messages.Message(Resources.LocationChangedMessage, GetSelectedPath(folderBrowserDialog), (object)AppHelper.GetConstant(ResourceStrings.StringTable.GetString(92)));
+                Messages.Message(Resources.LocationChangedMessage, GetSelectedPath(folderBrowserDialog), AppHelper.GetConstant(ResourceStrings.StringTable.GetString(92)));
 
                 SaveAndHide(true);
             }

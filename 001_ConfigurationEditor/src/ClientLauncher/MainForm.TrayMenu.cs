@@ -28,14 +28,12 @@ internal partial class MainForm : Form
         }
         ItemCount = 0;
         AddConfigurationMenuItems(SettingsManager.Instance.Config.ConfigurationSettingList, null);
-        ToolStripSeparator toolStripSeparator = new ToolStripSeparator();
-        InsertTrayMenuItem(toolStripSeparator);
+        InsertTrayMenuItem(new ToolStripSeparator());
         ItemCount++;
         if (AppHelper.IsSharedModeAvailable && SettingsManager.Instance.SharedConfig.ConfigurationSettingList.Count > 0)
         {
             AddConfigurationMenuItems(SettingsManager.Instance.SharedConfig.ConfigurationSettingList, null);
-            toolStripSeparator = new ToolStripSeparator();
-            InsertTrayMenuItem(toolStripSeparator);
+            InsertTrayMenuItem(new ToolStripSeparator());
             ItemCount++;
         }
         if (updateHotkeys)
@@ -125,8 +123,7 @@ internal partial class MainForm : Form
 
     private void AddMenuItemByDefault(ConfigurationSetting setting, ToolStripMenuItem item)
     {
-        MenuDefault menuDefault = setting.MenuDefault;
-        switch (menuDefault)
+        switch (setting.MenuDefault)
         {
             case MenuDefault.Embedded:
                 BuildClientMenu(setting, item);

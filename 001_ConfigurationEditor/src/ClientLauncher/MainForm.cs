@@ -64,8 +64,6 @@ namespace ClientLauncher
 
 		private Panel ContentPanel;
 
-		private Panel u0rERoBNOL => ContentPanel;
-
 		private ToolStripMenuItem ImportSettingsMenuItem;
 
 		private ToolStripSeparator ContextMenuSeparator;
@@ -330,9 +328,9 @@ namespace ClientLauncher
 
 		private void OnSharedConfigChanged(object sender, FileSystemEventArgs e)
 		{
-			object lockFile = Path.Combine(SettingsManager.Instance.App.SharedConfigurationFolder, StringTable.GetString(6414));
+			string lockFile = Path.Combine(SettingsManager.Instance.App.SharedConfigurationFolder, StringTable.GetString(6414));
 			IsSyncPending = true;
-			if (!File.Exists((string)lockFile))
+			if (!File.Exists(lockFile))
 			{
 				notifyIcon.ShowBalloonTip(5000, AppHelper.GetConstant(StringTable.GetString(6448)), AppHelper.GetConstant(StringTable.GetString(6510)), ToolTipIcon.Info);
 			}

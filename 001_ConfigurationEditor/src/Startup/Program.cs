@@ -79,7 +79,7 @@ namespace Startup
 							break;
 						case ExecutionType.Startup:
 							SettingsManager.Instance.LoadSettings();
-							configurationSetting = SettingsManager.Instance.LoadConfig((string)((string[])args)[0]);
+							configurationSetting = SettingsManager.Instance.LoadConfig(((string[])args)[0]);
 							if (configurationSetting != null)
 							{
 								Application.Run(WorkbenchFactory.CreateModalWorkbench(configurationSetting));
@@ -119,7 +119,7 @@ namespace Startup
 					Messages.Warning(
 						AppHelper.GetConstant(
 							TALNENIX.Management.Constants.Strings.Message_Application_Already_Running,
-							AppHelper.GetConstant(TALNENIX.Management.Constants.Strings.Application_Caption))); ;
+							AppHelper.GetConstant(TALNENIX.Management.Constants.Strings.Application_Caption)));
 				}
 				// The single-instance mutex is held for as long as the program runs
 				GC.KeepAlive(mutex);
