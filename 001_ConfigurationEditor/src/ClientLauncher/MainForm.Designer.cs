@@ -45,7 +45,7 @@ namespace ClientLauncher
             TrayTouchFilesMenuItem = new ToolStripMenuItem();
             ProFeatureEntryTwo = new ToolStripSeparator();
             ProFeatureEntryThree = new ToolStripMenuItem();
-            ContextMenuSeparator = new ToolStripSeparator();
+            TraySocialSeparator = new ToolStripSeparator();
             TraySocialMenuItem = new ToolStripMenuItem();
             TrayWebSiteMenuItem = new ToolStripMenuItem();
             TrayFacebookMenuItem = new ToolStripMenuItem();
@@ -117,7 +117,7 @@ namespace ClientLauncher
                     HotkeysActiveMenuItem,
                     TrayAboutMenuItem,
                     TrayFileToolsMenuItem,
-                    ContextMenuSeparator,
+                    TraySocialSeparator,
                     TraySocialMenuItem,
                     TrayDonateMenuItem,
                     TrayExitSeparator,
@@ -256,9 +256,9 @@ namespace ClientLauncher
             SetToolStripItemVisible(ProFeatureEntryThree, false);
             AddClickHandler(ProFeatureEntryThree, new EventHandler(OnDbCompareClick));
 
-            // ContextMenuSeparator
-            SetToolStripItemName(ContextMenuSeparator, ResourceStrings.StringTable.GetString(9536));
-            SetToolStripItemSize(ContextMenuSeparator, new Size(203, 6));
+            // TraySocialSeparator
+            SetToolStripItemName(TraySocialSeparator, ResourceStrings.StringTable.GetString(9536));
+            SetToolStripItemSize(TraySocialSeparator, new Size(203, 6));
 
             // TraySocialMenuItem
             AddToolStripItems(GetDropDownItems(TraySocialMenuItem), new ToolStripItem[] {
@@ -639,7 +639,7 @@ namespace ClientLauncher
 
             // SharedConfigSyncTimer
             SetTimerInterval(SharedConfigSyncTimer, 1000);
-            AddTimerTickHandler(SharedConfigSyncTimer, new EventHandler(OnSharedModeTimerTick));
+            AddTimerTickHandler(SharedConfigSyncTimer, new EventHandler(OnSharedConfigSyncTimerTick));
 
             // CodeSmartTimer
             SetTimerInterval(CodeSmartTimer, 50);

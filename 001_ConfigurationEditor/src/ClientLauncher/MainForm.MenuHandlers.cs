@@ -243,7 +243,7 @@ namespace ClientLauncher
             }
         }
 
-        private void OnSharedModeTimerTick(object sender, EventArgs e)
+        private void OnSharedConfigSyncTimerTick(object sender, EventArgs e)
         {
             if (this.IsSyncPending)
             {

@@ -66,7 +66,7 @@ namespace ClientLauncher
 
 		private ToolStripMenuItem ImportSettingsMenuItem;
 
-		private ToolStripSeparator ContextMenuSeparator;
+		private ToolStripSeparator TraySocialSeparator;
 
 		private ToolStripMenuItem TrayActivateMenuItem;
 
