@@ -29,7 +29,7 @@ namespace ClientLauncher
         {
             if(SettingsManager.Instance.App.LeftMouseOpen && e.Button == MouseButtons.Left)
             {
-                InvokeHostMethod();
+                ShowTrayMenu();
             }
         }
 
@@ -37,11 +37,11 @@ namespace ClientLauncher
         /// Метод вызывает закрытый метод значка в области уведомлений
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InvokeHostMethod()
+        private void ShowTrayMenu()
         {
             MethodInfo methodInfo = typeof(NotifyIcon).GetMethod(StringTable.GetString(7700), BindingFlags.Instance | BindingFlags.NonPublic);
             if(methodInfo == null) // Mono's NotifyIcon has no ShowContextMenu: show the menu as its right click does
-                BackupCache.Show(Cursor.Position);
+                TrayMenu.Show(Cursor.Position);
             else
                 methodInfo.Invoke(notifyIcon, null);
         }
@@ -53,7 +53,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCheckUpdatesClick(object sender, EventArgs e)
         {
-            CheckUpdatesForm.CheckUpdates((IWin32Window)this, (string)GetProductVersion());
+            CheckUpdatesForm.CheckUpdates(this, (string)GetProductVersion());
         }
 
         /// <summary>
@@ -63,9 +63,9 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnEscapeKeyPress(object sender, KeyPressEventArgs e)
         {
-            if(e.KeyChar == (char) 27)
+            if(e.KeyChar == (char)Keys.Escape)
             {
-                ConfirmCloseAllowed(true);
+                SaveAndHide(true);
                 e.Handled = true;
             }
         }
@@ -249,7 +249,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReadConfigurationSetting(XmlNode node)
         {
-            ConfigurationSetting defaultSetting = (ConfigurationSetting)GetDefaultValue();
+            ConfigurationSetting importedSettingsFolder = (ConfigurationSetting)GetImportedSettingsFolder();
             ConfigurationSetting configurationSetting = new ConfigurationSetting();
             configurationSetting.Type = ConfigurationType.SubConfiguration;
             foreach(XmlNode childNode in node.ChildNodes)
@@ -272,21 +272,21 @@ namespace ClientLauncher
                 }
             }
 
-            defaultSetting.SubConfigurationSettingsList.Add(configurationSetting);
+            importedSettingsFolder.SubConfigurationSettingsList.Add(configurationSetting);
         }
 
         /// <summary>
         /// Возвращает конфигурационный элемент <see cref="ConfigurationSetting" />
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ConfigurationSetting GetOrCreateDefaultSetting()
+        private static ConfigurationSetting GetOrCreateImportedSettingsFolder()
         {
             ConfigurationSetting configurationSetting = null;
-            foreach(ConfigurationSetting configurationSetting1 in SettingsManager.Instance.Config.ConfigurationSettingList)
+            foreach(ConfigurationSetting setting in SettingsManager.Instance.Config.ConfigurationSettingList)
             {
-                if(configurationSetting1.Type == ConfigurationType.Configuration && AreStringsEqual(configurationSetting1.Name, Resources.ImportedSettingsFolder()))
+                if(setting.Type == ConfigurationType.Configuration && AreStringsEqual(setting.Name, Resources.ImportedSettingsFolder()))
                 {
-                    configurationSetting = configurationSetting1;
+                    configurationSetting = setting;
                     break;
                 }
             }
@@ -374,7 +374,7 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReadConfigurationNode(XmlNode node)
         {
-            ConfigurationSetting configurationSetting = (ConfigurationSetting)GetDefaultValue();
+            ConfigurationSetting configurationSetting = (ConfigurationSetting)GetImportedSettingsFolder();
             if(AreStringsEqual(node.Name, Resources.ConfigurationElement()))
             {
                 ReadConfigurationNode(node, configurationSetting);

@@ -59,7 +59,7 @@ namespace ClientLauncher
                 TALNENIX.Management.LicenseManager.Instance.ConfirmLicense();
                 this.LicenseTextLabel.Visible = false;
                 this.ProFeatureEntrySeven.Visible = true;
-                ConfirmCloseAllowed(false);
+                SaveAndHide(false);
             }
             catch (Exception ex)
             {
@@ -77,25 +77,24 @@ namespace ClientLauncher
         }
 		private void RebuildRecentMenu(object sender, EventArgs e)
 		{
-            if (this.IsLoaded)
+            if (this.HasRecentMenu)
             {
-                this.BackupCache.Items.RemoveAt(this.ItemCount);
-                this.BackupCache.Items.RemoveAt(this.ItemCount);
-                this.IsLoaded = false;
+                this.TrayMenu.Items.RemoveAt(this.ItemCount);
+                this.TrayMenu.Items.RemoveAt(this.ItemCount);
+                this.HasRecentMenu = false;
             }
             if (SettingsManager.Instance.RecentlyUsedConfigurations.Settings.Count == 0)
             {
                 return;
             }
-            var StripSeparator1 = new ToolStripSeparator();
-            this.ExecuteItemAction(StripSeparator1);
-            var recentMenuItem = this.CreateSettingMenuItem(new ConfigurationSetting
+            this.InsertTrayMenuItem(new ToolStripSeparator());
+            var recentMenuItem = this.AddFolderMenuItem(new ConfigurationSetting
             {
                 Type = ConfigurationType.New,
                 Name = ResourceStrings.StringTable.GetString(7938)
             }, null, true);
 
-            List<string> Recently_used_configuration_list = new List<string>();
+            List<string> removedConfigIds = new List<string>();
             int count = 0;
             foreach (var conf in SettingsManager.Instance.RecentlyUsedConfigurations.Settings)
             {
@@ -104,41 +103,41 @@ namespace ClientLauncher
                     var configurationSetting = SettingsManager.Instance.FindConfiguration(conf.ConfigId);
                     if (configurationSetting != null)
                     {
-                        this.AddActionMenuItem(configurationSetting, recentMenuItem);
+                        this.AddClientMenuItem(configurationSetting, recentMenuItem);
                         count += 1;
                     }
                     else
                     {
-                        Recently_used_configuration_list.Add(conf.ConfigId);
+                        removedConfigIds.Add(conf.ConfigId);
                     }
                 }
                 else
                 {
-                    Recently_used_configuration_list.Add(conf.ConfigId);
+                    removedConfigIds.Add(conf.ConfigId);
                 }
             }
 
-            this.IsLoaded = true;
+            this.HasRecentMenu = true;
 
-            foreach (var un_available_conf in Recently_used_configuration_list)
+            foreach (var configId in removedConfigIds)
             {
-                SettingsManager.Instance.RecentlyUsedConfigurations.Remove(un_available_conf);
+                SettingsManager.Instance.RecentlyUsedConfigurations.Remove(configId);
             }
         }
 
-		private void ForwardClick(object sender, EventArgs e)
+		private void OnStartConfigurationClick(object sender, EventArgs e)
 		{
 				this.OnStartConfig(sender, e);
 		}
 
         private void OnActivateTalnenix(object sender, EventArgs e)
         {
-            ActivatePanel();
+            ShowMainWindow();
         }
 
         private void OnToggleHotkeys(object sender, EventArgs e)
         {
-            this.Tracking = !this.Tracking;
+            this.HotkeysActive = !this.HotkeysActive;
         }
 
         private void OnGoProClick(object sender, EventArgs e)
@@ -244,7 +243,7 @@ namespace ClientLauncher
             }
         }
 
-        private void OnSharedModeTimerTick(object sender, EventArgs e)
+        private void OnSharedConfigSyncTimerTick(object sender, EventArgs e)
         {
             if (this.IsSyncPending)
             {
@@ -261,9 +260,9 @@ namespace ClientLauncher
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && this.SavedLayout != null)
+            if (disposing && this.components != null)
             {
-                this.SavedLayout.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -17,7 +17,7 @@ namespace ClientLauncher
     internal partial class MainForm : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleItemSelectionChanged(Object o, ListViewItemSelectionChangedEventArgs e)
+        private void HandleItemSelectionChanged(Object sender, ListViewItemSelectionChangedEventArgs e)
         {
             if (SettingsManager.Instance.App.DisableCodeSmart && GetItemIndex(GetSelectedItem(e)) == (IsSharedMode ? 5 : 6))
             {
@@ -81,10 +81,10 @@ namespace ClientLauncher
 
                     if (dockPanel == null) return;
 
-                    HideControl(panelHost);
+                    HideControl(aboutPanel);
 
                     var panel = (IDockPanel)dockPanel;
-                    panel.Parent = (Control)u0rERoBNOL;
+                    panel.Parent = ContentPanel;
                     panel.Dock = DockStyle.Fill;
                     panel.OnLock += OnPanelLocked;
                     panel.OnUnlock += OnPanelUnlocked;
@@ -106,14 +106,14 @@ namespace ClientLauncher
                     }
                     else
                     {
-                        ResetPanelStates();
+                        ReregisterHotkeys();
                     }
 
                     panel.Dispose();
                     dockPanel = null;
                 }
 
-                ShowControl(panelHost);
+                ShowControl(aboutPanel);
             }
             finally
             {
@@ -124,49 +124,49 @@ namespace ClientLauncher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPanelUnlocked(object sender, EventArgs e)
         {
-            SetControlEnabled(MenuEntryFour, true);
-            SetControlEnabled(StatusLabel, true);
+            SetControlEnabled(MainMenuBar, true);
+            SetControlEnabled(PageListView, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPanelLocked(object sender, EventArgs e)
         {
-            SetControlEnabled(MenuEntryFour, false);
-            SetControlEnabled(StatusLabel, false);
+            SetControlEnabled(MainMenuBar, false);
+            SetControlEnabled(PageListView, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCodeSmartToggled(object o, EventArgs e)
+        private void OnCodeSmartToggled(object sender, EventArgs e)
         {
-            if (o is bool)
+            if (sender is bool)
             {
-                SettingsManager.Instance.App.DisableCodeSmart = (bool)o;
-                UpdateStatusColor();
+                SettingsManager.Instance.App.DisableCodeSmart = (bool)sender;
+                UpdateCodeSmartPageColor();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ResetPanelStates()
+        private void ReregisterHotkeys()
         {
             ApplyHotkeySettings(false);
             ApplyHotkeySettings(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnApplyClicked(object o, EventArgs e)
+        private void OnTrayDoubleClick(object sender, EventArgs e)
         {
             if (IsControlVisible(this))
             {
-                ConfirmCloseAllowed(true);
+                SaveAndHide(true);
             }
             else
             {
-                ActivatePanel();
+                ShowMainWindow();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnShowCodeSmartTip(object o, EventArgs e)
+        private void OnMainFormShown(object sender, EventArgs e)
         {
             if (!IsSharedMode)
             {
@@ -185,13 +185,13 @@ namespace ClientLauncher
 
             SetShowInTaskbar(this, true);
             SetFormOpacity(this, 100d);
-            SetItemSelected(StatusLabel.Items[0], true);
-            SetItemFocused(StatusLabel.Items[0], true);
+            SetItemSelected(PageListView.Items[0], true);
+            SetItemFocused(PageListView.Items[0], true);
             Visible = !IsServerMode;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnThemeStateClick(object o, EventArgs e)
+        private void OnExitClick(object sender, EventArgs e)
         {
             if (dockPanel != null)
             {
@@ -210,50 +210,50 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFormLoaded(object o, EventArgs e)
+        private void OnCloseClick(object sender, EventArgs e)
         {
             CloseForm(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCheckUpdates(object o, EventArgs e)
+        private void OnCheckUpdates(object sender, EventArgs e)
         {
             notifyIcon.Visible = true;
 
-            if (SettingsManager.Instance.NextDateTimeCheckUpdates <= DateTime.Now && !IsWorkerBusy(MenuEntrySixteen))
+            if (SettingsManager.Instance.NextDateTimeCheckUpdates <= DateTime.Now && !IsWorkerBusy(AutoCheckUpdatesWorker))
             {
-                StartWorker(MenuEntrySixteen);
+                StartWorker(AutoCheckUpdatesWorker);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnInsertCodeSmart(object sender, EventArgs e)
         {
-            SetEntryState(MenuEntryTwelve, false);
+            SetTimerEnabled(CodeSmartTimer, false);
 
-            if (!((CodeSmartHandler)codeSmartHandler).IsClear)
+            if (!codeSmartHandler.IsClear)
             {
-                var name = ((CodeSmartHandler)codeSmartHandler).Name;
-                var code = ((CodeSmartHandler)codeSmartHandler).Code;
-                var closingChar = ((CodeSmartHandler)codeSmartHandler).ClosingChar;
-                var flag = ((CodeSmartHandler)codeSmartHandler).Preselected;
-                ((CodeSmartHandler)codeSmartHandler).Clear();
-                TALNENIXFunctions.InsertCode(name, code, closingChar, flag, WindowHandle, ParentHandle);
+                var name = codeSmartHandler.Name;
+                var code = codeSmartHandler.Code;
+                var closingChar = codeSmartHandler.ClosingChar;
+                var flag = codeSmartHandler.Preselected;
+                codeSmartHandler.Clear();
+                TALNENIXFunctions.InsertCode(name, code, closingChar, flag, WindowHandle, EditorWindowHandle);
             }
             else
             {
-                ((CodeSmartHandler)codeSmartHandler).CreateCodeSmartWindow(Handle);
+                codeSmartHandler.CreateCodeSmartWindow(Handle);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnMenuEntryNineteenClick(object o, EventArgs e)
+        private void OnAboutClick(object sender, EventArgs e)
         {
             FormFactory.ShowAbout(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnChangeDropboxLocation(Object o, EventArgs e)
+        private void OnChangeDropboxLocation(Object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog = null;
             string filePath;
@@ -290,7 +290,7 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnSelectDropboxFolder(Object o, EventArgs e)
+        private void OnSelectDropboxFolder(Object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog = null;
 
@@ -312,9 +312,9 @@ namespace ClientLauncher
 
                 SyncDropboxFile((string)GetSelectedPath(folderBrowserDialog));
 
-                Messages.Message(Resources.LocationChangedMessage, GetSelectedPath(folderBrowserDialog), (object)AppHelper.GetConstant(ResourceStrings.StringTable.GetString(92)));
+                Messages.Message(Resources.LocationChangedMessage, GetSelectedPath(folderBrowserDialog), AppHelper.GetConstant(ResourceStrings.StringTable.GetString(92)));
 
-                ConfirmCloseAllowed(true);
+                SaveAndHide(true);
             }
             finally
             {
@@ -324,24 +324,24 @@ namespace ClientLauncher
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool IsDifferentDropboxPath(string o)
+        private bool IsDifferentDropboxPath(string folder)
         {
-            return !File.Exists(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName)));
+            return !File.Exists(Path.Combine(folder, Path.GetFileName(SettingsManager.Instance.DbxFileName)));
         }
 
         /// <summary>
         /// The folder is the one that holds the settings file
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool IsCurrentDropboxPath(string o)
+        private bool IsCurrentDropboxPath(string folder)
         {
-            return string.Equals(Path.GetFullPath(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName))), Path.GetFullPath(SettingsManager.Instance.DbxFileName), StringComparison.OrdinalIgnoreCase);
+            return string.Equals(Path.GetFullPath(Path.Combine(folder, Path.GetFileName(SettingsManager.Instance.DbxFileName))), Path.GetFullPath(SettingsManager.Instance.DbxFileName), StringComparison.OrdinalIgnoreCase);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SyncDropboxFile(string o)
+        private void SyncDropboxFile(string folder)
         {
-            if (!IsCurrentDropboxPath(o))
+            if (!IsCurrentDropboxPath(folder))
             {
                 if (File.Exists(string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648)))))
                 {
@@ -350,7 +350,7 @@ namespace ClientLauncher
                 MoveFile(
                     SettingsManager.Instance.DbxFileName,
                     string.Concat(SettingsManager.Instance.DbxFileName, AppHelper.GetConstant(ResourceStrings.StringTable.GetString(7648))));
-                File.Copy(Path.Combine(o, Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
+                File.Copy(Path.Combine(folder, Path.GetFileName(SettingsManager.Instance.DbxFileName)), SettingsManager.Instance.DbxFileName);
             }
             SettingsManager.Instance.LoadSettings();
             RebuildMenu(true);
