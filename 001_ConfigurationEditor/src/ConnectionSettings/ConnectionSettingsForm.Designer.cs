@@ -20,21 +20,21 @@ namespace ConnectionSettings
         private Label windowsClientLabel;
         private ComboBox windowsClientComboBox;
         private Label serverTypeLabel;
-        private RadioButton cancelButton2;
-        private RadioButton isEnabled;
+        private RadioButton nativeRadioButton;
+        private RadioButton sqlServerRadioButton;
         private Label serverLabel;
-        private ButtonTextBox displayBox;
+        private ButtonTextBox serverTextBox;
         private Label databaseLabel;
         private ButtonTextBox databaseTextBox;
         private Label companyLabel;
         private ButtonTextBox companyTextBox;
-        private CheckBox isLicensed;
+        private CheckBox ntAuthenticationCheckBox;
         private Label userLabel;
-        private TextBox checkTwo;
+        private TextBox userTextBox;
         private Label passwordLabel;
-        private TextBox accountBox;
+        private TextBox passwordTextBox;
         private Label zupFileLabel;
-        private ButtonTextBox keyTextBox;
+        private ButtonTextBox zupFileTextBox;
         private Label netTypeLabel;
         private ComboBox netTypeComboBox;
         private Label portLabel;
@@ -49,7 +49,7 @@ namespace ConnectionSettings
         private Label instanceLabel;
         private TextBox instanceTextBox;
         private Label configFileLabel;
-        private ButtonTextBox fallbackBox;
+        private ButtonTextBox configFileTextBox;
         private Label profileLabel;
         private TextBox profileTextBox;
         private Label tenantLabel;
@@ -57,7 +57,7 @@ namespace ConnectionSettings
         private Label webServerLabel;
         private TextBox webServerTextBox;
         private Label webPortLabel;
-        private TextBox aliasField;
+        private TextBox webPortTextBox;
         private Label webInstanceLabel;
         private TextBox webInstanceTextBox;
         private Label helpServerLabel;
@@ -65,13 +65,13 @@ namespace ConnectionSettings
         private Label helpPortLabel;
         private TextBox helpPortTextBox;
         private Label sourceControlLabel;
-        private ButtonTextBox HifiH3kiIF;
+        private ButtonTextBox sourceControlTextBox;
         private CheckBox configureCheckBox;
         private CheckBox runAsAdministratorCheckBox;
         private CheckBox oldEditorCheckBox;
         private CheckBox symbolReferenceCheckBox;
         private Button okButton;
-        private Button raSwifTmoU;
+        private Button cancelButton;
 
         public ConnectionSettingsForm()
         {
@@ -80,14 +80,14 @@ namespace ConnectionSettings
 
         public string ItemName { get => nameTextBox.Text; set => nameTextBox.Text = value; }
 
-        public string ZupFileName { get => keyTextBox.Text; set => keyTextBox.Text = value; }
+        public string ZupFileName { get => zupFileTextBox.Text; set => zupFileTextBox.Text = value; }
 
         public ClientType ClientType
         {
             set
             {
-                isEnabled.Checked = value == ClientType.SQL;
-                cancelButton2.Checked = !isEnabled.Checked;
+                sqlServerRadioButton.Checked = value == ClientType.SQL;
+                nativeRadioButton.Checked = !sqlServerRadioButton.Checked;
             }
         }
 
@@ -106,7 +106,7 @@ namespace ConnectionSettings
             }
         }
 
-        public string Server { get => displayBox.Text; set => displayBox.Text = value; }
+        public string Server { get => serverTextBox.Text; set => serverTextBox.Text = value; }
 
         public string Database { get => databaseTextBox.Text; set => databaseTextBox.Text = value; }
 
@@ -114,7 +114,7 @@ namespace ConnectionSettings
 
         public string InstanceName { get => instanceTextBox.Text; set => instanceTextBox.Text = value; }
 
-        public string ConfigFileName { get => fallbackBox.Text; set => fallbackBox.Text = value; }
+        public string ConfigFileName { get => configFileTextBox.Text; set => configFileTextBox.Text = value; }
 
         public string Profile { get => profileTextBox.Text; set => profileTextBox.Text = value; }
 
@@ -128,7 +128,7 @@ namespace ConnectionSettings
 
         public string WebServer { get => webServerTextBox.Text; set => webServerTextBox.Text = value; }
 
-        public string WebPort { get => aliasField.Text; set => aliasField.Text = value; }
+        public string WebPort { get => webPortTextBox.Text; set => webPortTextBox.Text = value; }
 
         public string WebInstanceName { get => webInstanceTextBox.Text; set => webInstanceTextBox.Text = value; }
 
@@ -138,7 +138,7 @@ namespace ConnectionSettings
 
         public string Tenant { get => tenantTextBox.Text; set => tenantTextBox.Text = value; }
 
-        public string SourceControlFolder { get => HifiH3kiIF.Text; set => HifiH3kiIF.Text = value; }
+        public string SourceControlFolder { get => sourceControlTextBox.Text; set => sourceControlTextBox.Text = value; }
 
         public int Port
         {
@@ -155,11 +155,11 @@ namespace ConnectionSettings
 
         public string Company { get => companyTextBox.Text; set => companyTextBox.Text = value; }
 
-        public bool NTAuthentication { get => isLicensed.Checked; set => isLicensed.Checked = value; }
+        public bool NTAuthentication { get => ntAuthenticationCheckBox.Checked; set => ntAuthenticationCheckBox.Checked = value; }
 
-        public string Username { get => checkTwo.Text; set => checkTwo.Text = value; }
+        public string Username { get => userTextBox.Text; set => userTextBox.Text = value; }
 
-        public string Password { get => accountBox.Text; set => accountBox.Text = value; }
+        public string Password { get => passwordTextBox.Text; set => passwordTextBox.Text = value; }
 
         public Hotkey Hotkey { get => hotkeyTextBox.Keys; set => hotkeyTextBox.Keys = value; }
 
@@ -175,9 +175,9 @@ namespace ConnectionSettings
                 (client.ClientType() == ClientType.RTC ? windowsClientComboBox : classicClientComboBox).Items.Add(client.Key);
         }
 
-        private void WriteIsSecure(bool value)
+        private void SetNtAuthentication(bool value)
         {
-            isLicensed.Checked = value;
+            ntAuthenticationCheckBox.Checked = value;
         }
 
         private void UpdateControlStates()
@@ -194,21 +194,21 @@ namespace ConnectionSettings
             this.windowsClientLabel = new Label();
             this.windowsClientComboBox = new ComboBox();
             this.serverTypeLabel = new Label();
-            this.cancelButton2 = new RadioButton();
-            this.isEnabled = new RadioButton();
+            this.nativeRadioButton = new RadioButton();
+            this.sqlServerRadioButton = new RadioButton();
             this.serverLabel = new Label();
-            this.displayBox = new ButtonTextBox();
+            this.serverTextBox = new ButtonTextBox();
             this.databaseLabel = new Label();
             this.databaseTextBox = new ButtonTextBox();
             this.companyLabel = new Label();
             this.companyTextBox = new ButtonTextBox();
-            this.isLicensed = new CheckBox();
+            this.ntAuthenticationCheckBox = new CheckBox();
             this.userLabel = new Label();
-            this.checkTwo = new TextBox();
+            this.userTextBox = new TextBox();
             this.passwordLabel = new Label();
-            this.accountBox = new TextBox();
+            this.passwordTextBox = new TextBox();
             this.zupFileLabel = new Label();
-            this.keyTextBox = new ButtonTextBox();
+            this.zupFileTextBox = new ButtonTextBox();
             this.netTypeLabel = new Label();
             this.netTypeComboBox = new ComboBox();
             this.portLabel = new Label();
@@ -223,7 +223,7 @@ namespace ConnectionSettings
             this.instanceLabel = new Label();
             this.instanceTextBox = new TextBox();
             this.configFileLabel = new Label();
-            this.fallbackBox = new ButtonTextBox();
+            this.configFileTextBox = new ButtonTextBox();
             this.profileLabel = new Label();
             this.profileTextBox = new TextBox();
             this.tenantLabel = new Label();
@@ -231,7 +231,7 @@ namespace ConnectionSettings
             this.webServerLabel = new Label();
             this.webServerTextBox = new TextBox();
             this.webPortLabel = new Label();
-            this.aliasField = new TextBox();
+            this.webPortTextBox = new TextBox();
             this.webInstanceLabel = new Label();
             this.webInstanceTextBox = new TextBox();
             this.helpServerLabel = new Label();
@@ -239,13 +239,13 @@ namespace ConnectionSettings
             this.helpPortLabel = new Label();
             this.helpPortTextBox = new TextBox();
             this.sourceControlLabel = new Label();
-            this.HifiH3kiIF = new ButtonTextBox();
+            this.sourceControlTextBox = new ButtonTextBox();
             this.configureCheckBox = new CheckBox();
             this.runAsAdministratorCheckBox = new CheckBox();
             this.oldEditorCheckBox = new CheckBox();
             this.symbolReferenceCheckBox = new CheckBox();
             this.okButton = new Button();
-            this.raSwifTmoU = new Button();
+            this.cancelButton = new Button();
             this.SuspendLayout();
             this.nameLabel.AutoSize = true;
             this.nameLabel.Location = new Point(12, 15);
@@ -255,7 +255,7 @@ namespace ConnectionSettings
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.Size = new Size(250, 20);
             this.nameTextBox.TextChanged += new EventHandler(this.ToggleControlsState);
-            this.nameTextBox.Validating += new CancelEventHandler(this.ReleaseResourcesOnClosing);
+            this.nameTextBox.Validating += new CancelEventHandler(this.NameTextBoxValidating);
             this.classicClientLabel.AutoSize = true;
             this.classicClientLabel.Location = new Point(12, 41);
             this.classicClientLabel.Name = "classicClientLabel";
@@ -276,25 +276,25 @@ namespace ConnectionSettings
             this.serverTypeLabel.Location = new Point(12, 95);
             this.serverTypeLabel.Name = "serverTypeLabel";
             this.serverTypeLabel.Text = "Server type:";
-            this.cancelButton2.Location = new Point(130, 91);
-            this.cancelButton2.Name = "nativeRadioButton";
-            this.cancelButton2.Size = new Size(85, 20);
-            this.cancelButton2.Text = "Native";
-            this.cancelButton2.CheckedChanged += new EventHandler(this.ToggleControlsState);
-            this.isEnabled.Location = new Point(220, 91);
-            this.isEnabled.Name = "sqlServerRadioButton";
-            this.isEnabled.Size = new Size(100, 20);
-            this.isEnabled.Text = "SQL Server";
-            this.isEnabled.CheckedChanged += new EventHandler(this.ToggleControlsState);
+            this.nativeRadioButton.Location = new Point(130, 91);
+            this.nativeRadioButton.Name = "nativeRadioButton";
+            this.nativeRadioButton.Size = new Size(85, 20);
+            this.nativeRadioButton.Text = "Native";
+            this.nativeRadioButton.CheckedChanged += new EventHandler(this.ToggleControlsState);
+            this.sqlServerRadioButton.Location = new Point(220, 91);
+            this.sqlServerRadioButton.Name = "sqlServerRadioButton";
+            this.sqlServerRadioButton.Size = new Size(100, 20);
+            this.sqlServerRadioButton.Text = "SQL Server";
+            this.sqlServerRadioButton.CheckedChanged += new EventHandler(this.ToggleControlsState);
             this.serverLabel.AutoSize = true;
             this.serverLabel.Location = new Point(12, 121);
             this.serverLabel.Name = "serverLabel";
             this.serverLabel.Text = "Server:";
-            this.displayBox.Location = new Point(130, 118);
-            this.displayBox.Name = "serverTextBox";
-            this.displayBox.Size = new Size(250, 20);
-            this.displayBox.ButtonClicked += new EventHandler(this.BrowseSqlServer);
-            this.displayBox.Validating += new CancelEventHandler(this.ReleaseResourcesOnExit);
+            this.serverTextBox.Location = new Point(130, 118);
+            this.serverTextBox.Name = "serverTextBox";
+            this.serverTextBox.Size = new Size(250, 20);
+            this.serverTextBox.ButtonClicked += new EventHandler(this.BrowseSqlServer);
+            this.serverTextBox.Validating += new CancelEventHandler(this.ServerTextBoxValidating);
             this.databaseLabel.AutoSize = true;
             this.databaseLabel.Location = new Point(12, 147);
             this.databaseLabel.Name = "databaseLabel";
@@ -303,7 +303,7 @@ namespace ConnectionSettings
             this.databaseTextBox.Name = "databaseTextBox";
             this.databaseTextBox.Size = new Size(250, 20);
             this.databaseTextBox.ButtonClicked += new EventHandler(this.BrowseDatabase);
-            this.databaseTextBox.Validating += new CancelEventHandler(this.ReleaseResourcesOnCancel);
+            this.databaseTextBox.Validating += new CancelEventHandler(this.DatabaseTextBoxValidating);
             this.companyLabel.AutoSize = true;
             this.companyLabel.Location = new Point(12, 173);
             this.companyLabel.Name = "companyLabel";
@@ -312,34 +312,34 @@ namespace ConnectionSettings
             this.companyTextBox.Name = "companyTextBox";
             this.companyTextBox.Size = new Size(250, 20);
             this.companyTextBox.ButtonClicked += new EventHandler(this.LookupCompany);
-            this.isLicensed.AutoSize = true;
-            this.isLicensed.Location = new Point(130, 196);
-            this.isLicensed.Name = "ntAuthenticationCheckBox";
-            this.isLicensed.Text = "NT authentication";
-            this.isLicensed.CheckedChanged += new EventHandler(this.UpdateAuthenticationFields);
+            this.ntAuthenticationCheckBox.AutoSize = true;
+            this.ntAuthenticationCheckBox.Location = new Point(130, 196);
+            this.ntAuthenticationCheckBox.Name = "ntAuthenticationCheckBox";
+            this.ntAuthenticationCheckBox.Text = "NT authentication";
+            this.ntAuthenticationCheckBox.CheckedChanged += new EventHandler(this.UpdateAuthenticationFields);
             this.userLabel.AutoSize = true;
             this.userLabel.Location = new Point(12, 225);
             this.userLabel.Name = "userLabel";
             this.userLabel.Text = "User:";
-            this.checkTwo.Location = new Point(130, 222);
-            this.checkTwo.Name = "userTextBox";
-            this.checkTwo.Size = new Size(250, 20);
+            this.userTextBox.Location = new Point(130, 222);
+            this.userTextBox.Name = "userTextBox";
+            this.userTextBox.Size = new Size(250, 20);
             this.passwordLabel.AutoSize = true;
             this.passwordLabel.Location = new Point(12, 251);
             this.passwordLabel.Name = "passwordLabel";
             this.passwordLabel.Text = "Password:";
-            this.accountBox.Location = new Point(130, 248);
-            this.accountBox.Name = "passwordTextBox";
-            this.accountBox.Size = new Size(250, 20);
-            this.accountBox.UseSystemPasswordChar = true;
+            this.passwordTextBox.Location = new Point(130, 248);
+            this.passwordTextBox.Name = "passwordTextBox";
+            this.passwordTextBox.Size = new Size(250, 20);
+            this.passwordTextBox.UseSystemPasswordChar = true;
             this.zupFileLabel.AutoSize = true;
             this.zupFileLabel.Location = new Point(12, 277);
             this.zupFileLabel.Name = "zupFileLabel";
             this.zupFileLabel.Text = "Zup file:";
-            this.keyTextBox.Location = new Point(130, 274);
-            this.keyTextBox.Name = "zupFileTextBox";
-            this.keyTextBox.Size = new Size(250, 20);
-            this.keyTextBox.ButtonClicked += new EventHandler(this.BrowseSecondaryFile);
+            this.zupFileTextBox.Location = new Point(130, 274);
+            this.zupFileTextBox.Name = "zupFileTextBox";
+            this.zupFileTextBox.Size = new Size(250, 20);
+            this.zupFileTextBox.ButtonClicked += new EventHandler(this.BrowseZupFile);
             this.netTypeLabel.AutoSize = true;
             this.netTypeLabel.Location = new Point(12, 303);
             this.netTypeLabel.Name = "netTypeLabel";
@@ -395,11 +395,11 @@ namespace ConnectionSettings
             this.configFileLabel.Location = new Point(400, 67);
             this.configFileLabel.Name = "configFileLabel";
             this.configFileLabel.Text = "Config file:";
-            this.fallbackBox.Location = new Point(530, 64);
-            this.fallbackBox.Name = "configFileTextBox";
-            this.fallbackBox.Size = new Size(250, 20);
-            this.fallbackBox.ButtonClicked += new EventHandler(this.BrowseFile);
-            this.fallbackBox.Validating += new CancelEventHandler(this.ValidateFilePath);
+            this.configFileTextBox.Location = new Point(530, 64);
+            this.configFileTextBox.Name = "configFileTextBox";
+            this.configFileTextBox.Size = new Size(250, 20);
+            this.configFileTextBox.ButtonClicked += new EventHandler(this.BrowseConfigFile);
+            this.configFileTextBox.Validating += new CancelEventHandler(this.ValidateFilePath);
             this.profileLabel.AutoSize = true;
             this.profileLabel.Location = new Point(400, 93);
             this.profileLabel.Name = "profileLabel";
@@ -425,10 +425,10 @@ namespace ConnectionSettings
             this.webPortLabel.Location = new Point(400, 171);
             this.webPortLabel.Name = "webPortLabel";
             this.webPortLabel.Text = "Web port:";
-            this.aliasField.Location = new Point(530, 168);
-            this.aliasField.Name = "webPortTextBox";
-            this.aliasField.Size = new Size(80, 20);
-            this.aliasField.Validating += new CancelEventHandler(this.ValidateTimeoutNumber);
+            this.webPortTextBox.Location = new Point(530, 168);
+            this.webPortTextBox.Name = "webPortTextBox";
+            this.webPortTextBox.Size = new Size(80, 20);
+            this.webPortTextBox.Validating += new CancelEventHandler(this.ValidateWebPortNumber);
             this.webInstanceLabel.AutoSize = true;
             this.webInstanceLabel.Location = new Point(400, 197);
             this.webInstanceLabel.Name = "webInstanceLabel";
@@ -454,10 +454,10 @@ namespace ConnectionSettings
             this.sourceControlLabel.Location = new Point(400, 275);
             this.sourceControlLabel.Name = "sourceControlLabel";
             this.sourceControlLabel.Text = "Source control folder:";
-            this.HifiH3kiIF.Location = new Point(530, 272);
-            this.HifiH3kiIF.Name = "sourceControlTextBox";
-            this.HifiH3kiIF.Size = new Size(250, 20);
-            this.HifiH3kiIF.ButtonClicked += new EventHandler(this.BrowseFolder);
+            this.sourceControlTextBox.Location = new Point(530, 272);
+            this.sourceControlTextBox.Name = "sourceControlTextBox";
+            this.sourceControlTextBox.Size = new Size(250, 20);
+            this.sourceControlTextBox.ButtonClicked += new EventHandler(this.BrowseSourceControlFolder);
             this.configureCheckBox.AutoSize = true;
             this.configureCheckBox.Location = new Point(530, 300);
             this.configureCheckBox.Name = "configureCheckBox";
@@ -478,25 +478,25 @@ namespace ConnectionSettings
             this.okButton.Location = new Point(624, 440);
             this.okButton.Name = "okButton";
             this.okButton.Text = "OK";
-            this.raSwifTmoU.DialogResult = DialogResult.Cancel;
-            this.raSwifTmoU.Location = new Point(705, 440);
-            this.raSwifTmoU.Name = "cancelButton";
-            this.raSwifTmoU.Text = "Cancel";
+            this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.cancelButton.Location = new Point(705, 440);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Text = "Cancel";
             this.AcceptButton = this.okButton;
-            this.CancelButton = this.raSwifTmoU;
+            this.CancelButton = this.cancelButton;
             this.ClientSize = new Size(792, 475);
             this.Controls.AddRange(new Control[]
             {
                 this.nameLabel, this.nameTextBox, this.classicClientLabel, this.classicClientComboBox, this.windowsClientLabel, this.windowsClientComboBox,
-                this.serverTypeLabel, this.cancelButton2, this.isEnabled, this.serverLabel, this.displayBox, this.databaseLabel, this.databaseTextBox,
-                this.companyLabel, this.companyTextBox, this.isLicensed, this.userLabel, this.checkTwo, this.passwordLabel, this.accountBox,
-                this.zupFileLabel, this.keyTextBox, this.netTypeLabel, this.netTypeComboBox, this.portLabel, this.portTextBox, this.hotkeyLabel,
+                this.serverTypeLabel, this.nativeRadioButton, this.sqlServerRadioButton, this.serverLabel, this.serverTextBox, this.databaseLabel, this.databaseTextBox,
+                this.companyLabel, this.companyTextBox, this.ntAuthenticationCheckBox, this.userLabel, this.userTextBox, this.passwordLabel, this.passwordTextBox,
+                this.zupFileLabel, this.zupFileTextBox, this.netTypeLabel, this.netTypeComboBox, this.portLabel, this.portTextBox, this.hotkeyLabel,
                 this.hotkeyTextBox, this.menuDefaultLabel, this.menuDefaultComboBox, this.inactiveCheckBox, this.serviceTierLabel, this.serviceTierTextBox,
-                this.instanceLabel, this.instanceTextBox, this.configFileLabel, this.fallbackBox, this.profileLabel, this.profileTextBox, this.tenantLabel,
-                this.tenantTextBox, this.webServerLabel, this.webServerTextBox, this.webPortLabel, this.aliasField, this.webInstanceLabel,
+                this.instanceLabel, this.instanceTextBox, this.configFileLabel, this.configFileTextBox, this.profileLabel, this.profileTextBox, this.tenantLabel,
+                this.tenantTextBox, this.webServerLabel, this.webServerTextBox, this.webPortLabel, this.webPortTextBox, this.webInstanceLabel,
                 this.webInstanceTextBox, this.helpServerLabel, this.helpServerTextBox, this.helpPortLabel, this.helpPortTextBox, this.sourceControlLabel,
-                this.HifiH3kiIF, this.configureCheckBox, this.runAsAdministratorCheckBox, this.oldEditorCheckBox, this.symbolReferenceCheckBox,
-                this.okButton, this.raSwifTmoU
+                this.sourceControlTextBox, this.configureCheckBox, this.runAsAdministratorCheckBox, this.oldEditorCheckBox, this.symbolReferenceCheckBox,
+                this.okButton, this.cancelButton
             });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -506,7 +506,7 @@ namespace ConnectionSettings
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Client Configuration";
             this.HelpRequested += new HelpEventHandler(this.ShowHelpTopic);
-            this.Shown += new EventHandler(this.ReleaseResourcesOnClick);
+            this.Shown += new EventHandler(this.ConnectionSettingsFormShown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -21,36 +21,36 @@ namespace ConnectionSettings
 
         private void ToggleControlsState(object sender, EventArgs e)
         {
-            if (sender == isEnabled && string.IsNullOrEmpty(checkTwo.Text))
+            if (sender == sqlServerRadioButton && string.IsNullOrEmpty(userTextBox.Text))
             {
-                WriteIsSecure(true);
+                SetNtAuthentication(true);
             }
-            if (sender == cancelButton2 && string.IsNullOrEmpty(checkTwo.Text))
+            if (sender == nativeRadioButton && string.IsNullOrEmpty(userTextBox.Text))
             {
-                WriteIsSecure(false);
+                SetNtAuthentication(false);
             }
             UpdateControlStates();
         }
 
-        private void BrowseFile(object sender, EventArgs e)
+        private void BrowseConfigFile(object sender, EventArgs e)
         {
-            string path = fallbackBox.Text;
+            string path = configFileTextBox.Text;
             if (DialogHelper.OpenFile(AppHelper.GetConstant(StringTable.GetString(14760)), AppHelper.GetConstant(StringTable.GetString(14798)), AppHelper.GetConstant(StringTable.GetString(14844)), ref path))
             {
-                fallbackBox.Text = path;
+                configFileTextBox.Text = path;
             }
         }
 
         private void ValidateFilePath(object sender, CancelEventArgs e)
         {
             e.Cancel = false;
-            if (fallbackBox.Text != "")
+            if (configFileTextBox.Text != "")
             {
-                e.Cancel = !File.Exists(fallbackBox.Text) && !raSwifTmoU.Focused;
+                e.Cancel = !File.Exists(configFileTextBox.Text) && !cancelButton.Focused;
             }
             if (e.Cancel)
             {
-                Messages.Warning(Resources.FileDoesNotExist(), fallbackBox.Text);
+                Messages.Warning(Resources.FileDoesNotExist(), configFileTextBox.Text);
                 return;
             }
             UpdateControlStates();
@@ -58,17 +58,17 @@ namespace ConnectionSettings
 
         private void BrowseSqlServer(object sender, EventArgs e)
         {
-            string server = displayBox.Text;
+            string server = serverTextBox.Text;
             if (SqlFactory.SelectSqlServer(ref server))
             {
-                displayBox.Text = server;
+                serverTextBox.Text = server;
             }
         }
 
         private void BrowseDatabase(object sender, EventArgs e)
         {
             string database = databaseTextBox.Text;
-            if (SqlFactory.SelectDatabase(displayBox.Text, checkTwo.Text, accountBox.Text, isLicensed.Checked, ref database, true))
+            if (SqlFactory.SelectDatabase(serverTextBox.Text, userTextBox.Text, passwordTextBox.Text, ntAuthenticationCheckBox.Checked, ref database, true))
             {
                 databaseTextBox.Text = database;
             }
@@ -76,48 +76,48 @@ namespace ConnectionSettings
 
         private void UpdateAuthenticationFields(object sender, EventArgs e)
         {
-            accountBox.Enabled = !isLicensed.Checked;
+            passwordTextBox.Enabled = !ntAuthenticationCheckBox.Checked;
         }
 
         private void LookupCompany(object sender, EventArgs e)
         {
-            if (!isEnabled.Checked)
+            if (!sqlServerRadioButton.Checked)
             {
                 Messages.Warning(Resources.CompanyListNeedsSqlServer());
                 return;
             }
             string company = companyTextBox.Text;
-            if (SqlFactory.SelectCompany(displayBox.Text, databaseTextBox.Text, checkTwo.Text, accountBox.Text, isLicensed.Checked, ref company))
+            if (SqlFactory.SelectCompany(serverTextBox.Text, databaseTextBox.Text, userTextBox.Text, passwordTextBox.Text, ntAuthenticationCheckBox.Checked, ref company))
             {
                 companyTextBox.Text = company;
             }
         }
 
-        private void ReleaseResourcesOnClosing(object sender, CancelEventArgs e)
+        private void NameTextBoxValidating(object sender, CancelEventArgs e)
         {
             UpdateControlStates();
         }
 
-        private void ReleaseResourcesOnExit(object sender, CancelEventArgs e)
+        private void ServerTextBoxValidating(object sender, CancelEventArgs e)
         {
             UpdateControlStates();
         }
 
-        private void ReleaseResourcesOnCancel(object sender, CancelEventArgs e)
+        private void DatabaseTextBoxValidating(object sender, CancelEventArgs e)
         {
             UpdateControlStates();
         }
 
-        private void BrowseSecondaryFile(object sender, EventArgs e)
+        private void BrowseZupFile(object sender, EventArgs e)
         {
-            string path = keyTextBox.Text;
+            string path = zupFileTextBox.Text;
             if (DialogHelper.OpenFile(AppHelper.GetConstant(StringTable.GetString(14884)), AppHelper.GetConstant(StringTable.GetString(14916)), AppHelper.GetConstant(StringTable.GetString(14956)), ref path))
             {
-                keyTextBox.Text = path;
+                zupFileTextBox.Text = path;
             }
         }
 
-        private void ReleaseResourcesOnClick(object sender, EventArgs e)
+        private void ConnectionSettingsFormShown(object sender, EventArgs e)
         {
             UpdateControlStates();
         }
@@ -127,12 +127,12 @@ namespace ConnectionSettings
             HelpHandler.ShowHelp(StringTable.GetString(14990), null);
         }
 
-        private void BrowseFolder(object sender, EventArgs e)
+        private void BrowseSourceControlFolder(object sender, EventArgs e)
         {
-            string folder = HifiH3kiIF.Text;
+            string folder = sourceControlTextBox.Text;
             if (DialogHelper.SelectFolder(AppHelper.GetConstant(StringTable.GetString(15016)), ref folder))
             {
-                HifiH3kiIF.Text = folder;
+                sourceControlTextBox.Text = folder;
             }
         }
 
@@ -145,11 +145,11 @@ namespace ConnectionSettings
                 {
                     port = int.Parse(portTextBox.Text);
                 }
-                e.Cancel = (port < 0 || port > 65535) && !raSwifTmoU.Focused;
+                e.Cancel = (port < 0 || port > 65535) && !cancelButton.Focused;
             }
             catch
             {
-                e.Cancel = !raSwifTmoU.Focused;
+                e.Cancel = !cancelButton.Focused;
             }
             if (e.Cancel)
             {
@@ -159,24 +159,24 @@ namespace ConnectionSettings
             UpdateControlStates();
         }
 
-        private void ValidateTimeoutNumber(object sender, CancelEventArgs e)
+        private void ValidateWebPortNumber(object sender, CancelEventArgs e)
         {
-            int timeout = 0;
+            int port = 0;
             try
             {
-                if (!string.IsNullOrEmpty(aliasField.Text))
+                if (!string.IsNullOrEmpty(webPortTextBox.Text))
                 {
-                    timeout = int.Parse(aliasField.Text);
+                    port = int.Parse(webPortTextBox.Text);
                 }
-                e.Cancel = (timeout < 0 || timeout > 65536) && !raSwifTmoU.Focused;
+                e.Cancel = (port < 0 || port > 65536) && !cancelButton.Focused;
             }
             catch
             {
-                e.Cancel = !raSwifTmoU.Focused;
+                e.Cancel = !cancelButton.Focused;
             }
             if (e.Cancel)
             {
-                Messages.Warning(AppHelper.GetConstant(StringTable.GetString(14716), aliasField.Text));
+                Messages.Warning(AppHelper.GetConstant(StringTable.GetString(14716), webPortTextBox.Text));
                 return;
             }
             UpdateControlStates();
