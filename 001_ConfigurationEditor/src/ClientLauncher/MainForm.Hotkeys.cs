@@ -77,15 +77,13 @@ namespace ClientLauncher
 
                 if (hotkeyPressed == 1028)
                 {
-                    hotkeys.AddRange(((HotkeyHandler)hotkeyHandler).RegisteredHotkeys.Cast<IHotkey>().Where(FilterCache.Instance.IsEnabledAlt).Where(FilterCache.Instance.IsKeyboardHotkey));
+                    hotkeys.AddRange(((HotkeyHandler)hotkeyHandler).RegisteredHotkeys.Cast<IHotkey>().Where(hotkey => !hotkey.Inactive).Where(hotkey => hotkey is ConfigurationSetting));
                 }
                 else
                 {
                     hotkeySetting = (IHotkey)((HotkeyHandler)hotkeyHandler).RegisteredHotkeys[ReservedCounter - 4096];
 
-                    var duplicateFilter = new DuplicateHotkeyFilter { hotkeySetting = hotkeySetting };
-
-                    hotkeys.AddRange(((HotkeyHandler)hotkeyHandler).RegisteredHotkeys.Cast<IHotkey>().Where(FilterCache.Instance.IsEnabled).Where(duplicateFilter.MatchesHotkey));
+                    hotkeys.AddRange(((HotkeyHandler)hotkeyHandler).RegisteredHotkeys.Cast<IHotkey>().Where(hotkey => !hotkey.Inactive).Where(hotkey => hotkey.Hotkey != null && hotkey.Hotkey.ToString() == hotkeySetting.Hotkey.ToString()));
                 }
 
                 var chooseFromList = false;
