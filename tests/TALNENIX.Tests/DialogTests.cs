@@ -75,7 +75,7 @@ namespace TALNENIX.Tests
         public void CodeSmartEntryDialogHandsBackItsValues()
         {
             var dialog = new InputDialogs.InputDialog();
-            dialog.FeskCPacyk("MESSAGE");
+            dialog.SetTitle("MESSAGE");
             dialog.SetValue("Shows a message");
             dialog.SetBody("MESSAGE('%1');");
             dialog.SetChoiceIndex(2);
@@ -219,11 +219,11 @@ namespace TALNENIX.Tests
         public void ImportOptionsDialogHandsBackItsOptions()
         {
             var dialog = new OptionsDialog { Preferences = true, Configurations = false };
-            dialog.SetOptionOne(false);
-            dialog.SetOptionThree(true);
+            dialog.SetCodeTemplates(false);
+            dialog.SetPrograms(true);
 
             Assert.Equal(DialogResult.OK, Answer(dialog.ShowDialog));
-            Assert.Equal(new[] { true, false, false, true }, new[] { dialog.Preferences, dialog.GetOptionOne(), dialog.Configurations, dialog.GetOptionThree() });
+            Assert.Equal(new[] { true, false, false, true }, new[] { dialog.Preferences, dialog.GetCodeTemplates(), dialog.Configurations, dialog.GetPrograms() });
         }
 
         [Fact]

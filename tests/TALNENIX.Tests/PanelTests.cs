@@ -245,7 +245,7 @@ namespace TALNENIX.Tests
 
             ListView list = Get<ListView>(panel, "settingsListView");
             list.Items[0].Selected = true;
-            Click<InputDialogs.InputDialog>(panel, "copyButton", dialog => dialog.FeskCPacyk("NEW"));
+            Click<InputDialogs.InputDialog>(panel, "copyButton", dialog => dialog.SetTitle("NEW"));
             foreach (ListViewItem item in list.Items)
                 item.Selected = item.Text == "OLD";
             Click(panel, "deleteButton");

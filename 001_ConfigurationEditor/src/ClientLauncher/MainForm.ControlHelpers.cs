@@ -131,7 +131,7 @@ namespace ClientLauncher {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void ApplyPreferenceChange(object o, bool aq) {
-    ((OptionsForms.OptionsDialog)o).SetOptionOne(aq);
+    ((OptionsForms.OptionsDialog)o).SetCodeTemplates(aq);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetConfigurations(object o, bool aq) {
@@ -139,7 +139,7 @@ namespace ClientLauncher {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void ApplyConfigurationChange(object o, bool aq) {
-    ((OptionsForms.OptionsDialog)o).SetOptionThree(aq);
+    ((OptionsForms.OptionsDialog)o).SetPrograms(aq);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static System.Windows.Forms.DialogResult ShowFormDialog(object o) {
@@ -199,7 +199,7 @@ namespace ClientLauncher {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static bool IsOperationAllowed(object o) {
-    return (((OptionsForms.OptionsDialog)o).GetOptionOne());
+    return (((OptionsForms.OptionsDialog)o).GetCodeTemplates());
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static bool GetConfigurations(object o) {
@@ -207,7 +207,7 @@ namespace ClientLauncher {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static bool HasPendingChanges(object o) {
-    return (((OptionsForms.OptionsDialog)o).GetOptionThree());
+    return (((OptionsForms.OptionsDialog)o).GetPrograms());
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetChildNodes(object o) {

@@ -34,7 +34,7 @@ namespace InputDialogs
     public string GetTitle() => (string) InputDialog.ReadControlText((object) this.titleTextBox);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void FeskCPacyk(string o) => InputDialog.WriteControlText((object) this.titleTextBox, o);
+    public void SetTitle(string o) => InputDialog.WriteControlText((object) this.titleTextBox, o);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string GetValue() => (string) InputDialog.ReadControlText((object) this.valueTextBox);

@@ -24,9 +24,9 @@ namespace OptionsForms
             set => this.preferencesCheckBox.Checked = value;
         }
 
-        public bool GetOptionOne() => this.codeTemplatesCheckBox.Checked;
+        public bool GetCodeTemplates() => this.codeTemplatesCheckBox.Checked;
 
-        public void SetOptionOne(bool value) => this.codeTemplatesCheckBox.Checked = value;
+        public void SetCodeTemplates(bool value) => this.codeTemplatesCheckBox.Checked = value;
 
         public bool Configurations
         {
@@ -34,9 +34,9 @@ namespace OptionsForms
             set => this.configurationsCheckBox.Checked = value;
         }
 
-        public bool GetOptionThree() => this.programsCheckBox.Checked;
+        public bool GetPrograms() => this.programsCheckBox.Checked;
 
-        public void SetOptionThree(bool value) => this.programsCheckBox.Checked = value;
+        public void SetPrograms(bool value) => this.programsCheckBox.Checked = value;
 
         private void InitializeComponent()
         {

@@ -101,7 +101,7 @@ namespace CodeSmart.Ui
 			try
 			{
 				inputDialog.Text = Resources.NewCodeSmartEntryTitle();
-				inputDialog.FeskCPacyk("");
+				inputDialog.SetTitle("");
 				inputDialog.SetValue("");
 				inputDialog.SetBody("");
 				inputDialog.SetChoiceIndex(0);
@@ -133,7 +133,7 @@ namespace CodeSmart.Ui
 			try
 			{
 				inputDialog.Text = Resources.EditCodeSmartEntryTitle();
-				inputDialog.FeskCPacyk(selectedItem.SubItems[0].Text);
+				inputDialog.SetTitle(selectedItem.SubItems[0].Text);
 				inputDialog.SetValue(selectedItem.SubItems[1].Text);
 				inputDialog.SetBody(selectedItem.SubItems[2].Text);
 				inputDialog.SetChoiceIndex(selectedItem.ImageIndex);
@@ -170,9 +170,9 @@ namespace CodeSmart.Ui
 			{
 				return;
 			}
-			foreach (ListViewItem listViewItem2 in this.settingsListView.SelectedItems)
+			foreach (ListViewItem listViewItem in this.settingsListView.SelectedItems)
 			{
-				listViewItem2.Remove();
+				listViewItem.Remove();
 			}
 		}
 
@@ -187,7 +187,7 @@ namespace CodeSmart.Ui
 			try
 			{
 				inputDialog.Text = Resources.EditCodeSmartEntryTitle();
-				inputDialog.FeskCPacyk(selectedItem.SubItems[0].Text);
+				inputDialog.SetTitle(selectedItem.SubItems[0].Text);
 				inputDialog.SetValue(selectedItem.SubItems[1].Text);
 				inputDialog.SetBody(selectedItem.SubItems[2].Text);
 				inputDialog.SetChoiceIndex(selectedItem.ImageIndex);
