@@ -179,13 +179,13 @@ namespace TALNENIX.Tests
         {
             var dialog = new HotkeyDialog { Hotkey = new Hotkey("Ctrl+Shift+T"), CodeSmart = true };
             dialog.SetNameText("Loop");
-            dialog.SetValueText("A FIND loop");
-            dialog.SetNotesText("IF FIND('-') THEN\r\n  REPEAT\r\n  UNTIL NEXT = 0;");
-            dialog.SetCommentText("loop");
+            dialog.SetToolTipText("A FIND loop");
+            dialog.SetCodeText("IF FIND('-') THEN\r\n  REPEAT\r\n  UNTIL NEXT = 0;");
+            dialog.SetShortKeyText("loop");
 
             Assert.Equal(DialogResult.OK, Answer(dialog.ShowDialog));
             Assert.Equal(new object[] { "Loop", "A FIND loop", "IF FIND('-') THEN\r\n  REPEAT\r\n  UNTIL NEXT = 0;", "loop", "Ctrl+Shift+T", "Ctrl+Shift+T", true },
-                new object[] { dialog.GetNameText(), dialog.GetValueText(), dialog.GetNotesText(), dialog.GetCommentText(), dialog.Hotkey.ToString(), dialog.GetShortcutKeyText(), dialog.CodeSmart });
+                new object[] { dialog.GetNameText(), dialog.GetToolTipText(), dialog.GetCodeText(), dialog.GetShortKeyText(), dialog.Hotkey.ToString(), dialog.GetHotkeyText(), dialog.CodeSmart });
         }
 
         [Fact]

@@ -225,9 +225,9 @@ namespace TALNENIX.Tests
             Click<HotkeyDialog>(panel, "addButton", dialog =>
             {
                 dialog.SetNameText("Loop");
-                dialog.SetValueText("A FIND loop");
-                dialog.SetNotesText("REPEAT UNTIL NEXT = 0;");
-                dialog.SetCommentText("loop");
+                dialog.SetToolTipText("A FIND loop");
+                dialog.SetCodeText("REPEAT UNTIL NEXT = 0;");
+                dialog.SetShortKeyText("loop");
                 dialog.Hotkey = new Hotkey("Ctrl+Shift+L");
             });
             panel.UpdateSettings();

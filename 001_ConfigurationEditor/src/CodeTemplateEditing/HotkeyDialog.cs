@@ -30,19 +30,19 @@ namespace CodeTemplateEditing
 
         public void SetNameText(string value) => this.nameTextBox.Text = value;
 
-        public string GetValueText() => this.toolTipTextBox.Text;
+        public string GetToolTipText() => this.toolTipTextBox.Text;
 
-        public void SetValueText(string value) => this.toolTipTextBox.Text = value;
+        public void SetToolTipText(string value) => this.toolTipTextBox.Text = value;
 
-        public string GetNotesText() => this.codeTextBox.Text;
+        public string GetCodeText() => this.codeTextBox.Text;
 
-        public void SetNotesText(string value) => this.codeTextBox.Text = value;
+        public void SetCodeText(string value) => this.codeTextBox.Text = value;
 
-        public string GetCommentText() => this.shortKeyTextBox.Text;
+        public string GetShortKeyText() => this.shortKeyTextBox.Text;
 
-        public void SetCommentText(string value) => this.shortKeyTextBox.Text = value;
+        public void SetShortKeyText(string value) => this.shortKeyTextBox.Text = value;
 
-        public string GetShortcutKeyText() => this.hotkeyTextBox.Text;
+        public string GetHotkeyText() => this.hotkeyTextBox.Text;
 
         public Hotkey Hotkey
         {

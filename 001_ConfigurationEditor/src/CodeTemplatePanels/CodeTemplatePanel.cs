@@ -98,12 +98,12 @@ namespace CodeTemplatePanels
         private void AddListItem(HotkeyDialog dialog)
         {
             ListViewItem listViewItem = this.templatesListView.Items.Add(dialog.GetNameText());
-            listViewItem.SubItems.Add(dialog.GetShortcutKeyText());
-            listViewItem.SubItems.Add(dialog.GetValueText());
-            listViewItem.SubItems.Add(dialog.GetNotesText());
+            listViewItem.SubItems.Add(dialog.GetHotkeyText());
+            listViewItem.SubItems.Add(dialog.GetToolTipText());
+            listViewItem.SubItems.Add(dialog.GetCodeText());
             listViewItem.SubItems.Add(dialog.Hotkey.ToString());
             listViewItem.SubItems.Add(dialog.CodeSmart.ToString());
-            listViewItem.SubItems.Add(dialog.GetCommentText());
+            listViewItem.SubItems.Add(dialog.GetShortKeyText());
             listViewItem.Selected = true;
             listViewItem.Focused = true;
             listViewItem.EnsureVisible();
@@ -115,11 +115,11 @@ namespace CodeTemplatePanels
             {
                 dialog.Text = Resources.NewCodeTemplateTitle();
                 dialog.SetNameText("");
-                dialog.SetValueText("");
-                dialog.SetNotesText("");
+                dialog.SetToolTipText("");
+                dialog.SetCodeText("");
                 dialog.Hotkey = new Hotkey("");
                 dialog.CodeSmart = true;
-                dialog.SetCommentText("");
+                dialog.SetShortKeyText("");
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     this.templatesListView.SelectedItems.Clear();
@@ -140,19 +140,19 @@ namespace CodeTemplatePanels
                 dialog.Text = Resources.EditCodeTemplateTitle();
                 dialog.SetNameText(listViewItem.SubItems[0].Text);
                 dialog.Hotkey = new Hotkey(listViewItem.SubItems[4].Text);
-                dialog.SetValueText(listViewItem.SubItems[2].Text);
-                dialog.SetNotesText(listViewItem.SubItems[3].Text);
+                dialog.SetToolTipText(listViewItem.SubItems[2].Text);
+                dialog.SetCodeText(listViewItem.SubItems[3].Text);
                 dialog.CodeSmart = bool.Parse(listViewItem.SubItems[5].Text);
-                dialog.SetCommentText(listViewItem.SubItems[6].Text);
+                dialog.SetShortKeyText(listViewItem.SubItems[6].Text);
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     listViewItem.SubItems[0].Text = dialog.GetNameText();
-                    listViewItem.SubItems[1].Text = dialog.GetShortcutKeyText();
-                    listViewItem.SubItems[2].Text = dialog.GetValueText();
-                    listViewItem.SubItems[3].Text = dialog.GetNotesText();
+                    listViewItem.SubItems[1].Text = dialog.GetHotkeyText();
+                    listViewItem.SubItems[2].Text = dialog.GetToolTipText();
+                    listViewItem.SubItems[3].Text = dialog.GetCodeText();
                     listViewItem.SubItems[4].Text = dialog.Hotkey.ToString();
                     listViewItem.SubItems[5].Text = dialog.CodeSmart.ToString();
-                    listViewItem.SubItems[6].Text = dialog.GetCommentText();
+                    listViewItem.SubItems[6].Text = dialog.GetShortKeyText();
                 }
             }
         }
@@ -194,10 +194,10 @@ namespace CodeTemplatePanels
                 dialog.Text = Resources.NewCodeTemplateTitle();
                 dialog.SetNameText(string.Format(Resources.CopyOfFormat(), listViewItem.SubItems[0].Text));
                 dialog.Hotkey = new Hotkey(listViewItem.SubItems[4].Text);
-                dialog.SetValueText(listViewItem.SubItems[2].Text);
-                dialog.SetNotesText(listViewItem.SubItems[3].Text);
+                dialog.SetToolTipText(listViewItem.SubItems[2].Text);
+                dialog.SetCodeText(listViewItem.SubItems[3].Text);
                 dialog.CodeSmart = bool.Parse(listViewItem.SubItems[5].Text);
-                dialog.SetCommentText(listViewItem.SubItems[6].Text);
+                dialog.SetShortKeyText(listViewItem.SubItems[6].Text);
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     this.templatesListView.SelectedItems.Clear();
