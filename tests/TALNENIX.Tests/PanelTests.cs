@@ -279,9 +279,9 @@ namespace TALNENIX.Tests
             ConfigurationTreePanel panel = Open(() => new ConfigurationTreePanel());
             TreeView tree = Get<TreeView>(panel, "rootNode");
 
-            Click<InputPrompt.InputDialog>(panel, "saveButton", dialog => dialog.InputText = "Customers");
+            Click<InputPrompt.InputDialog>(panel, "newFolderButton", dialog => dialog.InputText = "Customers");
             tree.SelectedNode = tree.Nodes[1];
-            Click<ConnectionSettingsForm>(panel, "dropSource", dialog =>
+            Click<ConnectionSettingsForm>(panel, "newSubClientConfigurationButton", dialog =>
             {
                 dialog.ItemName = "Dev";
                 dialog.Server = "sql1";
@@ -304,7 +304,7 @@ namespace TALNENIX.Tests
             TreeView tree = Get<TreeView>(panel, "rootNode");
 
             Get<ContextMenuStrip>(panel, "contextMenu").Show(tree, 5, 5);
-            Click<InputPrompt.InputDialog>(panel, "gridPanel", dialog => dialog.InputText = "Customers");
+            Click<InputPrompt.InputDialog>(panel, "newFolderMenuItem", dialog => dialog.InputText = "Customers");
 
             Assert.Equal(new[] { "Customers" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
         }

@@ -87,15 +87,15 @@ namespace ConfigurationEditor
         {
             if (rootNode.SelectedNode == null) return;
             var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
-            collapseButton.Visible = item.Type == ConfigurationType.File && !sharedOnly;
-            collapseButton.Checked = item.Inactive;
-            hintLabel.Enabled = SettingsManager.HasConfiguration && !sharedOnly;
+            inactiveMenuItem.Visible = item.Type == ConfigurationType.File && !sharedOnly;
+            inactiveMenuItem.Checked = item.Inactive;
+            pasteMenuItem.Enabled = SettingsManager.HasConfiguration && !sharedOnly;
         }
 
         private void OnInactiveChanged(object sender, EventArgs e)
         {
             var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
-            item.Inactive = collapseButton.Checked;
+            item.Inactive = inactiveMenuItem.Checked;
             rootNode.SelectedNode.ForeColor = item.Inactive ? Color.Gray : Color.FromName(KnownColor.WindowText.ToString());
             changed = true;
         }
@@ -204,16 +204,16 @@ namespace ConfigurationEditor
             collapsed = value;
             if (collapsed)
             {
-                infoText.Image = Resources.ExpandImage;
-                infoText.Text = Resources.ExpandText;
-                infoText.ToolTipText = Resources.ExpandToolTip;
+                collapseAllButton.Image = Resources.ExpandImage;
+                collapseAllButton.Text = Resources.ExpandText;
+                collapseAllButton.ToolTipText = Resources.ExpandToolTip;
                 rootNode.CollapseAll();
             }
             else
             {
-                infoText.Image = Resources.CollapseImage;
-                infoText.Text = Resources.CollapseText;
-                infoText.ToolTipText = Resources.CollapseToolTip;
+                collapseAllButton.Image = Resources.CollapseImage;
+                collapseAllButton.Text = Resources.CollapseText;
+                collapseAllButton.ToolTipText = Resources.CollapseToolTip;
                 rootNode.ExpandAll();
             }
         }

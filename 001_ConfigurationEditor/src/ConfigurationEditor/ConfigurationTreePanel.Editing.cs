@@ -18,7 +18,7 @@ namespace ConfigurationEditor
         private void OnEditOrAddClick(object sender, EventArgs e)
         {
             TreeNode node = null;
-            if (sender == editButton2 || sender == menuStrip || sender == addButton2)
+            if (sender == newSubProgramEntryMenuItem || sender == toolStrip || sender == newSubSeparatorMenuItem)
                 node = rootNode.SelectedNode;
 
             if (node != null && ((ConfigurationSetting)node.Tag).Type != ConfigurationType.Group)

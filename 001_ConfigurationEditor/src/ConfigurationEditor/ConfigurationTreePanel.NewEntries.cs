@@ -76,7 +76,7 @@ namespace ConfigurationEditor
         private void OnNewConfigurationClick(object sender, EventArgs e)
         {
             TreeNode selectedNode = null;
-            if (sender == this.importButton || sender == this.refreshSource)
+            if (sender == this.newSubFolderButton || sender == this.newSubFolderMenuItem)
                 selectedNode = (TreeNode)this.GetSelectedNode(this.rootNode);
 
             if (selectedNode != null && ((ConfigurationSetting)this.GetNodeTag(selectedNode)).Type != ConfigurationType.Folder)
@@ -109,7 +109,7 @@ namespace ConfigurationEditor
         private void OnEditServerSettingsClick(object sender, EventArgs e)
         {
             TreeNode selectedNode = null;
-            if (sender == this.dropSource || sender == this.expandSource)
+            if (sender == this.newSubClientConfigurationButton || sender == this.newSubClientConfigurationMenuItem)
                 selectedNode = (TreeNode)this.GetSelectedNode(this.rootNode);
 
             if (selectedNode != null && ((ConfigurationSetting)this.GetNodeTag(selectedNode)).Type != ConfigurationType.Folder)
@@ -195,7 +195,7 @@ namespace ConfigurationEditor
         private void OnEditCommandSettingClick(object sender, EventArgs e)
         {
             TreeNode selectedNode = null;
-            if (sender == this.editButton2 || sender == this.menuStrip)
+            if (sender == this.newSubProgramEntryMenuItem || sender == this.toolStrip)
                 selectedNode = (TreeNode)this.GetSelectedNode(this.rootNode);
 
             if (selectedNode != null && ((ConfigurationSetting)this.GetNodeTag(selectedNode)).Type != ConfigurationType.Folder)
