@@ -62,12 +62,12 @@ namespace ConfigurationEditor
             e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : e.AllowedEffect;
         }
 
-        private void OnEditToggled(object sender, EventArgs e)
+        private void OnCollapseAllClick(object sender, EventArgs e)
         {
-            SetEditEnabled(!GetEditEnabled());
+            SetCollapsed(!GetCollapsed());
         }
 
-        private void OnDeleteClicked(object sender, EventArgs e)
+        private void OnMoveToTopClick(object sender, EventArgs e)
         {
             var node = rootNode.SelectedNode;
             if (node.Parent == null) return;
@@ -83,7 +83,7 @@ namespace ConfigurationEditor
             changed = true;
         }
 
-        private void OnAfterSelect(object sender, CancelEventArgs e)
+        private void OnContextMenuOpening(object sender, CancelEventArgs e)
         {
             if (rootNode.SelectedNode == null) return;
             var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
@@ -112,7 +112,7 @@ namespace ConfigurationEditor
             SettingsManager.Instance.ExportConfig(item, text);
         }
 
-        private void OnApplyClicked(object sender, EventArgs e)
+        private void OnCopyClick(object sender, EventArgs e)
         {
             var node = rootNode.SelectedNode;
             if (node == null) return;
@@ -194,12 +194,12 @@ namespace ConfigurationEditor
             changed = true;
         }
 
-        public bool GetEditEnabled()
+        public bool GetCollapsed()
         {
             return collapsed;
         }
 
-        public void SetEditEnabled(bool value)
+        public void SetCollapsed(bool value)
         {
             collapsed = value;
             if (collapsed)

@@ -15,7 +15,7 @@ namespace ConfigurationEditor
         /// <summary>
         /// Adds a new separator entry below the selected group, or at the top level when nothing is selected.
         /// </summary>
-        private void OnEditOrAddClick(object sender, EventArgs e)
+        private void OnNewSeparatorClick(object sender, EventArgs e)
         {
             TreeNode node = null;
             if (sender == newSubProgramEntryMenuItem || sender == toolStrip || sender == newSubSeparatorMenuItem)

@@ -14,7 +14,7 @@ namespace ConfigurationEditor
     internal sealed partial class ConfigurationTreePanel : UserControl, IDockPanel
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CopyNode_Click(object sender, EventArgs e)
+        private void DuplicateNode_Click(object sender, EventArgs e)
         {
             TreeNode node = (TreeNode)GetSelectedNode(rootNode);
             if (node is null)

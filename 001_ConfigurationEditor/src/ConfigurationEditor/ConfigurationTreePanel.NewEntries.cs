@@ -73,7 +73,7 @@ namespace ConfigurationEditor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnNewConfigurationClick(object sender, EventArgs e)
+        private void OnNewFolderClick(object sender, EventArgs e)
         {
             TreeNode selectedNode = null;
             if (sender == this.newSubFolderButton || sender == this.newSubFolderMenuItem)
@@ -106,7 +106,7 @@ namespace ConfigurationEditor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnEditServerSettingsClick(object sender, EventArgs e)
+        private void OnNewClientConfigurationClick(object sender, EventArgs e)
         {
             TreeNode selectedNode = null;
             if (sender == this.newSubClientConfigurationButton || sender == this.newSubClientConfigurationMenuItem)
@@ -192,7 +192,7 @@ namespace ConfigurationEditor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnEditCommandSettingClick(object sender, EventArgs e)
+        private void OnNewProgramEntryClick(object sender, EventArgs e)
         {
             TreeNode selectedNode = null;
             if (sender == this.newSubProgramEntryMenuItem || sender == this.toolStrip)

@@ -74,7 +74,7 @@ namespace ConfigurationEditor
 
             if (SettingsManager.Instance.App.CollapsedConfig)
             {
-                SetEditEnabled(false);
+                SetCollapsed(false);
             }
             else
             {

@@ -6,7 +6,7 @@ namespace ConfigurationEditor
 {
     internal sealed partial class ConfigurationTreePanel : UserControl, IDockPanel
     {
-        private void HandleNodeSelected(object sender, EventArgs e)
+        private void OnPasteClick(object sender, EventArgs e)
         {
             TreeNode node = (TreeNode)GetSelectedNode(rootNode);
             if (node != null && ((ConfigurationSetting)GetNodeTag(node)).Type != ConfigurationType.Group)
