@@ -118,7 +118,7 @@ namespace ConfigurationEditor
             for (int i = 0; i < files.Length; i++)
             {
                 string fileName = files[i];
-                Messages.Message((IWin32Window)this, fileName);
+                Messages.Message(this, fileName);
             }
         }
 

@@ -30,11 +30,9 @@ internal partial class FileVersionForm : Form
 
   private void UpdateFields()
   {
-    string str;
     if (!string.IsNullOrEmpty(this.filePathTextBox.Text))
     {
-      str = Path.GetFileNameWithoutExtension(this.filePathTextBox.Text);
-      this.fileNameTextBox.Text = str.ToUpper();
+      this.fileNameTextBox.Text = Path.GetFileNameWithoutExtension(this.filePathTextBox.Text).ToUpper();
       try
       {
         FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(this.filePathTextBox.Text);
@@ -58,7 +56,7 @@ internal partial class FileVersionForm : Form
     if (!e.Cancel)
       this.UpdateFields();
     else
-      Messages.Warning(Resources.FileDoesNotExist(), (object) this.filePathTextBox.Text);
+      Messages.Warning(Resources.FileDoesNotExist(), this.filePathTextBox.Text);
   }
 
   private void fileNameTextBox_Validating(object sender, CancelEventArgs e) => this.UpdateFields();
@@ -96,7 +94,7 @@ internal partial class FileVersionForm : Form
 
   private void FileVersionForm_HelpRequested(object sender, HelpEventArgs e)
   {
-    HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(13334), (string) null);
+    HelpHandler.ShowHelp(ResourceStrings.StringTable.GetString(13334), null);
   }
 
   protected override void Dispose(bool disposing)

@@ -57,7 +57,7 @@ namespace InputDialogs
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnHelpRequested(object sender, HelpEventArgs e)
     {
-      HelpHandler.ShowHelp(StringTable.GetString(13820), (string) null);
+      HelpHandler.ShowHelp(StringTable.GetString(13820), null);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

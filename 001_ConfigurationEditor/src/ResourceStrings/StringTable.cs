@@ -44,7 +44,7 @@ namespace ResourceStrings
             { 7886, "Tags" },
             { 7898, "Do you really want to unregister your license?" },
             { 7938, "Recently Used" },
-            // Main form designer (client/MainForm.cs): navigation list groups and items
+            // Main form designer (MainForm.Designer.cs): navigation list groups and items
             { 7968, "General" },
             { 7986, "Configuration" },
             { 8016, "Editor" },
