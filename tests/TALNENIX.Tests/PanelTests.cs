@@ -225,9 +225,9 @@ namespace TALNENIX.Tests
             Click<HotkeyDialog>(panel, "addButton", dialog =>
             {
                 dialog.SetNameText("Loop");
-                dialog.SetValueText("A FIND loop");
-                dialog.SetNotesText("REPEAT UNTIL NEXT = 0;");
-                dialog.SetCommentText("loop");
+                dialog.SetToolTipText("A FIND loop");
+                dialog.SetCodeText("REPEAT UNTIL NEXT = 0;");
+                dialog.SetShortKeyText("loop");
                 dialog.Hotkey = new Hotkey("Ctrl+Shift+L");
             });
             panel.UpdateSettings();
@@ -245,7 +245,7 @@ namespace TALNENIX.Tests
 
             ListView list = Get<ListView>(panel, "settingsListView");
             list.Items[0].Selected = true;
-            Click<InputDialogs.InputDialog>(panel, "copyButton", dialog => dialog.FeskCPacyk("NEW"));
+            Click<InputDialogs.InputDialog>(panel, "copyButton", dialog => dialog.SetTitle("NEW"));
             foreach (ListViewItem item in list.Items)
                 item.Selected = item.Text == "OLD";
             Click(panel, "deleteButton");
@@ -279,9 +279,9 @@ namespace TALNENIX.Tests
             ConfigurationTreePanel panel = Open(() => new ConfigurationTreePanel());
             TreeView tree = Get<TreeView>(panel, "rootNode");
 
-            Click<InputPrompt.InputDialog>(panel, "saveButton", dialog => dialog.InputText = "Customers");
+            Click<InputPrompt.InputDialog>(panel, "newFolderButton", dialog => dialog.InputText = "Customers");
             tree.SelectedNode = tree.Nodes[1];
-            Click<ConnectionSettingsForm>(panel, "dropSource", dialog =>
+            Click<ConnectionSettingsForm>(panel, "newSubClientConfigurationButton", dialog =>
             {
                 dialog.ItemName = "Dev";
                 dialog.Server = "sql1";
@@ -304,7 +304,7 @@ namespace TALNENIX.Tests
             TreeView tree = Get<TreeView>(panel, "rootNode");
 
             Get<ContextMenuStrip>(panel, "contextMenu").Show(tree, 5, 5);
-            Click<InputPrompt.InputDialog>(panel, "gridPanel", dialog => dialog.InputText = "Customers");
+            Click<InputPrompt.InputDialog>(panel, "newFolderMenuItem", dialog => dialog.InputText = "Customers");
 
             Assert.Equal(new[] { "Customers" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
         }

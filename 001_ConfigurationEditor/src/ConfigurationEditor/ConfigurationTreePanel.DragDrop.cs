@@ -62,12 +62,12 @@ namespace ConfigurationEditor
             e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : e.AllowedEffect;
         }
 
-        private void OnEditToggled(object sender, EventArgs e)
+        private void OnCollapseAllClick(object sender, EventArgs e)
         {
-            SetEditEnabled(!GetEditEnabled());
+            SetCollapsed(!GetCollapsed());
         }
 
-        private void OnDeleteClicked(object sender, EventArgs e)
+        private void OnMoveToTopClick(object sender, EventArgs e)
         {
             var node = rootNode.SelectedNode;
             if (node.Parent == null) return;
@@ -83,19 +83,19 @@ namespace ConfigurationEditor
             changed = true;
         }
 
-        private void OnAfterSelect(object sender, CancelEventArgs e)
+        private void OnContextMenuOpening(object sender, CancelEventArgs e)
         {
             if (rootNode.SelectedNode == null) return;
             var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
-            collapseButton.Visible = item.Type == ConfigurationType.File && !sharedOnly;
-            collapseButton.Checked = item.Inactive;
-            hintLabel.Enabled = SettingsManager.HasConfiguration && !sharedOnly;
+            inactiveMenuItem.Visible = item.Type == ConfigurationType.File && !sharedOnly;
+            inactiveMenuItem.Checked = item.Inactive;
+            pasteMenuItem.Enabled = SettingsManager.HasConfiguration && !sharedOnly;
         }
 
         private void OnInactiveChanged(object sender, EventArgs e)
         {
             var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
-            item.Inactive = collapseButton.Checked;
+            item.Inactive = inactiveMenuItem.Checked;
             rootNode.SelectedNode.ForeColor = item.Inactive ? Color.Gray : Color.FromName(KnownColor.WindowText.ToString());
             changed = true;
         }
@@ -112,7 +112,7 @@ namespace ConfigurationEditor
             SettingsManager.Instance.ExportConfig(item, text);
         }
 
-        private void OnApplyClicked(object sender, EventArgs e)
+        private void OnCopyClick(object sender, EventArgs e)
         {
             var node = rootNode.SelectedNode;
             if (node == null) return;
@@ -194,26 +194,26 @@ namespace ConfigurationEditor
             changed = true;
         }
 
-        public bool GetEditEnabled()
+        public bool GetCollapsed()
         {
             return collapsed;
         }
 
-        public void SetEditEnabled(bool value)
+        public void SetCollapsed(bool value)
         {
             collapsed = value;
             if (collapsed)
             {
-                infoText.Image = Resources.ExpandImage;
-                infoText.Text = Resources.ExpandText;
-                infoText.ToolTipText = Resources.ExpandToolTip;
+                collapseAllButton.Image = Resources.ExpandImage;
+                collapseAllButton.Text = Resources.ExpandText;
+                collapseAllButton.ToolTipText = Resources.ExpandToolTip;
                 rootNode.CollapseAll();
             }
             else
             {
-                infoText.Image = Resources.CollapseImage;
-                infoText.Text = Resources.CollapseText;
-                infoText.ToolTipText = Resources.CollapseToolTip;
+                collapseAllButton.Image = Resources.CollapseImage;
+                collapseAllButton.Text = Resources.CollapseText;
+                collapseAllButton.ToolTipText = Resources.CollapseToolTip;
                 rootNode.ExpandAll();
             }
         }

@@ -15,10 +15,10 @@ namespace ConfigurationEditor
         /// <summary>
         /// Adds a new separator entry below the selected group, or at the top level when nothing is selected.
         /// </summary>
-        private void OnEditOrAddClick(object sender, EventArgs e)
+        private void OnNewSeparatorClick(object sender, EventArgs e)
         {
             TreeNode node = null;
-            if (sender == editButton2 || sender == menuStrip || sender == addButton2)
+            if (sender == newSubProgramEntryMenuItem || sender == toolStrip || sender == newSubSeparatorMenuItem)
                 node = rootNode.SelectedNode;
 
             if (node != null && ((ConfigurationSetting)node.Tag).Type != ConfigurationType.Group)

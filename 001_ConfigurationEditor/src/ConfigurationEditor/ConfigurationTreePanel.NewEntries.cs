@@ -73,10 +73,10 @@ namespace ConfigurationEditor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnNewConfigurationClick(object sender, EventArgs e)
+        private void OnNewFolderClick(object sender, EventArgs e)
         {
             TreeNode selectedNode = null;
-            if (sender == this.importButton || sender == this.refreshSource)
+            if (sender == this.newSubFolderButton || sender == this.newSubFolderMenuItem)
                 selectedNode = (TreeNode)this.GetSelectedNode(this.rootNode);
 
             if (selectedNode != null && ((ConfigurationSetting)this.GetNodeTag(selectedNode)).Type != ConfigurationType.Folder)
@@ -106,10 +106,10 @@ namespace ConfigurationEditor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnEditServerSettingsClick(object sender, EventArgs e)
+        private void OnNewClientConfigurationClick(object sender, EventArgs e)
         {
             TreeNode selectedNode = null;
-            if (sender == this.dropSource || sender == this.expandSource)
+            if (sender == this.newSubClientConfigurationButton || sender == this.newSubClientConfigurationMenuItem)
                 selectedNode = (TreeNode)this.GetSelectedNode(this.rootNode);
 
             if (selectedNode != null && ((ConfigurationSetting)this.GetNodeTag(selectedNode)).Type != ConfigurationType.Folder)
@@ -192,10 +192,10 @@ namespace ConfigurationEditor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnEditCommandSettingClick(object sender, EventArgs e)
+        private void OnNewProgramEntryClick(object sender, EventArgs e)
         {
             TreeNode selectedNode = null;
-            if (sender == this.editButton2 || sender == this.menuStrip)
+            if (sender == this.newSubProgramEntryMenuItem || sender == this.toolStrip)
                 selectedNode = (TreeNode)this.GetSelectedNode(this.rootNode);
 
             if (selectedNode != null && ((ConfigurationSetting)this.GetNodeTag(selectedNode)).Type != ConfigurationType.Folder)

@@ -19,48 +19,48 @@ namespace ConfigurationEditor
         private TreeNode dragSourceNode;
         private IContainer ownedComponents;
         private TreeView rootNode;
-        private ToolStripMenuItem saveButton;
-        private ToolStripMenuItem cancelButton;
-        private ToolStripMenuItem applyButton;
-        private ToolStripMenuItem resetButton;
+        private ToolStripMenuItem newFolderButton;
+        private ToolStripMenuItem newClientConfigurationButton;
+        private ToolStripMenuItem duplicateButton;
+        private ToolStripMenuItem topButton;
         private ToolStripMenuItem editButton;
         private ToolStripMenuItem deleteButton;
         private ToolStripMenuItem addButton;
-        private ToolStripMenuItem searchBox;
-        private ToolStripMenuItem titleLabel;
-        private ToolStripMenuItem descriptionLabel;
-        private ToolStripMenuItem dropPanel;
-        private ToolStripMenuItem browseButton;
-        private ToolStripMenuItem importButton;
-        private ToolStripMenuItem dropSource;
-        private ToolStripMenuItem editButton2;
+        private ToolStripMenuItem newSubButton;
+        private ToolStripMenuItem newProgramEntryButton;
+        private ToolStripMenuItem newSeparatorButton;
+        private ToolStripMenuItem copyMenuItem;
+        private ToolStripMenuItem exportButton;
+        private ToolStripMenuItem newSubFolderButton;
+        private ToolStripMenuItem newSubClientConfigurationButton;
+        private ToolStripMenuItem newSubProgramEntryMenuItem;
         private ToolStripMenuItem upButton;
         private ToolStripMenuItem downButton;
-        private ToolStripMenuItem helpLink;
-        private ToolStripMenuItem statusLabel;
-        private ToolStripMenuItem toolbar;
-        private ToolStripMenuItem headerPanel;
-        private ToolStripMenuItem footerPanel;
-        private ToolStripMenuItem sidebar;
-        private ToolStripMenuItem gridPanel;
+        private ToolStripMenuItem editMenuItem;
+        private ToolStripMenuItem deleteMenuItem;
+        private ToolStripMenuItem newMenuItem;
+        private ToolStripMenuItem duplicateMenuItem;
+        private ToolStripMenuItem moveToTopMenuItem;
+        private ToolStripMenuItem moveUpMenuItem;
+        private ToolStripMenuItem newFolderMenuItem;
         private ImageList imageList;
         private ToolTip tooltip;
-        private ToolStripMenuItem refreshSource;
-        private ToolStripMenuItem expandSource;
-        private ToolStrip menuStrip;
-        private ToolStripMenuItem infoText;
-        private ToolStripMenuItem cancelLink;
-        private ToolStripMenuItem treeView;
-        private ToolStripMenuItem collapseButton;
-        private ToolStripMenuItem tabControl;
+        private ToolStripMenuItem newSubFolderMenuItem;
+        private ToolStripMenuItem newSubClientConfigurationMenuItem;
+        private ToolStrip toolStrip;
+        private ToolStripMenuItem collapseAllButton;
+        private ToolStripMenuItem exportMenuItem;
+        private ToolStripMenuItem moveDownMenuItem;
+        private ToolStripMenuItem inactiveMenuItem;
+        private ToolStripMenuItem newClientConfigurationMenuItem;
         private ToolStripMenuItem proLabel;
-        private ToolStripMenuItem versionLabel;
+        private ToolStripMenuItem newProgramEntryMenuItem;
         private ContextMenuStrip contextMenu;
         private ToolTip toolTipHint;
-        private ToolStripMenuItem addButton2;
-        private ToolStripMenuItem expandButton;
-        private ToolStripMenuItem closeButton;
-        private ToolStripMenuItem hintLabel;
+        private ToolStripMenuItem newSubSeparatorMenuItem;
+        private ToolStripMenuItem newSubMenuItem;
+        private ToolStripMenuItem newSeparatorMenuItem;
+        private ToolStripMenuItem pasteMenuItem;
 
         public event EventHandler OnLock;
         public event EventHandler OnUnlock;
@@ -74,35 +74,35 @@ namespace ConfigurationEditor
 
             if (SettingsManager.Instance.App.CollapsedConfig)
             {
-                SetEditEnabled(false);
+                SetCollapsed(false);
             }
             else
             {
                 collapsed = true;
-                infoText.Image = Resources.ExpandImage;
-                infoText.Text = Resources.ExpandText;
-                infoText.ToolTipText = Resources.ExpandToolTip;
+                collapseAllButton.Image = Resources.ExpandImage;
+                collapseAllButton.Text = Resources.ExpandText;
+                collapseAllButton.ToolTipText = Resources.ExpandToolTip;
             }
 
             proLabel.Visible = AppHelper.IsPro;
             changed = false;
 
-            helpLink.Visible = !this.sharedOnly;
-            statusLabel.Visible = !this.sharedOnly;
-            toolbar.Visible = !this.sharedOnly;
-            headerPanel.Visible = !this.sharedOnly;
-            sidebar.Visible = !this.sharedOnly;
-            collapseButton.Visible = !this.sharedOnly;
-            treeView.Visible = !this.sharedOnly;
-            hintLabel.Enabled = !this.sharedOnly;
-            footerPanel.Visible = !this.sharedOnly;
-            cancelLink.Visible = !this.sharedOnly;
-            expandButton.Visible = !this.sharedOnly;
+            editMenuItem.Visible = !this.sharedOnly;
+            deleteMenuItem.Visible = !this.sharedOnly;
+            newMenuItem.Visible = !this.sharedOnly;
+            duplicateMenuItem.Visible = !this.sharedOnly;
+            moveUpMenuItem.Visible = !this.sharedOnly;
+            inactiveMenuItem.Visible = !this.sharedOnly;
+            moveDownMenuItem.Visible = !this.sharedOnly;
+            pasteMenuItem.Enabled = !this.sharedOnly;
+            moveToTopMenuItem.Visible = !this.sharedOnly;
+            exportMenuItem.Visible = !this.sharedOnly;
+            newSubMenuItem.Visible = !this.sharedOnly;
 
-            searchBox.Enabled = !sharedOnly;
-            browseButton.Enabled = !sharedOnly;
-            applyButton.Enabled = !sharedOnly;
-            resetButton.Enabled = !sharedOnly;
+            newSubButton.Enabled = !sharedOnly;
+            exportButton.Enabled = !sharedOnly;
+            duplicateButton.Enabled = !sharedOnly;
+            topButton.Enabled = !sharedOnly;
             upButton.Enabled = !sharedOnly;
             deleteButton.Enabled = !sharedOnly;
             addButton.Enabled = !sharedOnly;
@@ -118,7 +118,7 @@ namespace ConfigurationEditor
             for (int i = 0; i < files.Length; i++)
             {
                 string fileName = files[i];
-                Messages.Message((IWin32Window)this, fileName);
+                Messages.Message(this, fileName);
             }
         }
 
