@@ -198,7 +198,7 @@ namespace ClientLauncher
                     ReadSettingsNode(childNode, GetPreferences(optionsDialog), IsOperationAllowed(optionsDialog), GetConfigurations(optionsDialog), HasPendingChanges(optionsDialog));
                 }
 
-                ((IDockPanel)dockPanel).UpdatePanel();
+                dockPanel.UpdatePanel();
             }
             finally
             {

@@ -77,13 +77,13 @@ namespace ClientLauncher
 
                 if (hotkeyPressed == (int)SpecialHotkey.OpenConfigLauncher)
                 {
-                    hotkeys.AddRange(((HotkeyHandler)hotkeyHandler).RegisteredHotkeys.Cast<IHotkey>().Where(hotkey => !hotkey.Inactive).Where(hotkey => hotkey is ConfigurationSetting));
+                    hotkeys.AddRange(hotkeyHandler.RegisteredHotkeys.Cast<IHotkey>().Where(hotkey => !hotkey.Inactive).Where(hotkey => hotkey is ConfigurationSetting));
                 }
                 else
                 {
-                    hotkeySetting = (IHotkey)((HotkeyHandler)hotkeyHandler).RegisteredHotkeys[LastHotkeyId - 4096];
+                    hotkeySetting = (IHotkey)hotkeyHandler.RegisteredHotkeys[LastHotkeyId - 4096];
 
-                    hotkeys.AddRange(((HotkeyHandler)hotkeyHandler).RegisteredHotkeys.Cast<IHotkey>().Where(hotkey => !hotkey.Inactive).Where(hotkey => hotkey.Hotkey != null && hotkey.Hotkey.ToString() == hotkeySetting.Hotkey.ToString()));
+                    hotkeys.AddRange(hotkeyHandler.RegisteredHotkeys.Cast<IHotkey>().Where(hotkey => !hotkey.Inactive).Where(hotkey => hotkey.Hotkey != null && hotkey.Hotkey.ToString() == hotkeySetting.Hotkey.ToString()));
                 }
 
                 var chooseFromList = false;
@@ -157,7 +157,7 @@ namespace ClientLauncher
 
         private void WireHotkeyEvents()
         {
-            ((HotkeyHandler)hotkeyHandler).HotkeyPressed += HandleHotkey;
+            hotkeyHandler.HotkeyPressed += HandleHotkey;
         }
 
         private void OnTemplateActivatorClick(object sender, EventArgs e)

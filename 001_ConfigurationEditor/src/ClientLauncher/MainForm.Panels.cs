@@ -83,7 +83,7 @@ namespace ClientLauncher
 
                     HideControl(aboutPanel);
 
-                    var panel = (IDockPanel)dockPanel;
+                    var panel = dockPanel;
                     panel.Parent = ContentPanel;
                     panel.Dock = DockStyle.Fill;
                     panel.OnLock += OnPanelLocked;
@@ -95,7 +95,7 @@ namespace ClientLauncher
 
                 if (dockPanel != null)
                 {
-                    var panel = (IDockPanel)dockPanel;
+                    var panel = dockPanel;
                     panel.UpdateSettings();
 
                     SettingsManager.Instance.SaveSettings(false);
@@ -195,7 +195,7 @@ namespace ClientLauncher
         {
             if (dockPanel != null)
             {
-                ((IDockPanel)dockPanel).UpdateSettings();
+                dockPanel.UpdateSettings();
             }
 
             if (IsSharedMode)

@@ -12,15 +12,15 @@ namespace ClientLauncher
 {
 	internal partial class MainForm : Form
 	{
-		private object dockPanel;
+		private IDockPanel dockPanel;
 
-		private readonly object aboutPanel = new AboutPanel();
+		private readonly AboutPanel aboutPanel = new AboutPanel();
 
-		private readonly object messageHandler = new WindowMessageHandler();
+		private readonly WindowMessageHandler messageHandler = new WindowMessageHandler();
 
 		private CodeSmartHandler codeSmartHandler;
 
-		private object hotkeyHandler;
+		private HotkeyHandler hotkeyHandler;
 
 		private UserActivityHook ActivityHook;
 
@@ -240,7 +240,7 @@ namespace ClientLauncher
 			SetToolStripItemText(LicenseTextLabel, AppHelper.IsPro ? string.Concat(LicenseManager.Instance.RegistrationText, StringTable.GetString(6336), LicenseManager.Instance.LicenseEndDate) : AppHelper.GetConstant(StringTable.GetString(6288)));
 			ItemCount = 0;
 			codeSmartHandler = new CodeSmartHandler();
-			hotkeyHandler = new HotkeyHandler((WindowMessageHandler)messageHandler);
+			hotkeyHandler = new HotkeyHandler(messageHandler);
 			try
 			{
 				SettingsManager.Instance.SharedConfigureMode = IsSharedMode;
@@ -252,7 +252,7 @@ namespace ClientLauncher
 				SetTimerEnabled(SharedConfigSyncTimer, true);
 				notifyIcon.Visible = true;
 				WireHotkeyEvents();
-				((Control)aboutPanel).Parent = ContentPanel;
+				aboutPanel.Parent = ContentPanel;
 				SubscribeHookEvents();
 				WatchConfigurationFolders();
 				LoadedPlugins = new List<Plugins>();
