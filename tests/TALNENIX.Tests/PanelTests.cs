@@ -277,7 +277,7 @@ namespace TALNENIX.Tests
             SettingsManager.Instance.App.ZupFolder = "zup";
             SettingsManager.Instance.Config.ConfigurationSettingList.Add(new ConfigurationSetting { Type = ConfigurationType.DynamicsNAV, Name = "Old" });
             ConfigurationTreePanel panel = Open(() => new ConfigurationTreePanel());
-            TreeView tree = Get<TreeView>(panel, "rootNode");
+            TreeView tree = Get<TreeView>(panel, "configurationTree");
 
             Click<InputPrompt.InputDialog>(panel, "newFolderButton", dialog => dialog.InputText = "Customers");
             tree.SelectedNode = tree.Nodes[1];
@@ -301,7 +301,7 @@ namespace TALNENIX.Tests
         public void EmptyConfigurationTreeOpensItsContextMenuForNewEntries()
         {
             ConfigurationTreePanel panel = Open(() => new ConfigurationTreePanel());
-            TreeView tree = Get<TreeView>(panel, "rootNode");
+            TreeView tree = Get<TreeView>(panel, "configurationTree");
 
             Get<ContextMenuStrip>(panel, "contextMenu").Show(tree, 5, 5);
             Click<InputPrompt.InputDialog>(panel, "newFolderMenuItem", dialog => dialog.InputText = "Customers");

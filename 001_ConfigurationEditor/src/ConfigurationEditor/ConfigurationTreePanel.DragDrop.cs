@@ -16,16 +16,16 @@ namespace ConfigurationEditor
         {
             if (sharedOnly) return;
             dragSourceNode = (TreeNode)e.Item;
-            rootNode.SelectedNode = dragSourceNode;
+            configurationTree.SelectedNode = dragSourceNode;
             DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void OnDragDrop(object sender, DragEventArgs e)
         {
             if (sharedOnly) return;
-            var point = rootNode.PointToClient(new Point(e.X, e.Y));
-            var node = rootNode.GetNodeAt(point);
-            rootNode.BeginUpdate();
+            var point = configurationTree.PointToClient(new Point(e.X, e.Y));
+            var node = configurationTree.GetNodeAt(point);
+            configurationTree.BeginUpdate();
             try
             {
                 var paths = (string[])e.Data.GetData(DataFormats.FileDrop);
@@ -44,7 +44,7 @@ namespace ConfigurationEditor
                 InsertSettingNode(node, draggedNode, false);
             } finally
             {
-                rootNode.EndUpdate();
+                configurationTree.EndUpdate();
                 dragSourceNode = null;
             }
         }
@@ -52,8 +52,8 @@ namespace ConfigurationEditor
         private void OnDragOver(object sender, DragEventArgs e)
         {
             if (sharedOnly) return;
-            var point = rootNode.PointToClient(new Point(e.X, e.Y));
-            rootNode.SelectedNode = rootNode.GetNodeAt(point);
+            var point = configurationTree.PointToClient(new Point(e.X, e.Y));
+            configurationTree.SelectedNode = configurationTree.GetNodeAt(point);
         }
 
         private void OnDragEnter(object sender, DragEventArgs e)
@@ -69,24 +69,24 @@ namespace ConfigurationEditor
 
         private void OnMoveToTopClick(object sender, EventArgs e)
         {
-            var node = rootNode.SelectedNode;
+            var node = configurationTree.SelectedNode;
             if (node.Parent == null) return;
             var item = node.Tag as ConfigurationSetting;
-            var rootNodes = rootNode.Nodes;
+            var rootNodes = configurationTree.Nodes;
             if (activeConfig.ConfigurationSettingList == null) activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
             activeConfig.ConfigurationSettingList.Add(item);
             var parentNodes = node.Parent.Nodes;
             (node.Parent.Tag as ConfigurationSetting).SubConfigurationSettingsList.Remove(item);
             parentNodes.Remove(node);
             rootNodes.Add(node);
-            rootNode.SelectedNode = node;
+            configurationTree.SelectedNode = node;
             changed = true;
         }
 
         private void OnContextMenuOpening(object sender, CancelEventArgs e)
         {
-            if (rootNode.SelectedNode == null) return;
-            var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
+            if (configurationTree.SelectedNode == null) return;
+            var item = (ConfigurationSetting)configurationTree.SelectedNode.Tag;
             inactiveMenuItem.Visible = item.Type == ConfigurationType.File && !sharedOnly;
             inactiveMenuItem.Checked = item.Inactive;
             pasteMenuItem.Enabled = SettingsManager.HasConfiguration && !sharedOnly;
@@ -94,15 +94,15 @@ namespace ConfigurationEditor
 
         private void OnInactiveChanged(object sender, EventArgs e)
         {
-            var item = (ConfigurationSetting)rootNode.SelectedNode.Tag;
+            var item = (ConfigurationSetting)configurationTree.SelectedNode.Tag;
             item.Inactive = inactiveMenuItem.Checked;
-            rootNode.SelectedNode.ForeColor = item.Inactive ? Color.Gray : Color.FromName(KnownColor.WindowText.ToString());
+            configurationTree.SelectedNode.ForeColor = item.Inactive ? Color.Gray : Color.FromName(KnownColor.WindowText.ToString());
             changed = true;
         }
 
         private void OnExportClicked(object sender, EventArgs e)
         {
-            var node = rootNode.SelectedNode;
+            var node = configurationTree.SelectedNode;
             if (node == null) return;
             var item = (ConfigurationSetting)node.Tag;
 
@@ -114,7 +114,7 @@ namespace ConfigurationEditor
 
         private void OnCopyClick(object sender, EventArgs e)
         {
-            var node = rootNode.SelectedNode;
+            var node = configurationTree.SelectedNode;
             if (node == null) return;
             var item = (ConfigurationSetting)node.Tag;
 
@@ -136,7 +136,7 @@ namespace ConfigurationEditor
             {
                 if (node.Parent == null)
                 {
-                    targetNodes = rootNode.Nodes;
+                    targetNodes = configurationTree.Nodes;
                     if (activeConfig.ConfigurationSettingList == null) activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
                     if (!fromFile) activeConfig.ConfigurationSettingList.Insert(node.Index + 1, setting);
                 }
@@ -158,7 +158,7 @@ namespace ConfigurationEditor
                 TreeNodeCollection sourceNodes;
                 if (dragSourceNode.Parent == null)
                 {
-                    sourceNodes = rootNode.Nodes;
+                    sourceNodes = configurationTree.Nodes;
                     if (activeConfig.ConfigurationSettingList == null) activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
                     if (sourceNodes == targetNodes && node.Index <= dragSourceNode.Index)
                         activeConfig.ConfigurationSettingList.RemoveAt(dragSourceNode.Index + 1);
@@ -180,7 +180,7 @@ namespace ConfigurationEditor
                     targetNodes.Insert(node.Index + 1, dragSourceNode);
                 else
                     targetNodes.Add(dragSourceNode);
-                rootNode.SelectedNode = dragSourceNode;
+                configurationTree.SelectedNode = dragSourceNode;
             }
             else if (inner != null)
             {
@@ -207,14 +207,14 @@ namespace ConfigurationEditor
                 collapseAllButton.Image = Resources.ExpandImage;
                 collapseAllButton.Text = Resources.ExpandText;
                 collapseAllButton.ToolTipText = Resources.ExpandToolTip;
-                rootNode.CollapseAll();
+                configurationTree.CollapseAll();
             }
             else
             {
                 collapseAllButton.Image = Resources.CollapseImage;
                 collapseAllButton.Text = Resources.CollapseText;
                 collapseAllButton.ToolTipText = Resources.CollapseToolTip;
-                rootNode.ExpandAll();
+                configurationTree.ExpandAll();
             }
         }
 

@@ -19,7 +19,7 @@ namespace ConfigurationEditor
         {
             TreeNode node = null;
             if (sender == newSubProgramEntryMenuItem || sender == toolStrip || sender == newSubSeparatorMenuItem)
-                node = rootNode.SelectedNode;
+                node = configurationTree.SelectedNode;
 
             if (node != null && ((ConfigurationSetting)node.Tag).Type != ConfigurationType.Group)
                 return;
@@ -36,7 +36,7 @@ namespace ConfigurationEditor
         /// </summary>
         private void OnEditSettingClick(object sender, EventArgs e)
         {
-            TreeNode node = rootNode.SelectedNode;
+            TreeNode node = configurationTree.SelectedNode;
             if (node == null)
                 return;
 
@@ -208,7 +208,7 @@ namespace ConfigurationEditor
         /// </summary>
         private void OnRemoveClick(object sender, EventArgs e)
         {
-            TreeNode node = rootNode.SelectedNode;
+            TreeNode node = configurationTree.SelectedNode;
             if (node == null)
                 return;
 

@@ -16,7 +16,7 @@ namespace ConfigurationEditor
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DuplicateNode_Click(object sender, EventArgs e)
         {
-            TreeNode node = (TreeNode)GetSelectedNode(rootNode);
+            TreeNode node = (TreeNode)GetSelectedNode(configurationTree);
             if (node is null)
             {
                 return;
@@ -31,14 +31,14 @@ namespace ConfigurationEditor
                 try
                 {
                     nameDialog.Text = Resources.GroupDialogTitle();
-                    SetHostText(nameDialog, CombineText(Resources.CopyPrefix(), setting.Name));
+                    SetInputText(nameDialog, CombineText(Resources.CopyPrefix(), setting.Name));
                     if (nameDialog.ShowDialog() == DialogResult.OK)
                     {
                         var groupSetting = new ConfigurationSetting
                         {
                             Type = ConfigurationType.Profile
                         };
-                        groupSetting.Name = (string)GetHostValue(nameDialog);
+                        groupSetting.Name = (string)GetInputText(nameDialog);
                         AddGroupNode(groupSetting, parentNode, false);
                         changed = true;
                     }
@@ -56,41 +56,41 @@ namespace ConfigurationEditor
                 {
                     clientForm.Text = Resources.ClientDialogTitle();
                     clientForm.PopulateClientCombos(SettingsManager.Instance.Config.ClientSettingsList);
-                    SetConnectionName(clientForm, CombineText(Resources.CopyPrefix(), setting.Name));
+                    SetItemName(clientForm, CombineText(Resources.CopyPrefix(), setting.Name));
                     SetClientType(clientForm, setting.ClientType);
                     SetClientName(clientForm, setting.Client);
                     if (setting.IsClassicClient || !setting.IsWindowsClient || !IsNullOrEmptyText(setting.ServiceTier) || !IsNullOrEmptyText(setting.InstanceName))
                     {
-                        SetHost(clientForm, setting.Server);
-                        SetPort(clientForm, setting.Database);
-                        SetConnectionLabel(clientForm, setting.ServiceTier);
-                        SetConnectionTitle(clientForm, setting.InstanceName);
+                        SetServer(clientForm, setting.Server);
+                        SetDatabase(clientForm, setting.Database);
+                        SetServiceTier(clientForm, setting.ServiceTier);
+                        SetInstanceName(clientForm, setting.InstanceName);
                     }
                     else
                     {
-                        SetConnectionLabel(clientForm, setting.Server);
-                        SetConnectionTitle(clientForm, setting.Database);
+                        SetServiceTier(clientForm, setting.Server);
+                        SetInstanceName(clientForm, setting.Database);
                     }
 
-                    SetConnectionKey(clientForm, setting.ConfigFileName);
-                    SetConnectionSecret(clientForm, setting.Profile);
-                    SetAutoConnect(clientForm, setting.Configure);
-                    SetConnectionActive(clientForm, setting.RunAsAdministrator);
-                    SetConnectionVisible(clientForm, setting.UseOldEditor);
-                    SetConnectionEnabled(clientForm, setting.GenerateSymbolReference);
-                    SetConnectionAlias(clientForm, setting.WebServer);
-                    SetConnectionHost(clientForm, setting.WebPort);
-                    SetConnectionUser(clientForm, setting.WebInstanceName);
-                    SetConnectionCaption(clientForm, setting.HelpServerName);
+                    SetConfigFileName(clientForm, setting.ConfigFileName);
+                    SetProfile(clientForm, setting.Profile);
+                    SetConfigure(clientForm, setting.Configure);
+                    SetRunAsAdministrator(clientForm, setting.RunAsAdministrator);
+                    SetUseOldEditor(clientForm, setting.UseOldEditor);
+                    SetGenerateSymbolReference(clientForm, setting.GenerateSymbolReference);
+                    SetWebServer(clientForm, setting.WebServer);
+                    SetWebPort(clientForm, setting.WebPort);
+                    SetWebInstanceName(clientForm, setting.WebInstanceName);
+                    SetHelpServerName(clientForm, setting.HelpServerName);
                     SetHelpPort(clientForm, setting.HelpPortNo);
                     SetTenant(clientForm, setting.Tenant);
                     SetSourceControlFolder(clientForm, setting.SourceControlFolder);
                     SetServerPort(clientForm, setting.Port);
                     SetNetType(clientForm, setting.NetType);
-                    SetConnectionNote(clientForm, setting.Company);
-                    SetConnectionOnline(clientForm, setting.NTAuthentication);
-                    SetConnectionGroup(clientForm, setting.Username);
-                    SetConnectionPath(clientForm, setting.Password);
+                    SetCompany(clientForm, setting.Company);
+                    SetNTAuthentication(clientForm, setting.NTAuthentication);
+                    SetUsername(clientForm, setting.Username);
+                    SetPassword(clientForm, setting.Password);
                     SetClientHotkey(clientForm, setting.Hotkey);
                     SetMenuDefault(clientForm, setting.MenuDefault);
                     if (clientForm.ShowDialog() == DialogResult.OK)
@@ -99,31 +99,31 @@ namespace ConfigurationEditor
                         {
                             Type = ConfigurationType.Item
                         };
-                        clientSetting.Name = (string)GetConnectionItem(clientForm);
+                        clientSetting.Name = (string)GetItemName(clientForm);
                         clientSetting.Client = (string)GetClientName(clientForm);
-                        clientSetting.Server = (string)GetConnectionTitle(clientForm);
-                        clientSetting.Database = (string)GetConnectionKey(clientForm);
-                        clientSetting.ServiceTier = (string)GetConnectionSecret(clientForm);
-                        clientSetting.InstanceName = (string)GetConnectionAlias(clientForm);
-                        clientSetting.ConfigFileName = (string)GetConnectionHost(clientForm);
-                        clientSetting.Profile = (string)GetConnectionUser(clientForm);
-                        clientSetting.Configure = IsConnectionActive(clientForm);
-                        clientSetting.RunAsAdministrator = IsConnectionOnline(clientForm);
-                        clientSetting.UseOldEditor = IsConnectionVisible(clientForm);
-                        clientSetting.GenerateSymbolReference = IsConnectionEnabled(clientForm);
-                        clientSetting.WebServer = (string)GetConnectionNote(clientForm);
-                        clientSetting.WebPort = (string)GetConnectionGroup(clientForm);
+                        clientSetting.Server = (string)GetServer(clientForm);
+                        clientSetting.Database = (string)GetDatabase(clientForm);
+                        clientSetting.ServiceTier = (string)GetServiceTier(clientForm);
+                        clientSetting.InstanceName = (string)GetInstanceName(clientForm);
+                        clientSetting.ConfigFileName = (string)GetConfigFileName(clientForm);
+                        clientSetting.Profile = (string)GetProfile(clientForm);
+                        clientSetting.Configure = GetConfigure(clientForm);
+                        clientSetting.RunAsAdministrator = GetRunAsAdministrator(clientForm);
+                        clientSetting.UseOldEditor = GetUseOldEditor(clientForm);
+                        clientSetting.GenerateSymbolReference = GetGenerateSymbolReference(clientForm);
+                        clientSetting.WebServer = (string)GetWebServer(clientForm);
+                        clientSetting.WebPort = (string)GetWebPort(clientForm);
                         clientSetting.WebInstanceName = (string)GetWebInstanceName(clientForm);
-                        clientSetting.HelpServerName = (string)GetConnectionName(clientForm);
-                        clientSetting.HelpPortNo = (string)GetConnectionPort(clientForm);
-                        clientSetting.Tenant = (string)GetConnectionAddress(clientForm);
-                        clientSetting.SourceControlFolder = (string)GetConnectionData(clientForm);
-                        clientSetting.Port = GetConnectionCount(clientForm);
+                        clientSetting.HelpServerName = (string)GetHelpServerName(clientForm);
+                        clientSetting.HelpPortNo = (string)GetHelpPortNo(clientForm);
+                        clientSetting.Tenant = (string)GetTenant(clientForm);
+                        clientSetting.SourceControlFolder = (string)GetSourceControlFolder(clientForm);
+                        clientSetting.Port = GetServerPort(clientForm);
                         clientSetting.NetType = GetNetType(clientForm);
-                        clientSetting.Company = (string)GetConnectionInfo(clientForm);
-                        clientSetting.NTAuthentication = IsConnectionReady(clientForm);
-                        clientSetting.Username = (string)GetConnectionOwner(clientForm);
-                        clientSetting.Password = (string)GetConnectionState(clientForm);
+                        clientSetting.Company = (string)GetCompany(clientForm);
+                        clientSetting.NTAuthentication = GetNTAuthentication(clientForm);
+                        clientSetting.Username = (string)GetUsername(clientForm);
+                        clientSetting.Password = (string)GetPassword(clientForm);
                         clientSetting.Hotkey = (Hotkey)GetHotkey(clientForm);
                         clientSetting.MenuDefault = GetMenuDefault(clientForm);
                         clientSetting.Inactive = IsInactive(clientForm);
@@ -143,9 +143,9 @@ namespace ConfigurationEditor
                 try
                 {
                     commandForm.Text = Resources.CommandDialogTitle();
-                    SetRelayName(commandForm, CombineText(Resources.CopyPrefix(), setting.Name));
-                    SetRelayTarget(commandForm, setting.CommandLine);
-                    SetRelayPath(commandForm, setting.Arguments);
+                    SetCommandItemName(commandForm, CombineText(Resources.CopyPrefix(), setting.Name));
+                    SetCommandLine(commandForm, setting.CommandLine);
+                    SetCommandArguments(commandForm, setting.Arguments);
                     SetCommandHotkey(commandForm, setting.Hotkey);
                     if (commandForm.ShowDialog() == DialogResult.OK)
                     {
@@ -153,10 +153,10 @@ namespace ConfigurationEditor
                         {
                             Type = ConfigurationType.Command
                         };
-                        commandSetting.Name = (string)GetRelayName(commandForm);
-                        commandSetting.CommandLine = (string)GetRelayTarget(commandForm);
-                        commandSetting.Arguments = (string)GetRelayPath(commandForm);
-                        commandSetting.Hotkey = (Hotkey)GetRelayHotkey(commandForm);
+                        commandSetting.Name = (string)GetCommandItemName(commandForm);
+                        commandSetting.CommandLine = (string)GetCommandLine(commandForm);
+                        commandSetting.Arguments = (string)GetCommandArguments(commandForm);
+                        commandSetting.Hotkey = (Hotkey)GetCommandHotkey(commandForm);
                         AddSettingToTree(commandSetting, parentNode, false);
                         changed = true;
                     }
@@ -172,7 +172,7 @@ namespace ConfigurationEditor
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MoveDown_Click(object sender, EventArgs e)
         {
-            TreeNode node = (TreeNode)GetSelectedNode(rootNode);
+            TreeNode node = (TreeNode)GetSelectedNode(configurationTree);
             if (node is null)
             {
                 return;
@@ -183,7 +183,7 @@ namespace ConfigurationEditor
                 return;
             }
 
-            BeginTreeUpdate(rootNode);
+            BeginTreeUpdate(configurationTree);
             try
             {
                 ConfigurationSetting setting = (ConfigurationSetting)GetNodeTag(node);
@@ -192,14 +192,14 @@ namespace ConfigurationEditor
 
                 if (node.Parent is null)
                 {
-                    nodes = (TreeNodeCollection)GetTreeNodes(rootNode);
-                    if (((ConfigurationSettings)activeConfig).ConfigurationSettingList is null)
+                    nodes = (TreeNodeCollection)GetTreeNodes(configurationTree);
+                    if (activeConfig.ConfigurationSettingList is null)
                     {
-                        ((ConfigurationSettings)activeConfig).ConfigurationSettingList = new List<ConfigurationSetting>();
+                        activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
                     }
 
-                    ((ConfigurationSettings)activeConfig).ConfigurationSettingList.Insert(index + 1, setting);
-                    ((ConfigurationSettings)activeConfig).ConfigurationSettingList.RemoveAt(index - 1);
+                    activeConfig.ConfigurationSettingList.Insert(index + 1, setting);
+                    activeConfig.ConfigurationSettingList.RemoveAt(index - 1);
                 }
                 else
                 {
@@ -211,20 +211,20 @@ namespace ConfigurationEditor
 
                 nodes.Remove(node);
                 nodes.Insert(index, node);
-                SetSelectedNode(rootNode, node);
+                SetSelectedNode(configurationTree, node);
                 changed = true;
             }
 
             finally
             {
-                EndTreeUpdate(rootNode);
+                EndTreeUpdate(configurationTree);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MoveUp_Click(object sender, EventArgs e)
         {
-            TreeNode node = (TreeNode)GetSelectedNode(rootNode);
+            TreeNode node = (TreeNode)GetSelectedNode(configurationTree);
             if (node is null)
             {
                 return;
@@ -235,7 +235,7 @@ namespace ConfigurationEditor
                 return;
             }
 
-            BeginTreeUpdate(rootNode);
+            BeginTreeUpdate(configurationTree);
             try
             {
                 ConfigurationSetting setting = (ConfigurationSetting)GetNodeTag(node);
@@ -244,14 +244,14 @@ namespace ConfigurationEditor
 
                 if (node.Parent is null)
                 {
-                    nodes = (TreeNodeCollection)GetTreeNodes(rootNode);
-                    if (((ConfigurationSettings)activeConfig).ConfigurationSettingList == null)
+                    nodes = (TreeNodeCollection)GetTreeNodes(configurationTree);
+                    if (activeConfig.ConfigurationSettingList == null)
                     {
-                        ((ConfigurationSettings)activeConfig).ConfigurationSettingList = new List<ConfigurationSetting>();
+                        activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
                     }
 
-                    ((ConfigurationSettings)activeConfig).ConfigurationSettingList.Insert(index, setting);
-                    ((ConfigurationSettings)activeConfig).ConfigurationSettingList.RemoveAt(index + 2);
+                    activeConfig.ConfigurationSettingList.Insert(index, setting);
+                    activeConfig.ConfigurationSettingList.RemoveAt(index + 2);
                 }
                 else
                 {
@@ -263,13 +263,13 @@ namespace ConfigurationEditor
 
                 nodes.Remove(node);
                 nodes.Insert(index, node);
-                SetSelectedNode(rootNode, node);
+                SetSelectedNode(configurationTree, node);
                 changed = true;
             }
 
             finally
             {
-                EndTreeUpdate(rootNode);
+                EndTreeUpdate(configurationTree);
             }
         }
     }

@@ -13,61 +13,61 @@ namespace ConfigurationEditor
     internal sealed partial class ConfigurationTreePanel : UserControl, IDockPanel
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddSettingToTree(ConfigurationSetting o, TreeNode parentNode, bool noadd)
+        public void AddSettingToTree(ConfigurationSetting configurationSetting, TreeNode parentNode, bool fromConfiguration)
         {
             TreeNode node;
             if (parentNode == null)
             {
-                node = (TreeNode)this.AddTreeNode(this.GetTreeNodes(this.rootNode), o.Name);
-                this.SetNodeTag(node, o);
-                if (!noadd)
+                node = (TreeNode)this.AddTreeNode(this.GetTreeNodes(this.configurationTree), configurationSetting.Name);
+                this.SetNodeTag(node, configurationSetting);
+                if (!fromConfiguration)
                 {
-                    ConfigurationSettings settings = (ConfigurationSettings)this.activeConfig;
+                    ConfigurationSettings settings = this.activeConfig;
                     if (settings.ConfigurationSettingList == null)
                         settings.ConfigurationSettingList = new List<ConfigurationSetting>();
-                    settings.ConfigurationSettingList.Add(o);
+                    settings.ConfigurationSettingList.Add(configurationSetting);
                 }
             }
             else
             {
-                node = (TreeNode)this.AddTreeNode(this.GetChildNodes(parentNode), o.Name);
-                this.SetNodeTag(node, o);
+                node = (TreeNode)this.AddTreeNode(this.GetChildNodes(parentNode), configurationSetting.Name);
+                this.SetNodeTag(node, configurationSetting);
                 this.ExpandNode(parentNode);
-                if (!noadd)
-                    ((ConfigurationSetting)this.GetNodeTag(parentNode)).SubConfigurationSettingsList.Add(o);
+                if (!fromConfiguration)
+                    ((ConfigurationSetting)this.GetNodeTag(parentNode)).SubConfigurationSettingsList.Add(configurationSetting);
             }
 
-            this.SetNodeName(node, o.Name);
+            this.SetNodeName(node, configurationSetting.Name);
             this.SetNodeImageIndex(node, 2);
             this.SetNodeSelectedImageIndex(node, 2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void InsertSettingIntoTree(ConfigurationSetting o, TreeNode parentNode, bool noadd)
+        public void InsertSettingIntoTree(ConfigurationSetting configurationSetting, TreeNode parentNode, bool fromConfiguration)
         {
             TreeNode node;
             if (parentNode == null)
             {
-                node = (TreeNode)this.AddTreeNode(this.GetTreeNodes(this.rootNode), o.Name);
-                this.SetNodeTag(node, o);
-                if (!noadd)
+                node = (TreeNode)this.AddTreeNode(this.GetTreeNodes(this.configurationTree), configurationSetting.Name);
+                this.SetNodeTag(node, configurationSetting);
+                if (!fromConfiguration)
                 {
-                    ConfigurationSettings settings = (ConfigurationSettings)this.activeConfig;
+                    ConfigurationSettings settings = this.activeConfig;
                     if (settings.ConfigurationSettingList == null)
                         settings.ConfigurationSettingList = new List<ConfigurationSetting>();
-                    settings.ConfigurationSettingList.Add(o);
+                    settings.ConfigurationSettingList.Add(configurationSetting);
                 }
             }
             else
             {
-                node = (TreeNode)this.AddTreeNode(this.GetChildNodes(parentNode), o.Name);
-                this.SetNodeTag(node, o);
+                node = (TreeNode)this.AddTreeNode(this.GetChildNodes(parentNode), configurationSetting.Name);
+                this.SetNodeTag(node, configurationSetting);
                 this.ExpandNode(parentNode);
-                if (!noadd)
-                    ((ConfigurationSetting)this.GetNodeTag(parentNode)).SubConfigurationSettingsList.Add(o);
+                if (!fromConfiguration)
+                    ((ConfigurationSetting)this.GetNodeTag(parentNode)).SubConfigurationSettingsList.Add(configurationSetting);
             }
 
-            this.SetNodeName(node, o.Name);
+            this.SetNodeName(node, configurationSetting.Name);
             this.SetNodeImageIndex(node, 4);
             this.SetNodeSelectedImageIndex(node, 4);
         }
@@ -77,7 +77,7 @@ namespace ConfigurationEditor
         {
             TreeNode selectedNode = null;
             if (sender == this.newSubFolderButton || sender == this.newSubFolderMenuItem)
-                selectedNode = (TreeNode)this.GetSelectedNode(this.rootNode);
+                selectedNode = (TreeNode)this.GetSelectedNode(this.configurationTree);
 
             if (selectedNode != null && ((ConfigurationSetting)this.GetNodeTag(selectedNode)).Type != ConfigurationType.Folder)
                 return;
@@ -89,12 +89,12 @@ namespace ConfigurationEditor
                     this.SetControlText(frmText, Resources.NewFolderTitle());
                 else
                     this.SetControlText(frmText, Resources.NewSubFolderTitle());
-                this.SetHostText(frmText, "");
+                this.SetInputText(frmText, "");
                 if (this.ShowModal(frmText) == DialogResult.OK)
                 {
                     ConfigurationSetting info = new ConfigurationSetting();
                     info.Type = ConfigurationType.Folder;
-                    info.Name = (string)this.GetHostValue(frmText);
+                    info.Name = (string)this.GetInputText(frmText);
                     this.AddGroupNode(info, selectedNode, false);
                     this.changed = true;
                 }
@@ -110,7 +110,7 @@ namespace ConfigurationEditor
         {
             TreeNode selectedNode = null;
             if (sender == this.newSubClientConfigurationButton || sender == this.newSubClientConfigurationMenuItem)
-                selectedNode = (TreeNode)this.GetSelectedNode(this.rootNode);
+                selectedNode = (TreeNode)this.GetSelectedNode(this.configurationTree);
 
             if (selectedNode != null && ((ConfigurationSetting)this.GetNodeTag(selectedNode)).Type != ConfigurationType.Folder)
                 return;
@@ -124,60 +124,60 @@ namespace ConfigurationEditor
                     this.SetControlText(connectionManager, Resources.NewSubServerSettingsTitle());
 
                 connectionManager.PopulateClientCombos(SettingsManager.Instance.Config.ClientSettingsList);
-                this.SetConnectionName(connectionManager, "");
-                this.RemoveConnectionItem(connectionManager, "");
+                this.SetItemName(connectionManager, "");
+                this.SetZupFileName(connectionManager, "");
                 this.SetClientType(connectionManager, ClientType.WPF);
                 this.SetClientName(connectionManager, "");
-                this.SetHost(connectionManager, "");
-                this.SetPort(connectionManager, "");
-                this.SetConnectionLabel(connectionManager, "");
-                this.SetConnectionTitle(connectionManager, "");
-                this.SetConnectionKey(connectionManager, "");
-                this.SetConnectionSecret(connectionManager, "");
-                this.SetAutoConnect(connectionManager, false);
-                this.SetConnectionActive(connectionManager, false);
-                this.SetConnectionVisible(connectionManager, false);
-                this.SetConnectionEnabled(connectionManager, false);
-                this.SetConnectionAlias(connectionManager, "");
-                this.SetConnectionHost(connectionManager, "");
-                this.SetConnectionUser(connectionManager, "");
+                this.SetServer(connectionManager, "");
+                this.SetDatabase(connectionManager, "");
+                this.SetServiceTier(connectionManager, "");
+                this.SetInstanceName(connectionManager, "");
+                this.SetConfigFileName(connectionManager, "");
+                this.SetProfile(connectionManager, "");
+                this.SetConfigure(connectionManager, false);
+                this.SetRunAsAdministrator(connectionManager, false);
+                this.SetUseOldEditor(connectionManager, false);
+                this.SetGenerateSymbolReference(connectionManager, false);
+                this.SetWebServer(connectionManager, "");
+                this.SetWebPort(connectionManager, "");
+                this.SetWebInstanceName(connectionManager, "");
                 this.SetNetType(connectionManager, NetType.HTTP);
-                this.SetConnectionNote(connectionManager, "");
-                this.SetConnectionOnline(connectionManager, true);
-                this.SetConnectionGroup(connectionManager, "");
-                this.SetConnectionPath(connectionManager, "");
+                this.SetCompany(connectionManager, "");
+                this.SetNTAuthentication(connectionManager, true);
+                this.SetUsername(connectionManager, "");
+                this.SetPassword(connectionManager, "");
                 this.SetMenuDefault(connectionManager, MenuDefault.None);
 
                 if (this.ShowModal(connectionManager) == DialogResult.OK)
                 {
                     ConfigurationSetting configurationSetting = new ConfigurationSetting();
                     configurationSetting.Type = ConfigurationType.SystemConnection;
-                    configurationSetting.Name = (string)this.GetConnectionItem(connectionManager);
-                    configurationSetting.ZupFileName = (string)this.GetConnectionLabel(connectionManager);
+                    configurationSetting.Name = (string)this.GetItemName(connectionManager);
+                    configurationSetting.ZupFileName = (string)this.GetZupFileName(connectionManager);
                     configurationSetting.Client = (string)this.GetClientName(connectionManager);
-                    configurationSetting.Server = (string)this.GetConnectionTitle(connectionManager);
-                    configurationSetting.Database = (string)this.GetConnectionKey(connectionManager);
-                    configurationSetting.ServiceTier = (string)this.GetConnectionSecret(connectionManager);
-                    configurationSetting.InstanceName = (string)this.GetConnectionAlias(connectionManager);
-                    configurationSetting.ConfigFileName = (string)this.GetConnectionHost(connectionManager);
-                    configurationSetting.Profile = (string)this.GetConnectionUser(connectionManager);
-                    configurationSetting.Configure = this.IsConnectionActive(connectionManager);
-                    configurationSetting.RunAsAdministrator = this.IsConnectionOnline(connectionManager);
-                    configurationSetting.UseOldEditor = this.IsConnectionVisible(connectionManager);
-                    configurationSetting.GenerateSymbolReference = this.IsConnectionEnabled(connectionManager);
-                    configurationSetting.WebServer = (string)this.GetConnectionNote(connectionManager);
-                    configurationSetting.WebPort = (string)this.GetConnectionGroup(connectionManager);
-                    configurationSetting.WebInstanceName = (string)this.GetConnectionPath(connectionManager);
-                    configurationSetting.HelpServerName = (string)this.GetConnectionName(connectionManager);
-                    configurationSetting.HelpPortNo = (string)this.GetConnectionPort(connectionManager);
-                    configurationSetting.Tenant = (string)this.GetConnectionAddress(connectionManager);
-                    configurationSetting.SourceControlFolder = (string)this.GetConnectionData(connectionManager);
-                    configurationSetting.Port = this.GetConnectionCount(connectionManager);
+                    configurationSetting.Server = (string)this.GetServer(connectionManager);
+                    configurationSetting.Database = (string)this.GetDatabase(connectionManager);
+                    configurationSetting.ServiceTier = (string)this.GetServiceTier(connectionManager);
+                    configurationSetting.InstanceName = (string)this.GetInstanceName(connectionManager);
+                    configurationSetting.ConfigFileName = (string)this.GetConfigFileName(connectionManager);
+                    configurationSetting.Profile = (string)this.GetProfile(connectionManager);
+                    configurationSetting.Configure = this.GetConfigure(connectionManager);
+                    configurationSetting.RunAsAdministrator = this.GetRunAsAdministrator(connectionManager);
+                    configurationSetting.UseOldEditor = this.GetUseOldEditor(connectionManager);
+                    configurationSetting.GenerateSymbolReference = this.GetGenerateSymbolReference(connectionManager);
+                    configurationSetting.WebServer = (string)this.GetWebServer(connectionManager);
+                    configurationSetting.WebPort = (string)this.GetWebPort(connectionManager);
+                    configurationSetting.WebInstanceName = (string)this.GetWebInstanceName(connectionManager);
+                    configurationSetting.HelpServerName = (string)this.GetHelpServerName(connectionManager);
+                    configurationSetting.HelpPortNo = (string)this.GetHelpPortNo(connectionManager);
+                    configurationSetting.Tenant = (string)this.GetTenant(connectionManager);
+                    configurationSetting.SourceControlFolder = (string)this.GetSourceControlFolder(connectionManager);
+                    configurationSetting.Port = this.GetServerPort(connectionManager);
                     configurationSetting.NetType = this.GetNetType(connectionManager);
-                    configurationSetting.Company = (string)this.GetConnectionInfo(connectionManager);
-                    configurationSetting.NTAuthentication = this.IsConnectionReady(connectionManager);
-                    configurationSetting.Username = (string)this.GetConnectionOwner(connectionManager);
-                    configurationSetting.Password = (string)this.GetConnectionState(connectionManager);
+                    configurationSetting.Company = (string)this.GetCompany(connectionManager);
+                    configurationSetting.NTAuthentication = this.GetNTAuthentication(connectionManager);
+                    configurationSetting.Username = (string)this.GetUsername(connectionManager);
+                    configurationSetting.Password = (string)this.GetPassword(connectionManager);
                     configurationSetting.Hotkey = (Hotkey)this.GetHotkey(connectionManager);
                     configurationSetting.MenuDefault = this.GetMenuDefault(connectionManager);
                     configurationSetting.Inactive = this.IsInactive(connectionManager);
@@ -196,7 +196,7 @@ namespace ConfigurationEditor
         {
             TreeNode selectedNode = null;
             if (sender == this.newSubProgramEntryMenuItem || sender == this.toolStrip)
-                selectedNode = (TreeNode)this.GetSelectedNode(this.rootNode);
+                selectedNode = (TreeNode)this.GetSelectedNode(this.configurationTree);
 
             if (selectedNode != null && ((ConfigurationSetting)this.GetNodeTag(selectedNode)).Type != ConfigurationType.Folder)
                 return;
@@ -208,17 +208,17 @@ namespace ConfigurationEditor
                     this.SetControlText(frmUserConnection, Resources.NewCommandTitle());
                 else
                     this.SetControlText(frmUserConnection, Resources.NewSubCommandTitle());
-                this.SetRelayName(frmUserConnection, "");
-                this.SetRelayTarget(frmUserConnection, "");
-                this.SetRelayPath(frmUserConnection, "");
+                this.SetCommandItemName(frmUserConnection, "");
+                this.SetCommandLine(frmUserConnection, "");
+                this.SetCommandArguments(frmUserConnection, "");
                 if (this.ShowModal(frmUserConnection) == DialogResult.OK)
                 {
                     ConfigurationSetting configurationSetting = new ConfigurationSetting();
                     configurationSetting.Type = ConfigurationType.ClientProgram;
-                    configurationSetting.Name = (string)this.GetRelayName(frmUserConnection);
-                    configurationSetting.CommandLine = (string)this.GetRelayTarget(frmUserConnection);
-                    configurationSetting.Arguments = (string)this.GetRelayPath(frmUserConnection);
-                    configurationSetting.Hotkey = (Hotkey)this.GetRelayHotkey(frmUserConnection);
+                    configurationSetting.Name = (string)this.GetCommandItemName(frmUserConnection);
+                    configurationSetting.CommandLine = (string)this.GetCommandLine(frmUserConnection);
+                    configurationSetting.Arguments = (string)this.GetCommandArguments(frmUserConnection);
+                    configurationSetting.Hotkey = (Hotkey)this.GetCommandHotkey(frmUserConnection);
                     this.AddSettingToTree(configurationSetting, selectedNode, false);
                     this.changed = true;
                 }

@@ -8,7 +8,7 @@ namespace ConfigurationEditor
     {
         private void OnPasteClick(object sender, EventArgs e)
         {
-            TreeNode node = (TreeNode)GetSelectedNode(rootNode);
+            TreeNode node = (TreeNode)GetSelectedNode(configurationTree);
             if (node != null && ((ConfigurationSetting)GetNodeTag(node)).Type != ConfigurationType.Group)
             {
                 return;

@@ -18,7 +18,7 @@ namespace ConfigurationEditor
         private ConfigurationSettings activeConfig;
         private TreeNode dragSourceNode;
         private IContainer ownedComponents;
-        private TreeView rootNode;
+        private TreeView configurationTree;
         private ToolStripMenuItem newFolderButton;
         private ToolStripMenuItem newClientConfigurationButton;
         private ToolStripMenuItem duplicateButton;
@@ -158,8 +158,8 @@ namespace ConfigurationEditor
         private void RefreshConfig()
         {
             activeConfig = sharedOnly ? SettingsManager.Instance.SharedConfig : SettingsManager.Instance.SharedConfigureMode ? SettingsManager.Instance.SharedConfig : SettingsManager.Instance.Config;
-            rootNode.Nodes.Clear();
-            BuildConfigurationTree(((ConfigurationSettings)activeConfig).ConfigurationSettingList, null);
+            configurationTree.Nodes.Clear();
+            BuildConfigurationTree(activeConfig.ConfigurationSettingList, null);
         }
 
         /// <summary>
@@ -208,15 +208,15 @@ namespace ConfigurationEditor
 
             if (parentNode == null)
             {
-                node = rootNode.Nodes.Add(configurationSetting.Name);
+                node = configurationTree.Nodes.Add(configurationSetting.Name);
                 node.Tag = configurationSetting;
 
                 if (!fromConfiguration)
                 {
-                    if (((ConfigurationSettings)activeConfig).ConfigurationSettingList == null)
-                        ((ConfigurationSettings)activeConfig).ConfigurationSettingList = new List<ConfigurationSetting>();
+                    if (activeConfig.ConfigurationSettingList == null)
+                        activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
 
-                    ((ConfigurationSettings)activeConfig).ConfigurationSettingList.Add(configurationSetting);
+                    activeConfig.ConfigurationSettingList.Add(configurationSetting);
                 }
             }
             else
@@ -248,15 +248,15 @@ namespace ConfigurationEditor
 
             if (parentNode == null)
             {
-                node = rootNode.Nodes.Add(configurationSetting.Name);
+                node = configurationTree.Nodes.Add(configurationSetting.Name);
                 node.Tag = configurationSetting;
 
                 if (!fromConfiguration)
                 {
-                    if (((ConfigurationSettings)activeConfig).ConfigurationSettingList == null)
-                        ((ConfigurationSettings)activeConfig).ConfigurationSettingList = new List<ConfigurationSetting>();
+                    if (activeConfig.ConfigurationSettingList == null)
+                        activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
 
-                    ((ConfigurationSettings)activeConfig).ConfigurationSettingList.Add(configurationSetting);
+                    activeConfig.ConfigurationSettingList.Add(configurationSetting);
                 }
             }
             else
