@@ -130,7 +130,7 @@ namespace ClientLauncher {
     ((OptionsForms.OptionsDialog)o).Preferences = aq;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ApplyPreferenceChange(object o, bool aq) {
+    internal static void SetCodeTemplates(object o, bool aq) {
     ((OptionsForms.OptionsDialog)o).SetCodeTemplates(aq);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -138,7 +138,7 @@ namespace ClientLauncher {
     ((OptionsForms.OptionsDialog)o).Configurations = aq;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ApplyConfigurationChange(object o, bool aq) {
+    internal static void SetPrograms(object o, bool aq) {
     ((OptionsForms.OptionsDialog)o).SetPrograms(aq);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -198,7 +198,7 @@ namespace ClientLauncher {
     return (((OptionsForms.OptionsDialog)o).Preferences);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool IsOperationAllowed(object o) {
+    internal static bool GetCodeTemplates(object o) {
     return (((OptionsForms.OptionsDialog)o).GetCodeTemplates());
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -206,7 +206,7 @@ namespace ClientLauncher {
     return (((OptionsForms.OptionsDialog)o).Configurations);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool HasPendingChanges(object o) {
+    internal static bool GetPrograms(object o) {
     return (((OptionsForms.OptionsDialog)o).GetPrograms());
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -256,10 +256,6 @@ namespace ClientLauncher {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void BeginComponentInit(object o) {
     ((System.ComponentModel.ISupportInitialize)o).BeginInit();
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SuspendControlLayoutScope(object o) {
-    ((System.Windows.Forms.Control)o).SuspendLayout();
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetTrayContextMenu(object o, object aq) {

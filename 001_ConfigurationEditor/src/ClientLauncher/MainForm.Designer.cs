@@ -98,7 +98,7 @@ namespace ClientLauncher
             SuspendControlLayout(TrayMenu);
             SuspendControlLayout(MainMenuBar);
             BeginComponentInit(FileWatcher);
-            SuspendControlLayoutScope(this);
+            SuspendControlLayout(this);
 
             // notifyIcon
             SetTrayContextMenu(notifyIcon, TrayMenu);

@@ -151,9 +151,9 @@ namespace ClientLauncher
         {
             using OptionsDialog optionsDialog = new OptionsDialog();
             SetPreferences(optionsDialog, true);
-            ApplyPreferenceChange(optionsDialog, true);
+            SetCodeTemplates(optionsDialog, true);
             SetConfigurations(optionsDialog, true);
-            ApplyConfigurationChange(optionsDialog, true);
+            SetPrograms(optionsDialog, true);
             if(optionsDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -195,7 +195,7 @@ namespace ClientLauncher
                 xmlDocument.Load(tempFilePath);
                 foreach(XmlNode childNode in xmlDocument.ChildNodes)
                 {
-                    ReadSettingsNode(childNode, GetPreferences(optionsDialog), IsOperationAllowed(optionsDialog), GetConfigurations(optionsDialog), HasPendingChanges(optionsDialog));
+                    ReadSettingsNode(childNode, GetPreferences(optionsDialog), GetCodeTemplates(optionsDialog), GetConfigurations(optionsDialog), GetPrograms(optionsDialog));
                 }
 
                 dockPanel.UpdatePanel();
