@@ -139,14 +139,14 @@ namespace ClientScan
 
 		private void AddEditorClick(object sender, EventArgs e)
 		{
-			using var div = new FileVersionForm();
-			div.SetTitle("");
-			div.SetFilePath("");
-			div.SetVersion("");
+			using var fileVersionForm = new FileVersionForm();
+			fileVersionForm.SetTitle("");
+			fileVersionForm.SetFilePath("");
+			fileVersionForm.SetVersion("");
 
-			if (div.ShowDialog() == DialogResult.OK)
+			if (fileVersionForm.ShowDialog() == DialogResult.OK)
 			{
-				AddFile(div.FilePath(), div.Title(), true);
+				AddFile(fileVersionForm.FilePath(), fileVersionForm.Title(), true);
 			}
 		}
 
@@ -277,16 +277,16 @@ namespace ClientScan
 				return;
 
 			ListViewItem lvi = listView.SelectedItems[0];
-			using var div = new FileVersionForm();
-			div.SetTitle(lvi.Text);
-			div.SetFilePath(lvi.SubItems[1].Text);
-			div.SetVersion(lvi.SubItems[2].Text);
-			if (div.ShowDialog() != DialogResult.OK)
+			using var fileVersionForm = new FileVersionForm();
+			fileVersionForm.SetTitle(lvi.Text);
+			fileVersionForm.SetFilePath(lvi.SubItems[1].Text);
+			fileVersionForm.SetVersion(lvi.SubItems[2].Text);
+			if (fileVersionForm.ShowDialog() != DialogResult.OK)
 				return;
 
-			lvi.Text = div.Title();
-			lvi.SubItems[1].Text = div.FilePath();
-			lvi.SubItems[2].Text = div.Version();
+			lvi.Text = fileVersionForm.Title();
+			lvi.SubItems[1].Text = fileVersionForm.FilePath();
+			lvi.SubItems[2].Text = fileVersionForm.Version();
 
 			ListViewGroup lvg = null;
 			for (int i = 0; i < listView.Groups.Count; ++i)

@@ -313,7 +313,7 @@ namespace Hotkeys
             lblInsertTemplate = new Label();
             tsiToggleHotkeys = new ShortcutInput();
             chkToggleHotkeysActive = new CheckBox();
-            lbleventToggleHotkeys = new Label();
+            lblToggleHotkeys = new Label();
             grpHeader.SuspendLayout();
             SuspendLayout();
             // 
@@ -349,7 +349,7 @@ namespace Hotkeys
             this.grpHeader.Controls.Add(this.tsiUnindent);
             this.grpHeader.Controls.Add(this.lblInsertColor);
             this.grpHeader.Controls.Add(this.lblInsertCredentials);
-            this.grpHeader.Controls.Add(this.lbleventToggleHotkeys);
+            this.grpHeader.Controls.Add(this.lblToggleHotkeys);
             this.grpHeader.Controls.Add(this.lblOpenTALNENIX);
             this.grpHeader.Controls.Add(this.lblRepeatTemplate);
             this.grpHeader.Controls.Add(this.lblInsertTemplate);
@@ -713,14 +713,14 @@ namespace Hotkeys
             this.lblInsertCredentials.TabIndex = 30;
             this.lblInsertCredentials.Text = "Insert Credentials";
             // 
-            // lbleventToggleHotkeys
+            // lblToggleHotkeys
             // 
-            this.lbleventToggleHotkeys.AutoSize = true;
-            this.lbleventToggleHotkeys.Location = new System.Drawing.Point(6, 265);
-            this.lbleventToggleHotkeys.Name = "lbleventToggleHotkeys";
-            this.lbleventToggleHotkeys.Size = new System.Drawing.Size(82, 13);
-            this.lbleventToggleHotkeys.TabIndex = 27;
-            this.lbleventToggleHotkeys.Text = "DeActivate All Hotkeys";
+            this.lblToggleHotkeys.AutoSize = true;
+            this.lblToggleHotkeys.Location = new System.Drawing.Point(6, 265);
+            this.lblToggleHotkeys.Name = "lblToggleHotkeys";
+            this.lblToggleHotkeys.Size = new System.Drawing.Size(82, 13);
+            this.lblToggleHotkeys.TabIndex = 27;
+            this.lblToggleHotkeys.Text = "DeActivate All Hotkeys";
             // 
             // lblOpenTALNENIX
             // 
@@ -856,7 +856,7 @@ namespace Hotkeys
         private Label lblInsertTemplate;
         private ShortcutInput tsiToggleHotkeys;
         private CheckBox chkToggleHotkeysActive;
-        private Label lbleventToggleHotkeys;
+        private Label lblToggleHotkeys;
         #endregion
     }
 }
