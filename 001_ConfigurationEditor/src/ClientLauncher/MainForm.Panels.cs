@@ -83,24 +83,22 @@ namespace ClientLauncher
 
                     HideControl(aboutPanel);
 
-                    var panel = dockPanel;
-                    panel.Parent = ContentPanel;
-                    panel.Dock = DockStyle.Fill;
-                    panel.OnLock += OnPanelLocked;
-                    panel.OnUnlock += OnPanelUnlocked;
-                    panel.OnUpdate += OnCodeSmartToggled;
-                    panel.Show();
+                    dockPanel.Parent = ContentPanel;
+                    dockPanel.Dock = DockStyle.Fill;
+                    dockPanel.OnLock += OnPanelLocked;
+                    dockPanel.OnUnlock += OnPanelUnlocked;
+                    dockPanel.OnUpdate += OnCodeSmartToggled;
+                    dockPanel.Show();
                     return;
                 }
 
                 if (dockPanel != null)
                 {
-                    var panel = dockPanel;
-                    panel.UpdateSettings();
+                    dockPanel.UpdateSettings();
 
                     SettingsManager.Instance.SaveSettings(false);
 
-                    if (dockPanel is ConfigurationTreePanel && panel.IsChanged)
+                    if (dockPanel is ConfigurationTreePanel && dockPanel.IsChanged)
                     {
                         RebuildMenu(true);
                     }
@@ -109,7 +107,7 @@ namespace ClientLauncher
                         ReregisterHotkeys();
                     }
 
-                    panel.Dispose();
+                    dockPanel.Dispose();
                     dockPanel = null;
                 }
 

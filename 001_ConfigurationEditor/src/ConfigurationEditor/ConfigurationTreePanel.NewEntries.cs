@@ -22,10 +22,9 @@ namespace ConfigurationEditor
                 this.SetNodeTag(node, configurationSetting);
                 if (!fromConfiguration)
                 {
-                    ConfigurationSettings settings = this.activeConfig;
-                    if (settings.ConfigurationSettingList == null)
-                        settings.ConfigurationSettingList = new List<ConfigurationSetting>();
-                    settings.ConfigurationSettingList.Add(configurationSetting);
+                    if (this.activeConfig.ConfigurationSettingList == null)
+                        this.activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
+                    this.activeConfig.ConfigurationSettingList.Add(configurationSetting);
                 }
             }
             else
@@ -52,10 +51,9 @@ namespace ConfigurationEditor
                 this.SetNodeTag(node, configurationSetting);
                 if (!fromConfiguration)
                 {
-                    ConfigurationSettings settings = this.activeConfig;
-                    if (settings.ConfigurationSettingList == null)
-                        settings.ConfigurationSettingList = new List<ConfigurationSetting>();
-                    settings.ConfigurationSettingList.Add(configurationSetting);
+                    if (this.activeConfig.ConfigurationSettingList == null)
+                        this.activeConfig.ConfigurationSettingList = new List<ConfigurationSetting>();
+                    this.activeConfig.ConfigurationSettingList.Add(configurationSetting);
                 }
             }
             else
